@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+using ValviNor.Core.BananaManagement.Dtos;
+
+namespace ValviNor.Infrastructure.BananaManagement.UnitParcela.Interfaces
+{
+    /// <summary>
+    /// Remote unit parcela calls; records are addressed by id alone.
+    /// </summary>
+    public interface IUnitParcelaService
+    {
+        Task<List<UnitParcelaDto>> GetUnitParcelasAsync(string authToken);
+        Task<UnitParcelaDto> GetUnitParcelaAsync(int id, string authToken);
+        Task<UnitParcelaDto> CreateUnitParcelaAsync(UnitParcelaDto unitParcela, string authToken);
+        Task<UnitParcelaDto> UpdateUnitParcelaAsync(UnitParcelaDto unitParcela, int id, string authToken);
+        /// <summary>
+        /// The method name is spelled this way; callers must use it as is.
+        /// </summary>
+        Task<int> DeleteUnitParcelasync(int id, string authToken);
+        void CancelHttpRequest();
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+namespace ValviNor.Infrastructure.Shared.Interfaces
+{
+    /// <summary>
+    /// Search text input; handlers on key up can search as the user types.
+    /// </summary>
+    public interface IQuerySearchParameterView
+    {
+        event KeyEventHandler SearchTextBoxKeyUpped;
+        /// <summary>
+        /// The getter is spelled GetSearchParamater.
+        /// </summary>
+        string GetSearchParamater();
+        void ClearSearchParameter();
+    }
+}

@@ -1,0 +1,171 @@
+using ValviNor.Core.Auth.Dtos;
+using ValviNor.Infrastructure.Auth.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Interfaces;
+using ValviNor.Infrastructure.Shared.Interfaces;
+using ValviNor.UI.BananaManagement.HarvestProcessing.Presenters;
+using ValviNor.UI.Auth.Interfaces;
+using ValviNor.UI.Auth.Presenters;
+using ValviNor.UI.Auth.Views;
+using ValviNor.UI.BananaManagement.HarvestProcessing.Views;
+using ValviNor.UI.Helpers;
+using ValviNor.UI.Shared.Views;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace ValviNor.UI
+{
+    /// <summary>
+    /// Presenter for the main window. It opens sign-in on first show, then fetches one application
+    /// token per cloud audience. Only after that does it offer harvest processing.
+    /// </summary>
+    public class MainPresenter
+    {
+        private readonly IMainView _mainView;
+        private readonly IAuthService _authService;
+
+        private ILoginView _loginView;
+        private List<ApplicationToken> _applicationTokens;
+        
+        private UserToken _userToken;
+
+        public List<ApplicationToken> ApplicationTokens => _applicationTokens;
+
+        public MainPresenter(IMainView mainView)
+        {
+            this._mainView = mainView;
+            // Handlers attach in the constructor, so the presenter must exist before
+            // Application.Run raises Load and Shown.
+            _mainView.Loaded += OnLoad;
+            _mainView.Showed += OnShown;
+            _mainView.HarvestProcessingEntryButtonClicked += OnHarvestProcessingEntryButtonClick;
+            _mainView.TestClicked += OnTestClick;
+            _mainView.DatasetButtonClicked += OnDatasetButtonClick;
+            this._authService = _mainView.AuthService;
+
+            _applicationTokens = new List<ApplicationToken>();
+            // Starting value from the view; SuccessLogin replaces it with the signed-in token.
+            _userToken = _mainView.UserToken;
+        }
+
+        private void OnShown(object sender, EventArgs e)
+        {
+            // The view is resolved by its concrete type and then cast to the interface, so the
+            // container must register LoginView itself.
+            _loginView = (ILoginView)Program.ServiceProvider.GetService(typeof(LoginView));
+
+            // LoginCallback is how the login presenter hands the signed-in token back here.
+            var presenter = new LoginPresenter(_loginView)
+            {
+                LoginCallback = SuccessLogin
+            };
+
+            var userCompanyView = (Form)_loginView;
+            userCompanyView.StartPosition = FormStartPosition.CenterScreen;
+            // Modal, so the main window stays blocked until the login view closes.
+            userCompanyView.ShowDialog();
+        }
+
+        private void OnDatasetButtonClick(object sender, EventArgs e)
+        {
+            var datasetSelectView = (IDatasetSelectView)Program.ServiceProvider.GetService(typeof(DatasetSelectView));
+
+            // The dataset picker gets whatever access token _userToken holds at click time, which
+            // is changed once harvest processing has been opened.
+            var datasetSelectPresenter = new HarvestProcessingDatasetSelectPresenter(datasetSelectView, 15, _userToken.Token.access_token);
+
+            var datasetSelectViewForm = (Form)datasetSelectView;
+
+            datasetSelectViewForm.StartPosition = FormStartPosition.CenterScreen;
+
+            datasetSelectViewForm.ShowDialog();
+        }
+
+        private void OnTestClick(object sender, EventArgs e)
+        {
+            MessageBox.Show(_userToken.Token.access_token);
+        }
+
+        private void OnLoad(object sender, EventArgs e)
+        {
+            // Harvest processing stays hidden until GetApplicationTokens has added both tokens.
+            _mainView.HideHarvestProcessingButton();
+        }
+
+        /// <summary>
+        /// Login callback. It stores the token and closes the login view, then starts fetching the
+        /// application tokens.
+        /// </summary>
+        private async void SuccessLogin(UserToken userToken)
+        {
+            _userToken = userToken;
+
+            _loginView.CloseThisView();
+
+            try
+            {
+                // Not awaited, so this returns at once; the harvest button appears only when the
+                // fetch reaches its last step.
+                var taskToken = GetApplicationTokens();
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// User info is fetched first because the same _userToken is passed into each
+        /// GetApplicationToken call.
+        /// </summary>
+        private async Task GetApplicationTokens()
+        {
+            _userToken.User = await _authService.GetUserInfo(_userToken.Token.access_token);
+
+            //OperationCloudAudience
+            var operationCloudToken = new ApplicationToken() { Name = "OperationCloudAudience" };
+            // The Name is both the appSettings key for the audience and the name
+            // ApplicationTokenHandler.Handle looks up later.
+            operationCloudToken.Token = await _authService.GetApplicationToken(System.Configuration.ConfigurationManager.AppSettings[operationCloudToken.Name], _userToken);
+            _applicationTokens.Add(operationCloudToken);
+
+            //EvtefenCloudAudience
+            var evtefenCloudToken = new ApplicationToken() { Name = "EvtefenCloudAudience" };
+            evtefenCloudToken.Token = await _authService.GetApplicationToken(System.Configuration.ConfigurationManager.AppSettings[evtefenCloudToken.Name], _userToken);
+            _applicationTokens.Add(evtefenCloudToken);
+
+            // Shown only after both tokens are in the list, so the click handler can always find
+            // "OperationCloudAudience".
+            _mainView.ShowHarvestProcessingButton();
+        }
+
+        private void OnHarvestProcessingEntryButtonClick(object sender, EventArgs e)
+        {
+            // Overwrites the user's access token with the operation cloud token; later users of
+            // _userToken, such as the dataset picker, then send this token.
+            _userToken.Token.access_token = ApplicationTokenHandler.Handle(_applicationTokens, "OperationCloudAudience");
+
+            try
+            {
+
+                var view = (IMaintainHarvestProcessingView)Program.ServiceProvider.GetService(typeof(MaintainHarvestProcessingView));
+
+                var presenter = new MaintainHarvestProcessingPresenter(view, ApplicationTokenHandler.Handle(_applicationTokens, "OperationCloudAudience"));
+
+                var form = (Form)view;
+
+                form.StartPosition = FormStartPosition.CenterScreen;
+
+                form.Show();
+            }
+            catch (Exception ex)
+            {
+                // Adds the inner message when there is one, e.g. "Error : A\n\nDetails : B".
+                var message = ex.InnerException != null ? $"Error : {ex.Message}\n\nDetails : {ex.InnerException.Message}" : ex.Message;
+                MessageBox.Show(message, "Attention");
+            }
+        }
+    }
+}
