@@ -1,6 +1,5 @@
 using ValviNor.Core.BananaManagement.Dtos;
 using ValviNor.Core.BananaManagement.HarvestProcessing.Dtos;
-using ValviNor.Core.BananaManagement.PlantationScope.Dtos;
 using ValviNor.Core.SalesDistribution.Dtos;
 using ValviNor.Infrastructure.BananaManagement.BananaPeriod.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Builders;

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using ValviNor.Core.BananaManagement.Dtos;
 using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
-using ValviNor.Core.Exceptions;
 using ValviNor.Infrastructure.BananaManagement.BananaPeriod.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.BusinessEntity.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Builders;

@@ -7,8 +7,6 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
     using global::ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Builders;
     using global::ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Interfaces;
     using global::ValviNor.Infrastructure.BananaManagement.PlantationScope.Interfaces;
-    using global::ValviNor.Infrastructure.Factories;
-    using global::ValviNor.Infrastructure.Shared.Helpers;
     using global::ValviNor.Infrastructure.Shared.Interfaces;
     using global::ValviNor.Infrastructure.SalesDistribution.Interfaces;
     using global::ValviNor.UI.Helpers;

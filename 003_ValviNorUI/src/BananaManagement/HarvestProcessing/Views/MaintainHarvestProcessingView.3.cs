@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.Controls;
 using ValviNor.Core.BananaManagement.Dtos;
 using ValviNor.Core.SalesDistribution.Dtos;
 using ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Interfaces;

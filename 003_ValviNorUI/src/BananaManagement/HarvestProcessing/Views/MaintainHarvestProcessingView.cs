@@ -1,19 +1,14 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ValviNor.Infrastructure.BananaManagement.ColourGrowthStage.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Builders;
 using ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.BananaPeriod.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.PlantationScope.Interfaces;
-using ValviNor.Infrastructure.Common.Queries;
-using ValviNor.Infrastructure.Common.Responses;
 using ValviNor.Infrastructure.SalesDistribution.Interfaces;
 using ValviNor.UI.Shared.Views;
 
-using ValviNor.Infrastructure.HumanResources.Services;
 using ValviNor.Infrastructure.Shared.Interfaces;
-using ObjectExtensions = ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Builders.ObjectExtensions;
 
 
 

@@ -1,14 +1,5 @@
-using ValviNor.Core.BananaManagement.BananaAreaManagement.Dtos;
-using ValviNor.Core.BananaManagement.Contracts;
 using ValviNor.Core.BananaManagement.Harvesting.Dtos;
-using ValviNor.Core.Contracts;
-using ValviNor.Core.Interfaces;
-using ValviNor.Infrastructure.ApiClientConfiguration;
 using ValviNor.UI.Helpers;
-using ValviNor.UI.MasterFileManagement.Companies.Dtos;
-using ValviNor.UI.MasterFileManagement.Employees.Dtos;
-using ValviNor.UI.MasterFileManagement.Equipments.Dtos;
-using ValviNor.UI.MasterFileManagement.Items.Dtos;
 using ValviNor.UI.Shared;
 using System;
 using System.Drawing;

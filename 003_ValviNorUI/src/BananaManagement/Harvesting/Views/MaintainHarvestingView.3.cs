@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ValviNor.Core.BananaManagement.Harvesting.Dtos;
-using ValviNor.Core.BananaManagement.Teams.Dtos;
+using ValviNor.Core.BananaManagement.Dtos;
 using ValviNor.Infrastructure.BananaManagement.Activity.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.BananaPeriod.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.BusinessEntity.Interfaces;

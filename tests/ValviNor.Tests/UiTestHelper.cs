@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace ValviNor.Tests
+{
+    /// <summary>
+    /// Runs a test's screens on a thread of their own with a message loop, as the program runs
+    /// them, and closes every message box that they show, keeping its text.
+    /// </summary>
+    public static class UiTestHelper
+    {
+        public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>
+        /// Runs body on a new single-threaded-apartment thread and rethrows what it threw.
+        /// </summary>
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                var closer = new System.Windows.Forms.Timer { Interval = 50 };
+                closer.Tick += (s, e) => CloseMessageBoxes();
+                closer.Start();
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                finally
+                {
+                    closer.Stop();
+                    foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
+        /// Pumps messages until condition holds; fails after timeoutSeconds.
+        /// </summary>
+        public static void PumpUntil(Func<bool> condition, string what, int timeoutSeconds = 20)
+        {
+            var until = DateTime.UtcNow.AddSeconds(timeoutSeconds);
+            while (!condition())
+            {
+                if (DateTime.UtcNow > until) throw new TimeoutException("Timed out waiting for " + what + "; messages: " + string.Join(" | ", Messages));
+                Application.DoEvents();
+                CloseMessageBoxes();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Waits until a message box has shown text containing part, and gives its whole text.
+        /// </summary>
+        public static string WaitForMessage(string part, int timeoutSeconds = 20)
+        {
+            string found = null;
+            PumpUntil(() => (found = Messages.LastOrDefault(m => m.Contains(part))) != null, "message '" + part + "'", timeoutSeconds);
+            return found;
+        }
+
+        private static void CloseMessageBoxes()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form.GetType().Name != "MessageBoxForm") continue;
+                var text = string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)));
+                lock (Messages) Messages.Add(form.Text + ": " + MessageText(form) + " " + text);
+                form.Close();
+            }
+        }
+
+        private static string MessageText(Form form)
+        {
+            var field = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return field?.GetValue(form) as string ?? string.Empty;
+        }
+    }
+}
