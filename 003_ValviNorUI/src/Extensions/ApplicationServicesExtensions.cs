@@ -11,6 +11,32 @@ using ValviNor.Infrastructure.BananaManagement.BananaPeriod.Interfaces;
 using ValviNor.Infrastructure.SalesDistribution.Interfaces;
 using ValviNor.UI.BananaManagement.BananaPeriod.Services;
 using ValviNor.UI.SalesDistribution.Services;
+using ValviNor.Infrastructure.BananaManagement.FinalBagging.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.Planting.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.PreliminaryBagging.Interfaces;
+using ValviNor.Infrastructure.HumanResources.PersonnelRequest.Interfaces;
+using ValviNor.Infrastructure.HumanResources.Department.Interfaces;
+using ValviNor.Infrastructure.HumanResources.DepartmentSignatory.Interfaces;
+using ValviNor.Infrastructure.HumanResources.Employee.Interfaces;
+using ValviNor.Infrastructure.HumanResources.Job.Interfaces;
+using ValviNor.Infrastructure.DocumentManagement.DocumentHolder.Interfaces;
+using ValviNor.Infrastructure.DocumentManagement.DocumentRequester.Interfaces;
+using ValviNor.Infrastructure.FinancialAccounting.Period.Interfaces;
+using ValviNor.Infrastructure.SystemManagement.UserCompany.Interfaces;
+using ValviNor.Infrastructure.SystemManagement.UserMenu.Interfaces;
+using ValviNor.UI.BananaManagement.FinalBagging.Services;
+using ValviNor.UI.BananaManagement.Planting.Services;
+using ValviNor.UI.BananaManagement.PreliminaryBagging.Services;
+using ValviNor.UI.HumanResources.PersonnelRequest.Services;
+using ValviNor.UI.HumanResources.Department.Services;
+using ValviNor.UI.HumanResources.DepartmentSignatory.Services;
+using ValviNor.UI.HumanResources.Employee.Services;
+using ValviNor.UI.HumanResources.Job.Services;
+using ValviNor.UI.DocumentManagement.DocumentHolder.Services;
+using ValviNor.UI.DocumentManagement.DocumentRequester.Services;
+using ValviNor.UI.FinancialAccounting.Period.Services;
+using ValviNor.UI.SystemManagement.UserCompany.Services;
+using ValviNor.UI.SystemManagement.UserMenu.Services;
 
 namespace ValviNor.UI.Extensions
 {
@@ -40,6 +66,45 @@ namespace ValviNor.UI.Extensions
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
             services.AddHttpClient<IProductService, ProductApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IFinalBaggingService, FinalBaggingApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IPlantingService, PlantingApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IPreliminaryBaggingService, PreliminaryBaggingApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IPersonnelRequestService, PersonnelRequestApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IDepartmentService, DepartmentApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IDepartmentSignatoryService, DepartmentSignatoryApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IEmployeeService, EmployeeApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IJobService, JobApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IDocumentHolderService, DocumentHolderApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IDocumentRequesterService, DocumentRequesterApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IPeriodService, PeriodApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IUserCompanyService, UserCompanyService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IUserMenuService, UserMenuService>()
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
             return services;

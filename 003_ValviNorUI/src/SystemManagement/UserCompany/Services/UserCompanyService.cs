@@ -55,7 +55,7 @@ namespace ValviNor.UI.SystemManagement.UserCompany.Services
                 {
                     if (!response.IsSuccessStatusCode)
                     {
-                        response.ErrorResponse();
+                        throw response.ErrorResponse();
                     }
                     else
                     {
