@@ -1,4 +1,21 @@
 using ValviNor.Core.Auth.Dtos;
+using ValviNor.Core.SystemManagement.Dtos;
+using ValviNor.Infrastructure.BananaManagement.Activity.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.BananaPeriod.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.BusinessEntity.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.Harvesting.Builders;
+using ValviNor.Infrastructure.BananaManagement.Harvesting.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.PlantationScope.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.Teams.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.Variety.Interfaces;
+using ValviNor.Infrastructure.LogisticsManagement.Operator.Interfaces;
+using ValviNor.Infrastructure.LogisticsManagement.Trailer.Interfaces;
+using ValviNor.Infrastructure.LogisticsManagement.TransportationEquipment.Interfaces;
+using ValviNor.Infrastructure.SystemManagement.UserMenu.Interfaces;
+using ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters;
+using ValviNor.UI.BananaManagement.FieldLossSurvey.Views;
+using ValviNor.UI.BananaManagement.Harvesting.Views;
 using ValviNor.Infrastructure.Auth.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Interfaces;
 using ValviNor.Infrastructure.Shared.Interfaces;
@@ -25,6 +42,8 @@ namespace ValviNor.UI
     {
         private readonly IMainView _mainView;
         private readonly IAuthService _authService;
+        private readonly IUserMenuService _userMenuService;
+        private List<UserMenuDto> _userMenus;
 
         private ILoginView _loginView;
         private List<ApplicationToken> _applicationTokens;
@@ -43,7 +62,10 @@ namespace ValviNor.UI
             _mainView.HarvestProcessingEntryButtonClicked += OnHarvestProcessingEntryButtonClick;
             _mainView.TestClicked += OnTestClick;
             _mainView.DatasetButtonClicked += OnDatasetButtonClick;
+            _mainView.FieldLossSurveyEntryButtonClicked += OnFieldLossSurveyEntryButtonClick;
+            _mainView.HarvestingEntryButtonClicked += OnHarvestingEntryButtonClick;
             this._authService = _mainView.AuthService;
+            this._userMenuService = _mainView.UserMenuService;
 
             _applicationTokens = new List<ApplicationToken>();
             // Starting value from the view; SuccessLogin replaces it with the signed-in token.
@@ -139,6 +161,11 @@ namespace ValviNor.UI
             // Shown only after both tokens are in the list, so the click handler can always find
             // "OperationCloudAudience".
             _mainView.ShowHarvestProcessingButton();
+            _mainView.ShowHarvestingButton();
+
+            // The field loss survey checks the signed-in user's menus, so it waits for them.
+            _userMenus = await _userMenuService.GetUserMenusAsync(_userToken.User.user_metadata.LocalUserId, evtefenCloudToken.Token);
+            _mainView.ShowFieldLossSurveyButton();
         }
 
         private void OnHarvestProcessingEntryButtonClick(object sender, EventArgs e)
@@ -163,6 +190,78 @@ namespace ValviNor.UI
             catch (Exception ex)
             {
                 // Adds the inner message when there is one, e.g. "Error : A\n\nDetails : B".
+                var message = ex.InnerException != null ? $"Error : {ex.Message}\n\nDetails : {ex.InnerException.Message}" : ex.Message;
+                MessageBox.Show(message, "Attention");
+            }
+        }
+    }
+
+        private void OnFieldLossSurveyEntryButtonClick(object sender, EventArgs e)
+        {
+            try
+            {
+                var view = (IMaintainFieldLossSurveyView)Program.ServiceProvider.GetService(typeof(MaintainFieldLossSurveyView));
+
+                // Refuses, by throwing, a user whose menus do not grant the survey.
+                var presenter = new MaintainFieldLossSurveyPresenter(view, _userMenus, _userToken, ApplicationTokenHandler.Handle(_applicationTokens, "OperationCloudAudience"), 15);
+
+                var form = (Form)view;
+
+                form.StartPosition = FormStartPosition.CenterScreen;
+
+                form.Show();
+            }
+            catch (Exception ex)
+            {
+                var message = ex.InnerException != null ? $"Error : {ex.Message}\n\nDetails : {ex.InnerException.Message}" : ex.Message;
+                MessageBox.Show(message, "Attention");
+            }
+        }
+
+        /// <summary>
+        /// Builds the harvesting screen's lists for plantation 15 the way BuildHarvestProcessing
+        /// builds the harvest processing ones, then opens the screen on a new record.
+        /// </summary>
+        private void OnHarvestingEntryButtonClick(object sender, EventArgs e)
+        {
+            try
+            {
+                var authToken = ApplicationTokenHandler.Handle(_applicationTokens, "OperationCloudAudience");
+                var provider = Program.ServiceProvider;
+                var harvestingService = (IHarvestingService)provider.GetService(typeof(IHarvestingService));
+                var varietyService = (IVarietyService)provider.GetService(typeof(IVarietyService));
+                var bananaEntityService = (IBananaEntityService)provider.GetService(typeof(IBananaEntityService));
+                var bananaPeriodService = (IBananaPeriodService)provider.GetService(typeof(IBananaPeriodService));
+                var plantationScopeService = (IPlantationScopeService)provider.GetService(typeof(IPlantationScopeService));
+                var acticvityService = (IActicvityService)provider.GetService(typeof(IActicvityService));
+                var operatorService = (IOperatorService)provider.GetService(typeof(IOperatorService));
+                var equipmentService = (ITransportationEquipmentService)provider.GetService(typeof(ITransportationEquipmentService));
+                var trailerService = (ITrailerService)provider.GetService(typeof(ITrailerService));
+                var teamService = (ITeamService)provider.GetService(typeof(ITeamService));
+
+                var harvestingBuilder = new HarvestingBuilder(harvestingService, varietyService, bananaEntityService, bananaPeriodService,
+                    plantationScopeService, acticvityService, operatorService, equipmentService, trailerService, teamService, authToken);
+
+                var harvestingBuild = (HarvestingBuild)harvestingBuilder.Harvesting.WithHarvestingId(0)
+                                                                        .AtPlantation(15)
+                                                                        .WithVarietyList()
+                                                                        .WithPlantationBananaEntityList(15)
+                                                                        .WithActivityList()
+                                                                        .WithOperatorList()
+                                                                        .WithTransportEquipmenetList()
+                                                                        .WithTrailerList()
+                                                                        .WithPlantationTeamList(15)
+                                                                        .WithBananaWorkingPeriod();
+
+                var form = new MaintainHarvestingView(harvestingBuild, harvestingService, varietyService, bananaEntityService, bananaPeriodService,
+                    plantationScopeService, acticvityService, operatorService, equipmentService, trailerService, teamService, _userToken, authToken);
+
+                form.StartPosition = FormStartPosition.CenterScreen;
+
+                form.Show();
+            }
+            catch (Exception ex)
+            {
                 var message = ex.InnerException != null ? $"Error : {ex.Message}\n\nDetails : {ex.InnerException.Message}" : ex.Message;
                 MessageBox.Show(message, "Attention");
             }

@@ -1,6 +1,7 @@
 using ValviNor.Core.Auth.Dtos;
 using ValviNor.Core.SystemManagement.Dtos;
 using ValviNor.Infrastructure.Auth.Interfaces;
+using ValviNor.Infrastructure.SystemManagement.UserMenu.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,6 +17,7 @@ namespace ValviNor.UI
     public class MainView : Form, IMainView
     {
         private readonly IAuthService _authService;
+        private readonly IUserMenuService _userMenuService;
         private List<ApplicationToken> _applicationTokens;     
         private string _path;
 
@@ -41,6 +43,8 @@ namespace ValviNor.UI
         }
 
         public IAuthService AuthService => _authService;
+
+        public IUserMenuService UserMenuService => _userMenuService;
 
         /// <summary>
         /// MainPresenter reads this once, in its constructor; setting it later does not reach the
@@ -68,9 +72,22 @@ namespace ValviNor.UI
             remove => DatasetButton.Click -= value;
         }
 
-        public MainView(IAuthService authService)
+        public event EventHandler FieldLossSurveyEntryButtonClicked
+        {
+            add => FieldLossSurveyEntryButton.Click += value;
+            remove => FieldLossSurveyEntryButton.Click -= value;
+        }
+
+        public event EventHandler HarvestingEntryButtonClicked
+        {
+            add => HarvestingEntryButton.Click += value;
+            remove => HarvestingEntryButton.Click -= value;
+        }
+
+        public MainView(IAuthService authService, IUserMenuService userMenuService)
         {
             _authService = authService;
+            _userMenuService = userMenuService;
             InitializeComponent();
             _applicationTokens = new List<ApplicationToken>();
         }
@@ -93,6 +110,16 @@ namespace ValviNor.UI
         public void ShowHarvestProcessingButton()
         {
             HarvestProcessingEntryButton.Visible = true;
+        }
+
+        public void ShowFieldLossSurveyButton()
+        {
+            FieldLossSurveyEntryButton.Visible = true;
+        }
+
+        public void ShowHarvestingButton()
+        {
+            HarvestingEntryButton.Visible = true;
         }
 
         #endregion ICommonView Members
@@ -118,6 +145,8 @@ namespace ValviNor.UI
             HarvestProcessingEntryButton = new System.Windows.Forms.Button();
             TestButton = new System.Windows.Forms.Button();
             DatasetButton = new System.Windows.Forms.Button();
+            FieldLossSurveyEntryButton = new System.Windows.Forms.Button();
+            HarvestingEntryButton = new System.Windows.Forms.Button();
             ofd = new OpenFileDialog();
             sfd = new SaveFileDialog();
             SuspendLayout();
@@ -151,6 +180,26 @@ namespace ValviNor.UI
             DatasetButton.UseVisualStyleBackColor = true;
             DatasetButton.Visible = false;
             // 
+            // FieldLossSurveyEntryButton
+            // 
+            FieldLossSurveyEntryButton.Location = new System.Drawing.Point(167, 76);
+            FieldLossSurveyEntryButton.Name = "FieldLossSurveyEntryButton";
+            FieldLossSurveyEntryButton.Size = new System.Drawing.Size(138, 86);
+            FieldLossSurveyEntryButton.TabIndex = 3;
+            FieldLossSurveyEntryButton.Text = "Field Loss Survey";
+            FieldLossSurveyEntryButton.UseVisualStyleBackColor = true;
+            FieldLossSurveyEntryButton.Visible = false;
+            // 
+            // HarvestingEntryButton
+            // 
+            HarvestingEntryButton.Location = new System.Drawing.Point(311, 76);
+            HarvestingEntryButton.Name = "HarvestingEntryButton";
+            HarvestingEntryButton.Size = new System.Drawing.Size(138, 86);
+            HarvestingEntryButton.TabIndex = 4;
+            HarvestingEntryButton.Text = "Harvesting";
+            HarvestingEntryButton.UseVisualStyleBackColor = true;
+            HarvestingEntryButton.Visible = false;
+            // 
             // ofd
             // 
             ofd.FileName = "openFileDialog1";
@@ -163,6 +212,8 @@ namespace ValviNor.UI
             Controls.Add(DatasetButton);
             Controls.Add(TestButton);
             Controls.Add(HarvestProcessingEntryButton);
+            Controls.Add(FieldLossSurveyEntryButton);
+            Controls.Add(HarvestingEntryButton);
             Name = "MainView";
             Text = "EVTEFEN Feature Review";
             WindowState = System.Windows.Forms.FormWindowState.Maximized;
@@ -175,6 +226,8 @@ namespace ValviNor.UI
         private Button HarvestProcessingEntryButton;
         private Button TestButton;
         private Button DatasetButton;
+        private Button FieldLossSurveyEntryButton;
+        private Button HarvestingEntryButton;
         private OpenFileDialog ofd;
         private SaveFileDialog sfd;
     }
