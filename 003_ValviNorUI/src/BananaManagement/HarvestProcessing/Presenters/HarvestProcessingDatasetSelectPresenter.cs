@@ -23,7 +23,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         private readonly int _plantationId;
         private readonly string _authToken;
         private string _path;
-        private List<HarvestProcessingDto> _harvestProcessings;
+        private List<HarvestProcessingCondenseDto> _harvestProcessings;
 
         public HarvestProcessingDatasetSelectPresenter(IDatasetSelectView datasetSelectView,
             int plantationId,
@@ -62,6 +62,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             try
             {
+                _harvestProcessings = await _harvestProcessingService.GetHarvestProcessingsAsync(0, _plantationId, _authToken,
+                    _datasetSelectView.GetFromDate(), _datasetSelectView.GetToDate());
             }
             catch (Exception ex)
             {
