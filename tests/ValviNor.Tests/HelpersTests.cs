@@ -86,7 +86,7 @@ namespace ValviNor.Tests
         }
 
         [Fact]
-        public void WeekNoHandler_ShowsTheWindowThatReachesIntoThePreviousYear()
+        public void WeekNoHandler_ShowsTheWindowThatReachesIntoThePreviousYear() => UiTestHelper.Run(() =>
         {
             var grid = new DataGridView();
             foreach (var week in new[] { 1, 2, 3, 4, 47, 48, 52 })
@@ -104,7 +104,7 @@ namespace ValviNor.Tests
                 .Select(c => c.HeaderText).ToList();
             Assert.Equal(new[] { "1", "2", "3", "52" }, visible);
             Assert.True(other.Visible);
-        }
+        });
 
         [Fact]
         public void WeekNoHandler_GetPeriodsKeepsTheWindowInsideTheYear()

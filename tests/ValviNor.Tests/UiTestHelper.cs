@@ -4,6 +4,9 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
+// Windows Forms under Mono keeps one message queue; the tests take turns with it.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ValviNor.Tests
 {
     /// <summary>
@@ -14,28 +17,48 @@ namespace ValviNor.Tests
     {
         public static readonly List<string> Messages = new List<string>();
 
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
         /// <summary>
-        /// Runs body on a new single-threaded-apartment thread and rethrows what it threw.
+        /// Mono posts every await continuation of Windows Forms to the thread that made the first
+        /// control, so all the tests' screens live on one single-threaded-apartment thread.
         /// </summary>
-        public static void Run(Action body)
+        private static readonly Thread UiThread = StartUiThread();
+
+        private static Thread StartUiThread()
         {
-            Exception error = null;
             var thread = new Thread(() =>
             {
                 var closer = new System.Windows.Forms.Timer { Interval = 50 };
                 closer.Tick += (s, e) => CloseMessageBoxes();
                 closer.Start();
-                try { body(); }
-                catch (Exception ex) { error = ex; }
-                finally
-                {
-                    closer.Stop();
-                    foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
-                }
-            });
+                foreach (var action in Work.GetConsumingEnumerable()) action();
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            thread.Join();
+            return thread;
+        }
+
+        /// <summary>
+        /// Runs body on the screens' thread and rethrows what it threw.
+        /// </summary>
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                Work.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception ex) { error = ex; }
+                    finally
+                    {
+                        foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
             if (error != null) throw new Exception(error.Message, error);
         }
 
