@@ -509,7 +509,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
 
         public void SetStockKeepingItem5TotalTextBox(string value = null)
         {
-            StockItem6TotalTextBox.Text = value;
+            StockItem5TotalTextBox.Text = value;
         }
 
         public void SetStockKeepingItem6TotalTextBox(string value = null)
