@@ -194,7 +194,6 @@ namespace ValviNor.UI
                 MessageBox.Show(message, "Attention");
             }
         }
-    }
 
         private void OnFieldLossSurveyEntryButtonClick(object sender, EventArgs e)
         {
