@@ -25,11 +25,11 @@ namespace Marvin.StreamExtensions
         }
 
         /// <summary>
-        /// Serializes objectToWrite as JSON into the stream; leaveOpen keeps the stream usable
-        /// afterwards.
+        /// Serializes objectToWrite as JSON into the stream; the stream stays open unless leaveOpen
+        /// is false, since the callers rewind it afterwards.
         /// </summary>
         public static void SerializeToJsonAndWrite<T>(this Stream stream, T objectToWrite,
-            Encoding encoding = null, int bufferSize = 1024, bool leaveOpen = false,
+            Encoding encoding = null, int bufferSize = 1024, bool leaveOpen = true,
             JsonSerializerSettings jsonSerializerSettings = null)
         {
             if (stream == null) throw new ArgumentNullException(nameof(stream));
