@@ -11,6 +11,14 @@ using ValviNor.Infrastructure.BananaManagement.BananaPeriod.Interfaces;
 using ValviNor.Infrastructure.SalesDistribution.Interfaces;
 using ValviNor.UI.BananaManagement.BananaPeriod.Services;
 using ValviNor.UI.SalesDistribution.Services;
+using ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.UnitParcela.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.Variety.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.BusinessEntity.Interfaces;
+using ValviNor.UI.BananaManagement.FieldLossSurvey.Services;
+using ValviNor.UI.BananaManagement.UnitParcela.Services;
+using ValviNor.UI.BananaManagement.Variety.Services;
+using ValviNor.UI.BananaManagement.BananaEntity.Services;
 
 namespace ValviNor.UI.Extensions
 {
@@ -40,6 +48,18 @@ namespace ValviNor.UI.Extensions
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
             services.AddHttpClient<IProductService, ProductApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IFieldLossSurveyService, FieldLossSurveyApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IUnitParcelaService, UnitParcelaApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IVarietyService, VarietyApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IBananaEntityService, BananaEntityApiService>()
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
             return services;

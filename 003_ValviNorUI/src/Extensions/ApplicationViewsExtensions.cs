@@ -2,6 +2,7 @@ using ValviNor.UI.Auth.Views;
 using Microsoft.Extensions.DependencyInjection;
 using ValviNor.UI.Shared.Views;
 using ValviNor.UI.BananaManagement.HarvestProcessing.Views;
+using ValviNor.UI.BananaManagement.FieldLossSurvey.Views;
 
 namespace ValviNor.UI.Extensions
 {
@@ -17,6 +18,8 @@ namespace ValviNor.UI.Extensions
             services.AddTransient(typeof(MaintainHarvestProcessingView));
             services.AddTransient(typeof(HarvestProcessingSelectView));
             services.AddTransient(typeof(DatasetSelectView));
+            services.AddTransient(typeof(MaintainFieldLossSurveyView));
+            services.AddTransient(typeof(FieldLossSurveySelectView));
             return services;
         }
     }

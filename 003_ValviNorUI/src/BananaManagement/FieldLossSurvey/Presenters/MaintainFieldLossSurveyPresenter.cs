@@ -1,4 +1,3 @@
-using DevExpress.Utils;
 using ValviNor.Core.BananaManagement.Dtos;
 using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
 using ValviNor.Infrastructure.BananaManagement.BananaPeriod.Interfaces;
