@@ -37,6 +37,14 @@ using ValviNor.UI.DocumentManagement.DocumentRequester.Services;
 using ValviNor.UI.FinancialAccounting.Period.Services;
 using ValviNor.UI.SystemManagement.UserCompany.Services;
 using ValviNor.UI.SystemManagement.UserMenu.Services;
+using ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.UnitParcela.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.Variety.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.BusinessEntity.Interfaces;
+using ValviNor.UI.BananaManagement.FieldLossSurvey.Services;
+using ValviNor.UI.BananaManagement.UnitParcela.Services;
+using ValviNor.UI.BananaManagement.Variety.Services;
+using ValviNor.UI.BananaManagement.BananaEntity.Services;
 
 namespace ValviNor.UI.Extensions
 {
@@ -105,6 +113,16 @@ namespace ValviNor.UI.Extensions
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
             services.AddHttpClient<IUserMenuService, UserMenuService>()
+            services.AddHttpClient<IFieldLossSurveyService, FieldLossSurveyApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IUnitParcelaService, UnitParcelaApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IVarietyService, VarietyApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IBananaEntityService, BananaEntityApiService>()
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
             return services;
