@@ -113,6 +113,8 @@ namespace ValviNor.UI.Extensions
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
             services.AddHttpClient<IUserMenuService, UserMenuService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
             services.AddHttpClient<IFieldLossSurveyService, FieldLossSurveyApiService>()
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
