@@ -45,6 +45,18 @@ using ValviNor.UI.BananaManagement.FieldLossSurvey.Services;
 using ValviNor.UI.BananaManagement.UnitParcela.Services;
 using ValviNor.UI.BananaManagement.Variety.Services;
 using ValviNor.UI.BananaManagement.BananaEntity.Services;
+using ValviNor.Infrastructure.BananaManagement.Harvesting.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.Activity.Interfaces;
+using ValviNor.Infrastructure.BananaManagement.Teams.Interfaces;
+using ValviNor.Infrastructure.LogisticsManagement.Operator.Interfaces;
+using ValviNor.Infrastructure.LogisticsManagement.TransportationEquipment.Interfaces;
+using ValviNor.Infrastructure.LogisticsManagement.Trailer.Interfaces;
+using ValviNor.UI.BananaManagement.Harvesting.Services;
+using ValviNor.UI.BananaManagement.Activity.Services;
+using ValviNor.UI.BananaManagement.Teams.Services;
+using ValviNor.UI.LogisticsManagement.Operator.Services;
+using ValviNor.UI.LogisticsManagement.TransportationEquipment.Services;
+using ValviNor.UI.LogisticsManagement.Trailer.Services;
 
 namespace ValviNor.UI.Extensions
 {
@@ -125,6 +137,24 @@ namespace ValviNor.UI.Extensions
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
             services.AddHttpClient<IBananaEntityService, BananaEntityApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IHarvestingService, HarvestingApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IActicvityService, ActivityApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<IOperatorService, OperatorApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<ITransportationEquipmentService, TransportationEquipmentApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<ITrailerService, TrailerApiService>()
+                .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+
+            services.AddHttpClient<ITeamService, TeamApiService>()
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
             return services;

@@ -4,6 +4,7 @@ using ValviNor.UI.Shared;
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace ValviNor.UI.BananaManagement.Harvesting.Views
@@ -132,8 +133,55 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 
 		private void RejectedTextBox_Enter (object sender, EventArgs e) => TextBoxColorHandler.Handle ((TextBox)sender);
 
+		/// <summary>
+		/// Deletes the harvesting on screen and, as after a save, shows a blank template of the
+		/// same plantation. Nothing is sent unless the clerk confirms.
+		/// </summary>
 		private async void DeleteToolStripButton_Click (object sender, EventArgs e)
 		{
+			DialogResult _dialogResult = MessageBox.Show ($"You are about to delete harvesting no. {_harvesting.HarvestingId}.\nDo you want to proceed?", "Attention", MessageBoxButtons.YesNo);
+			if (_dialogResult != DialogResult.Yes)
+				return;
+
+			try
+			{
+				LoaderPanel.Visible = true;
+				LoaderLabel.Text = "Deleting data ...";
+
+				var taskDeleteHarvesting = _harvestingService.DeleteHarvestingAsync (_harvesting.HarvestingId, _harvesting.PlantationId, _authToken);
+				// Runs only after a successful delete: the value the delete returns is kept in the
+				// build's record id for the message below, and a blank template replaces the record.
+				var taskGetNewHarvesting = taskDeleteHarvesting.ContinueWith (
+					deletedHarvesting =>
+					{
+						_harvestingBuild.Harvesting.HarvestingId = deletedHarvesting.Result;
+						_harvesting = _harvestingService.GetHarvestingAsync (0, _harvesting.PlantationId, _authToken).Result;
+						_isEditing = false;
+						SetPinned ();
+					},
+					TaskContinuationOptions.OnlyOnRanToCompletion);
+
+				// A failed delete cancels the continuation, and WaitAll reports it as an
+				// AggregateException whose InnerException holds the cause.
+				await Task.Run (() => Task.WaitAll (taskDeleteHarvesting, taskGetNewHarvesting));
+				await Task.Delay (1000);
+				LoaderPanel.Visible = false;
+				MessageBox.Show ($"Harvesting no. {_harvestingBuild.Harvesting.HarvestingId} was deleted.");
+			}
+			catch (Exception ex)
+			{
+				LoaderPanel.Visible = false;
+				MessageBox.Show (
+					$"Unable to delete harvesting no. {_harvesting.HarvestingId}!" +
+					$"\n\nCause : {ex.Message}" +
+					$"\nDetails : {ex.InnerException?.Message}" +
+					"\n\nPlease contact IT department for assistance.", "Attention", MessageBoxButtons.OK);
+				return;
+			}
+
+			_isEditing = false;
+			HarvestingBindingSource.DataSource = _harvesting;
+			HarvestingBindingSource.ResetBindings (false);
 		}
 
 		/// <summary>

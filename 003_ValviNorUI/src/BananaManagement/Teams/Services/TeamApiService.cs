@@ -1,0 +1,309 @@
+using Marvin.StreamExtensions;
+using ValviNor.Core.BananaManagement.Dtos;
+using ValviNor.Infrastructure.BananaManagement.Teams.Interfaces;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace ValviNor.UI.BananaManagement.Teams.Services
+{
+    /// <summary>
+    /// Wraps the team and plantation team endpoints of the web API. Every method sends a bearer token
+    /// and turns 401, 404 and 400 responses into exceptions with readable messages.
+    /// </summary>
+    public class TeamApiService : ITeamService
+    {
+        /// <summary>
+        /// One source serves every request from this instance and is never reset.
+        /// </summary>
+        private readonly CancellationTokenSource _cancellationTokenSource;
+        private HttpClient HttpClient { get; }
+
+        public TeamApiService(HttpClient httpClient)
+        {
+            HttpClient = httpClient;
+            _cancellationTokenSource = new CancellationTokenSource();
+            SetDefaults();
+        }
+
+        private void SetDefaults()
+        {
+            var address = ConfigurationManager.AppSettings["OperationCloudBaseAddress"];
+            HttpClient.BaseAddress = new Uri(address);
+            // Clearing removes every default header, so the Authorization header has to be added
+            // to each request.
+            HttpClient.DefaultRequestHeaders.Clear();
+            HttpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+        }
+
+        public async Task<List<TeamDto>> GetTeamsAsync(string authToken)
+        {
+            using (var request = new HttpRequestMessage(HttpMethod.Get, $"api/teams"))
+            {
+                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+                request.Headers.Add("Authorization", "Bearer " + authToken);
+                using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead, _cancellationTokenSource.Token).ConfigureAwait(false))
+                {
+                    if (!response.IsSuccessStatusCode)
+                    {
+                        if (response.StatusCode == HttpStatusCode.Unauthorized) { throw new Exception("You are not authorized to access this resource!"); }
+                        if (response.StatusCode == HttpStatusCode.NotFound) { throw new Exception("The requested resource was not found!"); }
+                        if (response.StatusCode == HttpStatusCode.BadRequest) { throw new Exception("Request content is invalid!"); }
+                        response.EnsureSuccessStatusCode();
+                    }
+                    var stream = await response.Content.ReadAsStreamAsync();
+                    return stream.ReadAndDeserializeFromJson<List<TeamDto>>();
+                }
+            }
+        }
+
+        public async Task<TeamDto> GetTeamAsync(int id, string authToken)
+        {
+            using (var request = new HttpRequestMessage(HttpMethod.Get, $"api/teams/{id}"))
+            {
+                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+                request.Headers.Add("Authorization", "Bearer " + authToken);
+                using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead, _cancellationTokenSource.Token).ConfigureAwait(false))
+                {
+                    if (!response.IsSuccessStatusCode)
+                    {
+                        if (response.StatusCode == HttpStatusCode.Unauthorized) { throw new Exception("You are not authorized to access this resource!"); }
+                        if (response.StatusCode == HttpStatusCode.NotFound) { throw new Exception("The requested resource was not found!"); }
+                        if (response.StatusCode == HttpStatusCode.BadRequest) { throw new Exception("Request content is invalid!"); }
+                        response.EnsureSuccessStatusCode();
+                    }
+                    var stream = await response.Content.ReadAsStreamAsync();
+                    return stream.ReadAndDeserializeFromJson<TeamDto>();
+                }
+            }
+        }
+
+        public async Task<TeamDto> CreateTeamAsync(TeamDto team, string authToken)
+        {
+            var memoryContentStream = new System.IO.MemoryStream();
+            memoryContentStream.SerializeToJsonAndWrite(team, new UTF8Encoding(), 1024, true);
+            memoryContentStream.Seek(0, System.IO.SeekOrigin.Begin);
+            using (var request = new HttpRequestMessage(HttpMethod.Post, $"api/teams"))
+            {
+                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+                request.Headers.Add("Authorization", "Bearer " + authToken);
+                using (var streamContent = new StreamContent(memoryContentStream))
+                {
+                    streamContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                    request.Content = streamContent;
+                    using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead, _cancellationTokenSource.Token).ConfigureAwait(false))
+                    {
+                        if (!response.IsSuccessStatusCode)
+                        {
+                            if (response.StatusCode == HttpStatusCode.Unauthorized) { throw new Exception("You are not authorized to access this resource!"); }
+                            if (response.StatusCode == HttpStatusCode.NotFound) { throw new Exception("The requested resource was not found!"); }
+                            if (response.StatusCode == HttpStatusCode.BadRequest) { throw new Exception("Request content is invalid!"); }
+                            response.EnsureSuccessStatusCode();
+                        }
+                        var stream = await response.Content.ReadAsStreamAsync();
+                        return stream.ReadAndDeserializeFromJson<TeamDto>();
+                    }
+                }
+            }
+        }
+
+        public async Task<TeamDto> UpdateTeamAsync(TeamDto team, int id, string authToken)
+        {
+            var memoryContentStream = new System.IO.MemoryStream();
+            memoryContentStream.SerializeToJsonAndWrite(team, new UTF8Encoding(), 1024, true);
+            memoryContentStream.Seek(0, System.IO.SeekOrigin.Begin);
+            using (var request = new HttpRequestMessage(HttpMethod.Put, $"api/teams/{id}"))
+            {
+                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+                request.Headers.Add("Authorization", "Bearer " + authToken);
+                using (var streamContent = new StreamContent(memoryContentStream))
+                {
+                    streamContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                    request.Content = streamContent;
+                    using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead, _cancellationTokenSource.Token).ConfigureAwait(false))
+                    {
+                        if (!response.IsSuccessStatusCode)
+                        {
+                            if (response.StatusCode == HttpStatusCode.Unauthorized) { throw new Exception("You are not authorized to access this resource!"); }
+                            if (response.StatusCode == HttpStatusCode.NotFound) { throw new Exception("The requested resource was not found!"); }
+                            if (response.StatusCode == HttpStatusCode.BadRequest) { throw new Exception("Request content is invalid!"); }
+                            response.EnsureSuccessStatusCode();
+                        }
+                        var stream = await response.Content.ReadAsStreamAsync();
+                        return stream.ReadAndDeserializeFromJson<TeamDto>();
+                    }
+                }
+            }
+        }
+
+        public async Task<int> DeleteTeamAsync(int id, string authToken)
+        {
+            using (var request = new HttpRequestMessage(HttpMethod.Delete, $"api/teams/{id}"))
+            {
+                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+                request.Headers.Add("Authorization", "Bearer " + authToken);
+                using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead, _cancellationTokenSource.Token).ConfigureAwait(false))
+                {
+                    if (!response.IsSuccessStatusCode)
+                    {
+                        if (response.StatusCode == HttpStatusCode.Unauthorized) { throw new Exception("You are not authorized to access this resource!"); }
+                        if (response.StatusCode == HttpStatusCode.NotFound) { throw new Exception("The requested resource was not found!"); }
+                        if (response.StatusCode == HttpStatusCode.BadRequest) { throw new Exception("Request content is invalid!"); }
+                        response.EnsureSuccessStatusCode();
+                    }
+                    var stream = await response.Content.ReadAsStreamAsync();
+                    // The body of a delete response is read as a bare JSON integer.
+                    return stream.ReadAndDeserializeFromJson<int>();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Lists the teams of one plantation.
+        /// </summary>
+        public async Task<List<PlantationTeamDto>> GetPlantationTeamsAsync(int plantationId, string authToken)
+        {
+            using (var request = new HttpRequestMessage(HttpMethod.Get, $"api/plantation-teams?plantationId={plantationId}"))
+            {
+                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+                request.Headers.Add("Authorization", "Bearer " + authToken);
+                using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead, _cancellationTokenSource.Token).ConfigureAwait(false))
+                {
+                    if (!response.IsSuccessStatusCode)
+                    {
+                        if (response.StatusCode == HttpStatusCode.Unauthorized) { throw new Exception("You are not authorized to access this resource!"); }
+                        if (response.StatusCode == HttpStatusCode.NotFound) { throw new Exception("The requested resource was not found!"); }
+                        if (response.StatusCode == HttpStatusCode.BadRequest) { throw new Exception("Request content is invalid!"); }
+                        response.EnsureSuccessStatusCode();
+                    }
+                    var stream = await response.Content.ReadAsStreamAsync();
+                    return stream.ReadAndDeserializeFromJson<List<PlantationTeamDto>>();
+                }
+            }
+        }
+
+        public async Task<PlantationTeamDto> GetPlantationTeamAsync(int id, int plantationId, string authToken)
+        {
+            using (var request = new HttpRequestMessage(HttpMethod.Get, $"api/plantation-teams/{id}?plantationId={plantationId}"))
+            {
+                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+                request.Headers.Add("Authorization", "Bearer " + authToken);
+                using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead, _cancellationTokenSource.Token).ConfigureAwait(false))
+                {
+                    if (!response.IsSuccessStatusCode)
+                    {
+                        if (response.StatusCode == HttpStatusCode.Unauthorized) { throw new Exception("You are not authorized to access this resource!"); }
+                        if (response.StatusCode == HttpStatusCode.NotFound) { throw new Exception("The requested resource was not found!"); }
+                        if (response.StatusCode == HttpStatusCode.BadRequest) { throw new Exception("Request content is invalid!"); }
+                        response.EnsureSuccessStatusCode();
+                    }
+                    var stream = await response.Content.ReadAsStreamAsync();
+                    return stream.ReadAndDeserializeFromJson<PlantationTeamDto>();
+                }
+            }
+        }
+
+        public async Task<PlantationTeamDto> CreatePlantationTeamAsync(PlantationTeamDto plantationTeam, string authToken)
+        {
+            var memoryContentStream = new System.IO.MemoryStream();
+            memoryContentStream.SerializeToJsonAndWrite(plantationTeam, new UTF8Encoding(), 1024, true);
+            memoryContentStream.Seek(0, System.IO.SeekOrigin.Begin);
+            using (var request = new HttpRequestMessage(HttpMethod.Post, $"api/plantation-teams"))
+            {
+                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+                request.Headers.Add("Authorization", "Bearer " + authToken);
+                using (var streamContent = new StreamContent(memoryContentStream))
+                {
+                    streamContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                    request.Content = streamContent;
+                    using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead, _cancellationTokenSource.Token).ConfigureAwait(false))
+                    {
+                        if (!response.IsSuccessStatusCode)
+                        {
+                            if (response.StatusCode == HttpStatusCode.Unauthorized) { throw new Exception("You are not authorized to access this resource!"); }
+                            if (response.StatusCode == HttpStatusCode.NotFound) { throw new Exception("The requested resource was not found!"); }
+                            if (response.StatusCode == HttpStatusCode.BadRequest) { throw new Exception("Request content is invalid!"); }
+                            response.EnsureSuccessStatusCode();
+                        }
+                        var stream = await response.Content.ReadAsStreamAsync();
+                        return stream.ReadAndDeserializeFromJson<PlantationTeamDto>();
+                    }
+                }
+            }
+        }
+
+        public async Task<PlantationTeamDto> UpdatePlantationTeamAsync(PlantationTeamDto plantationTeam, int id, int plantationId, string authToken)
+        {
+            var memoryContentStream = new System.IO.MemoryStream();
+            memoryContentStream.SerializeToJsonAndWrite(plantationTeam, new UTF8Encoding(), 1024, true);
+            memoryContentStream.Seek(0, System.IO.SeekOrigin.Begin);
+            using (var request = new HttpRequestMessage(HttpMethod.Put, $"api/plantation-teams/{id}?plantationId={plantationId}"))
+            {
+                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+                request.Headers.Add("Authorization", "Bearer " + authToken);
+                using (var streamContent = new StreamContent(memoryContentStream))
+                {
+                    streamContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                    request.Content = streamContent;
+                    using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead, _cancellationTokenSource.Token).ConfigureAwait(false))
+                    {
+                        if (!response.IsSuccessStatusCode)
+                        {
+                            if (response.StatusCode == HttpStatusCode.Unauthorized) { throw new Exception("You are not authorized to access this resource!"); }
+                            if (response.StatusCode == HttpStatusCode.NotFound) { throw new Exception("The requested resource was not found!"); }
+                            if (response.StatusCode == HttpStatusCode.BadRequest) { throw new Exception("Request content is invalid!"); }
+                            response.EnsureSuccessStatusCode();
+                        }
+                        var stream = await response.Content.ReadAsStreamAsync();
+                        return stream.ReadAndDeserializeFromJson<PlantationTeamDto>();
+                    }
+                }
+            }
+        }
+
+        public async Task<int> DeletePlantationTeamAsync(int id, int plantationId, string authToken)
+        {
+            using (var request = new HttpRequestMessage(HttpMethod.Delete, $"api/plantation-teams/{id}?plantationId={plantationId}"))
+            {
+                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+                request.Headers.Add("Authorization", "Bearer " + authToken);
+                using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead, _cancellationTokenSource.Token).ConfigureAwait(false))
+                {
+                    if (!response.IsSuccessStatusCode)
+                    {
+                        if (response.StatusCode == HttpStatusCode.Unauthorized) { throw new Exception("You are not authorized to access this resource!"); }
+                        if (response.StatusCode == HttpStatusCode.NotFound) { throw new Exception("The requested resource was not found!"); }
+                        if (response.StatusCode == HttpStatusCode.BadRequest) { throw new Exception("Request content is invalid!"); }
+                        response.EnsureSuccessStatusCode();
+                    }
+                    var stream = await response.Content.ReadAsStreamAsync();
+                    // The body of a delete response is read as a bare JSON integer.
+                    return stream.ReadAndDeserializeFromJson<int>();
+                }
+            }
+        }
+
+        public void CancelHttpRequest()
+        {
+            // Cancel is one-way. Once it has fired, this instance cannot send requests again.
+            if (!_cancellationTokenSource.IsCancellationRequested)
+                _cancellationTokenSource.Cancel();
+        }
+    }
+}
