@@ -7,7 +7,12 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
         /// <summary>
         /// Lays out the controls that the other pieces declare and joins each of their handlers
         /// to its control. The form's own fields are declared in MaintainHarvestingView.cs; only
-        /// the captions are declared here.
+        /// the captions are declared here. Each binding writes to the record as its control
+        /// changes, so a save never misses the field still being edited; a value that does not
+        /// read as the field's type is left out, and an emptied nullable field writes null.
+        /// FormattingEnabled and DataSourceNullValue are set after each binding is made, since
+        /// Mono's Binding ignores the constructor's formattingEnabled and writes DBNull by
+        /// default.
         /// </summary>
         private void InitializeComponent()
         {
@@ -288,8 +293,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // HarvestingItemsBindingSource
             // 
-            this.HarvestingItemsBindingSource.DataMember = "HarvestingItems";
-            this.HarvestingItemsBindingSource.DataSource = this.HarvestingBindingSource;
+            this.HarvestingItemsBindingSource.DataSource = typeof(ValviNor.Core.BananaManagement.Harvesting.Dtos.HarvestingItemDto);
             // 
             // VarietyBindingSource
             // 
@@ -433,7 +437,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // HarvestingDateEdit
             // 
-            this.HarvestingDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "HarvestingDate", true));
+            this.HarvestingDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "HarvestingDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.HarvestingDateEdit.DataBindings["EditValue"].FormattingEnabled = true;
             this.HarvestingDateEdit.Location = new System.Drawing.Point(90, 92);
             this.HarvestingDateEdit.Name = "HarvestingDateEdit";
             this.HarvestingDateEdit.Size = new System.Drawing.Size(110, 20);
@@ -451,7 +456,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // harvestingIdTextBox
             // 
-            this.harvestingIdTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "HarvestingId", true));
+            this.harvestingIdTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "HarvestingId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.harvestingIdTextBox.DataBindings["Text"].FormattingEnabled = true;
             this.harvestingIdTextBox.Location = new System.Drawing.Point(305, 92);
             this.harvestingIdTextBox.Name = "harvestingIdTextBox";
             this.harvestingIdTextBox.ReadOnly = true;
@@ -468,7 +474,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // plantationNameTextBox
             // 
-            this.plantationNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "PlantationName", true));
+            this.plantationNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "PlantationName", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.plantationNameTextBox.DataBindings["Text"].FormattingEnabled = true;
             this.plantationNameTextBox.Location = new System.Drawing.Point(470, 92);
             this.plantationNameTextBox.Name = "plantationNameTextBox";
             this.plantationNameTextBox.ReadOnly = true;
@@ -485,7 +492,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // bananaDocumentNameTextBox
             // 
-            this.bananaDocumentNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "BananaDocumentName", true));
+            this.bananaDocumentNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "BananaDocumentName", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.bananaDocumentNameTextBox.DataBindings["Text"].FormattingEnabled = true;
             this.bananaDocumentNameTextBox.Location = new System.Drawing.Point(735, 92);
             this.bananaDocumentNameTextBox.Name = "bananaDocumentNameTextBox";
             this.bananaDocumentNameTextBox.ReadOnly = true;
@@ -502,13 +510,14 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // VarietyLookUpEdit
             // 
-            this.VarietyLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "VarietyId", true));
+            this.VarietyLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "VarietyId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.VarietyLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
             this.VarietyLookUpEdit.Location = new System.Drawing.Point(90, 120);
             this.VarietyLookUpEdit.Name = "VarietyLookUpEdit";
             this.VarietyLookUpEdit.Properties.DataSource = this.VarietyBindingSource;
             this.VarietyLookUpEdit.Properties.DisplayMember = "Name";
             this.VarietyLookUpEdit.Properties.ValueMember = "VarietyId";
-            this.VarietyLookUpEdit.Size = new System.Drawing.Size(180, 20);
+            this.VarietyLookUpEdit.Size = new System.Drawing.Size(110, 20);
             this.VarietyLookUpEdit.TabIndex = 1;
             this.VarietyLookUpEdit.Enter += new System.EventHandler(this.VarietyLookUpEdit_Enter);
             this.VarietyLookUpEdit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.VarietyLookUpEdit_KeyPress);
@@ -524,7 +533,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // tripIdTextBox
             // 
-            this.tripIdTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "TripId", true));
+            this.tripIdTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "TripId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.tripIdTextBox.DataBindings["Text"].FormattingEnabled = true;
             this.tripIdTextBox.Location = new System.Drawing.Point(305, 120);
             this.tripIdTextBox.Name = "tripIdTextBox";
             this.tripIdTextBox.Size = new System.Drawing.Size(80, 20);
@@ -551,7 +561,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // TeamLookUpEdit
             // 
-            this.TeamLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "TeamId", true));
+            this.TeamLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "TeamId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.TeamLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.TeamLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.TeamLookUpEdit.Location = new System.Drawing.Point(1050, 120);
             this.TeamLookUpEdit.Name = "TeamLookUpEdit";
             this.TeamLookUpEdit.Properties.DataSource = this.PlantationTeamBindingSource;
@@ -572,7 +584,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // tripNoTextBox
             // 
-            this.tripNoTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "TripNo", true));
+            this.tripNoTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "TripNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.tripNoTextBox.DataBindings["Text"].FormattingEnabled = true;
+            this.tripNoTextBox.DataBindings["Text"].DataSourceNullValue = null;
             this.tripNoTextBox.Location = new System.Drawing.Point(1050, 147);
             this.tripNoTextBox.Name = "tripNoTextBox";
             this.tripNoTextBox.Size = new System.Drawing.Size(140, 20);
@@ -591,7 +605,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // EquipmentLookUpEdit
             // 
-            this.EquipmentLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "EquipmentId", true));
+            this.EquipmentLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "EquipmentId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.EquipmentLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.EquipmentLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.EquipmentLookUpEdit.Location = new System.Drawing.Point(1050, 174);
             this.EquipmentLookUpEdit.Name = "EquipmentLookUpEdit";
             this.EquipmentLookUpEdit.Properties.DataSource = this.EquipmentBindingSource;
@@ -612,7 +628,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // TrailerLookUpEdit
             // 
-            this.TrailerLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "TrailerId", true));
+            this.TrailerLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "TrailerId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.TrailerLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.TrailerLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.TrailerLookUpEdit.Location = new System.Drawing.Point(1050, 201);
             this.TrailerLookUpEdit.Name = "TrailerLookUpEdit";
             this.TrailerLookUpEdit.Properties.DataSource = this.TrailerBindingSource;
@@ -633,7 +651,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // manCountTextBox
             // 
-            this.manCountTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "ManCount", true));
+            this.manCountTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "ManCount", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.manCountTextBox.DataBindings["Text"].FormattingEnabled = true;
             this.manCountTextBox.Location = new System.Drawing.Point(1050, 228);
             this.manCountTextBox.Name = "manCountTextBox";
             this.manCountTextBox.Size = new System.Drawing.Size(140, 20);
@@ -652,7 +671,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // formalinQtyTextBox
             // 
-            this.formalinQtyTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "FormalinQty", true));
+            this.formalinQtyTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "FormalinQty", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.formalinQtyTextBox.DataBindings["Text"].FormattingEnabled = true;
             this.formalinQtyTextBox.Location = new System.Drawing.Point(1050, 255);
             this.formalinQtyTextBox.Name = "formalinQtyTextBox";
             this.formalinQtyTextBox.Size = new System.Drawing.Size(140, 20);
@@ -671,7 +691,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // dowecideQtyTextBox
             // 
-            this.dowecideQtyTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "DowecideQty", true));
+            this.dowecideQtyTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "DowecideQty", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dowecideQtyTextBox.DataBindings["Text"].FormattingEnabled = true;
             this.dowecideQtyTextBox.Location = new System.Drawing.Point(1050, 282);
             this.dowecideQtyTextBox.Name = "dowecideQtyTextBox";
             this.dowecideQtyTextBox.Size = new System.Drawing.Size(140, 20);
@@ -686,6 +707,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             this.HarvestingItemsDataGridView.AllowUserToAddRows = false;
             this.HarvestingItemsDataGridView.AllowUserToDeleteRows = false;
             this.HarvestingItemsDataGridView.AutoGenerateColumns = false;
+            this.HarvestingItemsDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.HarvestingItemsDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.HarvestingItemsDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.SequenceId,
@@ -724,6 +746,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             this.SequenceId.HeaderText = "No.";
             this.SequenceId.Name = "SequenceId";
             this.SequenceId.ReadOnly = true;
+            this.SequenceId.FillWeight = 40F;
             this.SequenceId.Width = 40;
             // 
             // dataGridViewTextBoxColumn1
@@ -748,91 +771,104 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             this.BananaEntityName.HeaderText = "Banana entity";
             this.BananaEntityName.Name = "BananaEntityName";
             this.BananaEntityName.ReadOnly = true;
-            this.BananaEntityName.Width = 190;
+            this.BananaEntityName.FillWeight = 200F;
+            this.BananaEntityName.Width = 200;
             // 
             // Age16Qty
             // 
             this.Age16Qty.DataPropertyName = "Age16Qty";
             this.Age16Qty.HeaderText = "Age 16";
             this.Age16Qty.Name = "Age16Qty";
-            this.Age16Qty.Width = 48;
+            this.Age16Qty.FillWeight = 50F;
+            this.Age16Qty.Width = 50;
             // 
             // Age15Qty
             // 
             this.Age15Qty.DataPropertyName = "Age15Qty";
             this.Age15Qty.HeaderText = "Age 15";
             this.Age15Qty.Name = "Age15Qty";
-            this.Age15Qty.Width = 48;
+            this.Age15Qty.FillWeight = 50F;
+            this.Age15Qty.Width = 50;
             // 
             // Age14Qty
             // 
             this.Age14Qty.DataPropertyName = "Age14Qty";
             this.Age14Qty.HeaderText = "Age 14";
             this.Age14Qty.Name = "Age14Qty";
-            this.Age14Qty.Width = 48;
+            this.Age14Qty.FillWeight = 50F;
+            this.Age14Qty.Width = 50;
             // 
             // Age13Qty
             // 
             this.Age13Qty.DataPropertyName = "Age13Qty";
             this.Age13Qty.HeaderText = "Age 13";
             this.Age13Qty.Name = "Age13Qty";
-            this.Age13Qty.Width = 48;
+            this.Age13Qty.FillWeight = 50F;
+            this.Age13Qty.Width = 50;
             // 
             // Age12Qty
             // 
             this.Age12Qty.DataPropertyName = "Age12Qty";
             this.Age12Qty.HeaderText = "Age 12";
             this.Age12Qty.Name = "Age12Qty";
-            this.Age12Qty.Width = 48;
+            this.Age12Qty.FillWeight = 50F;
+            this.Age12Qty.Width = 50;
             // 
             // Age11Qty
             // 
             this.Age11Qty.DataPropertyName = "Age11Qty";
             this.Age11Qty.HeaderText = "Age 11";
             this.Age11Qty.Name = "Age11Qty";
-            this.Age11Qty.Width = 48;
+            this.Age11Qty.FillWeight = 50F;
+            this.Age11Qty.Width = 50;
             // 
             // Age10Qty
             // 
             this.Age10Qty.DataPropertyName = "Age10Qty";
             this.Age10Qty.HeaderText = "Age 10";
             this.Age10Qty.Name = "Age10Qty";
-            this.Age10Qty.Width = 48;
+            this.Age10Qty.FillWeight = 50F;
+            this.Age10Qty.Width = 50;
             // 
             // Age9Qty
             // 
             this.Age9Qty.DataPropertyName = "Age9Qty";
             this.Age9Qty.HeaderText = "Age 9";
             this.Age9Qty.Name = "Age9Qty";
-            this.Age9Qty.Width = 48;
+            this.Age9Qty.FillWeight = 50F;
+            this.Age9Qty.Width = 50;
             // 
             // Age8Qty
             // 
             this.Age8Qty.DataPropertyName = "Age8Qty";
             this.Age8Qty.HeaderText = "Age 8";
             this.Age8Qty.Name = "Age8Qty";
-            this.Age8Qty.Width = 48;
+            this.Age8Qty.FillWeight = 50F;
+            this.Age8Qty.Width = 50;
             // 
             // Age7Qty
             // 
             this.Age7Qty.DataPropertyName = "Age7Qty";
             this.Age7Qty.HeaderText = "Age 7";
             this.Age7Qty.Name = "Age7Qty";
-            this.Age7Qty.Width = 48;
+            this.Age7Qty.FillWeight = 50F;
+            this.Age7Qty.Width = 50;
             // 
             // NoTagQty
             // 
             this.NoTagQty.DataPropertyName = "NoTagQty";
             this.NoTagQty.HeaderText = "No tag";
             this.NoTagQty.Name = "NoTagQty";
-            this.NoTagQty.Width = 55;
+            this.NoTagQty.FillWeight = 60F;
+            this.NoTagQty.Width = 60;
             // 
             // RejectedQty
             // 
             this.RejectedQty.DataPropertyName = "RejectedQty";
             this.RejectedQty.HeaderText = "Rejected";
             this.RejectedQty.Name = "RejectedQty";
-            this.RejectedQty.Width = 60;
+            this.RejectedQty.FillWeight = 65F;
+            this.RejectedQty.Width = 65;
             // 
             // YearBag
             // 
@@ -861,7 +897,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             this.LineTotal.HeaderText = "Total";
             this.LineTotal.Name = "LineTotal";
             this.LineTotal.ReadOnly = true;
-            this.LineTotal.Width = 70;
+            this.LineTotal.FillWeight = 73F;
+            this.LineTotal.Width = 73;
             // 
             // BananaEntityLookUpEdit
             // 
@@ -870,7 +907,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             this.BananaEntityLookUpEdit.Properties.DataSource = this.BananaEntityBindingSource;
             this.BananaEntityLookUpEdit.Properties.DisplayMember = "BananaEntityName";
             this.BananaEntityLookUpEdit.Properties.ValueMember = "BananaEntityId";
-            this.BananaEntityLookUpEdit.Size = new System.Drawing.Size(230, 20);
+            this.BananaEntityLookUpEdit.Size = new System.Drawing.Size(240, 20);
             this.BananaEntityLookUpEdit.TabIndex = 3;
             this.BananaEntityLookUpEdit.Enter += new System.EventHandler(this.BananaEntityLookUpEdit_Enter);
             this.BananaEntityLookUpEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BananaEntityLookUpEdit_KeyDown);
@@ -880,9 +917,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age16TextBox
             // 
-            this.Age16TextBox.Location = new System.Drawing.Point(243, 384);
+            this.Age16TextBox.Location = new System.Drawing.Point(253, 384);
             this.Age16TextBox.Name = "Age16TextBox";
-            this.Age16TextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age16TextBox.Size = new System.Drawing.Size(50, 20);
             this.Age16TextBox.TabIndex = 4;
             this.Age16TextBox.Enter += new System.EventHandler(this.Age16TextBox_Enter);
             this.Age16TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Age16TextBox_KeyDown);
@@ -891,9 +928,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age15TextBox
             // 
-            this.Age15TextBox.Location = new System.Drawing.Point(291, 384);
+            this.Age15TextBox.Location = new System.Drawing.Point(303, 384);
             this.Age15TextBox.Name = "Age15TextBox";
-            this.Age15TextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age15TextBox.Size = new System.Drawing.Size(50, 20);
             this.Age15TextBox.TabIndex = 5;
             this.Age15TextBox.Enter += new System.EventHandler(this.Age15TextBox_Enter);
             this.Age15TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Age15TextBox_KeyDown);
@@ -902,9 +939,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age14TextBox
             // 
-            this.Age14TextBox.Location = new System.Drawing.Point(339, 384);
+            this.Age14TextBox.Location = new System.Drawing.Point(353, 384);
             this.Age14TextBox.Name = "Age14TextBox";
-            this.Age14TextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age14TextBox.Size = new System.Drawing.Size(50, 20);
             this.Age14TextBox.TabIndex = 6;
             this.Age14TextBox.Enter += new System.EventHandler(this.Age14TextBox_Enter);
             this.Age14TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Age14TextBox_KeyDown);
@@ -913,9 +950,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age13TextBox
             // 
-            this.Age13TextBox.Location = new System.Drawing.Point(387, 384);
+            this.Age13TextBox.Location = new System.Drawing.Point(403, 384);
             this.Age13TextBox.Name = "Age13TextBox";
-            this.Age13TextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age13TextBox.Size = new System.Drawing.Size(50, 20);
             this.Age13TextBox.TabIndex = 7;
             this.Age13TextBox.Enter += new System.EventHandler(this.Age13TextBox_Enter);
             this.Age13TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Age13TextBox_KeyDown);
@@ -924,9 +961,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age12TextBox
             // 
-            this.Age12TextBox.Location = new System.Drawing.Point(435, 384);
+            this.Age12TextBox.Location = new System.Drawing.Point(453, 384);
             this.Age12TextBox.Name = "Age12TextBox";
-            this.Age12TextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age12TextBox.Size = new System.Drawing.Size(50, 20);
             this.Age12TextBox.TabIndex = 8;
             this.Age12TextBox.Enter += new System.EventHandler(this.Age12TextBox_Enter);
             this.Age12TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Age12TextBox_KeyDown);
@@ -935,9 +972,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age11TextBox
             // 
-            this.Age11TextBox.Location = new System.Drawing.Point(483, 384);
+            this.Age11TextBox.Location = new System.Drawing.Point(503, 384);
             this.Age11TextBox.Name = "Age11TextBox";
-            this.Age11TextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age11TextBox.Size = new System.Drawing.Size(50, 20);
             this.Age11TextBox.TabIndex = 9;
             this.Age11TextBox.Enter += new System.EventHandler(this.Age11TextBox_Enter);
             this.Age11TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Age11TextBox_KeyDown);
@@ -946,9 +983,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age10TextBox
             // 
-            this.Age10TextBox.Location = new System.Drawing.Point(531, 384);
+            this.Age10TextBox.Location = new System.Drawing.Point(553, 384);
             this.Age10TextBox.Name = "Age10TextBox";
-            this.Age10TextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age10TextBox.Size = new System.Drawing.Size(50, 20);
             this.Age10TextBox.TabIndex = 10;
             this.Age10TextBox.Enter += new System.EventHandler(this.Age10TextBox_Enter);
             this.Age10TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Age10TextBox_KeyDown);
@@ -957,9 +994,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age9TextBox
             // 
-            this.Age9TextBox.Location = new System.Drawing.Point(579, 384);
+            this.Age9TextBox.Location = new System.Drawing.Point(603, 384);
             this.Age9TextBox.Name = "Age9TextBox";
-            this.Age9TextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age9TextBox.Size = new System.Drawing.Size(50, 20);
             this.Age9TextBox.TabIndex = 11;
             this.Age9TextBox.Enter += new System.EventHandler(this.Age9TextBox_Enter);
             this.Age9TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Age9TextBox_KeyDown);
@@ -968,9 +1005,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age8TextBox
             // 
-            this.Age8TextBox.Location = new System.Drawing.Point(627, 384);
+            this.Age8TextBox.Location = new System.Drawing.Point(653, 384);
             this.Age8TextBox.Name = "Age8TextBox";
-            this.Age8TextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age8TextBox.Size = new System.Drawing.Size(50, 20);
             this.Age8TextBox.TabIndex = 12;
             this.Age8TextBox.Enter += new System.EventHandler(this.Age8TextBox_Enter);
             this.Age8TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Age8TextBox_KeyDown);
@@ -979,9 +1016,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age7TextBox
             // 
-            this.Age7TextBox.Location = new System.Drawing.Point(675, 384);
+            this.Age7TextBox.Location = new System.Drawing.Point(703, 384);
             this.Age7TextBox.Name = "Age7TextBox";
-            this.Age7TextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age7TextBox.Size = new System.Drawing.Size(50, 20);
             this.Age7TextBox.TabIndex = 13;
             this.Age7TextBox.Enter += new System.EventHandler(this.Age7TextBox_Enter);
             this.Age7TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Age7TextBox_KeyDown);
@@ -990,9 +1027,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // NoTagTextBox
             // 
-            this.NoTagTextBox.Location = new System.Drawing.Point(723, 384);
+            this.NoTagTextBox.Location = new System.Drawing.Point(753, 384);
             this.NoTagTextBox.Name = "NoTagTextBox";
-            this.NoTagTextBox.Size = new System.Drawing.Size(55, 20);
+            this.NoTagTextBox.Size = new System.Drawing.Size(60, 20);
             this.NoTagTextBox.TabIndex = 14;
             this.NoTagTextBox.Enter += new System.EventHandler(this.NoTagTextBox_Enter);
             this.NoTagTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.NoTagTextBox_KeyDown);
@@ -1001,9 +1038,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // RejectedTextBox
             // 
-            this.RejectedTextBox.Location = new System.Drawing.Point(778, 384);
+            this.RejectedTextBox.Location = new System.Drawing.Point(813, 384);
             this.RejectedTextBox.Name = "RejectedTextBox";
-            this.RejectedTextBox.Size = new System.Drawing.Size(60, 20);
+            this.RejectedTextBox.Size = new System.Drawing.Size(65, 20);
             this.RejectedTextBox.TabIndex = 15;
             this.RejectedTextBox.Enter += new System.EventHandler(this.RejectedTextBox_Enter);
             this.RejectedTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RejectedTextBox_KeyDown);
@@ -1013,7 +1050,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // label6
             // 
             this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(840, 387);
+            this.label6.Location = new System.Drawing.Point(880, 387);
             this.label6.Name = "label6";
             this.label6.Text = "Bunches";
             // 
@@ -1048,130 +1085,130 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // Age16TotalTextBox
             // 
-            this.Age16TotalTextBox.Location = new System.Drawing.Point(231, 4);
+            this.Age16TotalTextBox.Location = new System.Drawing.Point(241, 4);
             this.Age16TotalTextBox.Name = "Age16TotalTextBox";
             this.Age16TotalTextBox.ReadOnly = true;
-            this.Age16TotalTextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age16TotalTextBox.Size = new System.Drawing.Size(50, 20);
             this.Age16TotalTextBox.TabIndex = 0;
             this.Age16TotalTextBox.TabStop = false;
             this.Age16TotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // Age15TotalTextBox
             // 
-            this.Age15TotalTextBox.Location = new System.Drawing.Point(279, 4);
+            this.Age15TotalTextBox.Location = new System.Drawing.Point(291, 4);
             this.Age15TotalTextBox.Name = "Age15TotalTextBox";
             this.Age15TotalTextBox.ReadOnly = true;
-            this.Age15TotalTextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age15TotalTextBox.Size = new System.Drawing.Size(50, 20);
             this.Age15TotalTextBox.TabIndex = 1;
             this.Age15TotalTextBox.TabStop = false;
             this.Age15TotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // Age14TotalTextBox
             // 
-            this.Age14TotalTextBox.Location = new System.Drawing.Point(327, 4);
+            this.Age14TotalTextBox.Location = new System.Drawing.Point(341, 4);
             this.Age14TotalTextBox.Name = "Age14TotalTextBox";
             this.Age14TotalTextBox.ReadOnly = true;
-            this.Age14TotalTextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age14TotalTextBox.Size = new System.Drawing.Size(50, 20);
             this.Age14TotalTextBox.TabIndex = 2;
             this.Age14TotalTextBox.TabStop = false;
             this.Age14TotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // Age13TotalTextBox
             // 
-            this.Age13TotalTextBox.Location = new System.Drawing.Point(375, 4);
+            this.Age13TotalTextBox.Location = new System.Drawing.Point(391, 4);
             this.Age13TotalTextBox.Name = "Age13TotalTextBox";
             this.Age13TotalTextBox.ReadOnly = true;
-            this.Age13TotalTextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age13TotalTextBox.Size = new System.Drawing.Size(50, 20);
             this.Age13TotalTextBox.TabIndex = 3;
             this.Age13TotalTextBox.TabStop = false;
             this.Age13TotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // Age12TotalTextBox
             // 
-            this.Age12TotalTextBox.Location = new System.Drawing.Point(423, 4);
+            this.Age12TotalTextBox.Location = new System.Drawing.Point(441, 4);
             this.Age12TotalTextBox.Name = "Age12TotalTextBox";
             this.Age12TotalTextBox.ReadOnly = true;
-            this.Age12TotalTextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age12TotalTextBox.Size = new System.Drawing.Size(50, 20);
             this.Age12TotalTextBox.TabIndex = 4;
             this.Age12TotalTextBox.TabStop = false;
             this.Age12TotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // Age11TotalTextBox
             // 
-            this.Age11TotalTextBox.Location = new System.Drawing.Point(471, 4);
+            this.Age11TotalTextBox.Location = new System.Drawing.Point(491, 4);
             this.Age11TotalTextBox.Name = "Age11TotalTextBox";
             this.Age11TotalTextBox.ReadOnly = true;
-            this.Age11TotalTextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age11TotalTextBox.Size = new System.Drawing.Size(50, 20);
             this.Age11TotalTextBox.TabIndex = 5;
             this.Age11TotalTextBox.TabStop = false;
             this.Age11TotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // Age10TotalTextBox
             // 
-            this.Age10TotalTextBox.Location = new System.Drawing.Point(519, 4);
+            this.Age10TotalTextBox.Location = new System.Drawing.Point(541, 4);
             this.Age10TotalTextBox.Name = "Age10TotalTextBox";
             this.Age10TotalTextBox.ReadOnly = true;
-            this.Age10TotalTextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age10TotalTextBox.Size = new System.Drawing.Size(50, 20);
             this.Age10TotalTextBox.TabIndex = 6;
             this.Age10TotalTextBox.TabStop = false;
             this.Age10TotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // Age9TotalTextBox
             // 
-            this.Age9TotalTextBox.Location = new System.Drawing.Point(567, 4);
+            this.Age9TotalTextBox.Location = new System.Drawing.Point(591, 4);
             this.Age9TotalTextBox.Name = "Age9TotalTextBox";
             this.Age9TotalTextBox.ReadOnly = true;
-            this.Age9TotalTextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age9TotalTextBox.Size = new System.Drawing.Size(50, 20);
             this.Age9TotalTextBox.TabIndex = 7;
             this.Age9TotalTextBox.TabStop = false;
             this.Age9TotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // Age8TotalTextBox
             // 
-            this.Age8TotalTextBox.Location = new System.Drawing.Point(615, 4);
+            this.Age8TotalTextBox.Location = new System.Drawing.Point(641, 4);
             this.Age8TotalTextBox.Name = "Age8TotalTextBox";
             this.Age8TotalTextBox.ReadOnly = true;
-            this.Age8TotalTextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age8TotalTextBox.Size = new System.Drawing.Size(50, 20);
             this.Age8TotalTextBox.TabIndex = 8;
             this.Age8TotalTextBox.TabStop = false;
             this.Age8TotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // Age7TotalTextBox
             // 
-            this.Age7TotalTextBox.Location = new System.Drawing.Point(663, 4);
+            this.Age7TotalTextBox.Location = new System.Drawing.Point(691, 4);
             this.Age7TotalTextBox.Name = "Age7TotalTextBox";
             this.Age7TotalTextBox.ReadOnly = true;
-            this.Age7TotalTextBox.Size = new System.Drawing.Size(48, 20);
+            this.Age7TotalTextBox.Size = new System.Drawing.Size(50, 20);
             this.Age7TotalTextBox.TabIndex = 9;
             this.Age7TotalTextBox.TabStop = false;
             this.Age7TotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // NoTagTotalTextBox
             // 
-            this.NoTagTotalTextBox.Location = new System.Drawing.Point(711, 4);
+            this.NoTagTotalTextBox.Location = new System.Drawing.Point(741, 4);
             this.NoTagTotalTextBox.Name = "NoTagTotalTextBox";
             this.NoTagTotalTextBox.ReadOnly = true;
-            this.NoTagTotalTextBox.Size = new System.Drawing.Size(55, 20);
+            this.NoTagTotalTextBox.Size = new System.Drawing.Size(60, 20);
             this.NoTagTotalTextBox.TabIndex = 10;
             this.NoTagTotalTextBox.TabStop = false;
             this.NoTagTotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // RejectedTotalTextBox
             // 
-            this.RejectedTotalTextBox.Location = new System.Drawing.Point(766, 4);
+            this.RejectedTotalTextBox.Location = new System.Drawing.Point(801, 4);
             this.RejectedTotalTextBox.Name = "RejectedTotalTextBox";
             this.RejectedTotalTextBox.ReadOnly = true;
-            this.RejectedTotalTextBox.Size = new System.Drawing.Size(60, 20);
+            this.RejectedTotalTextBox.Size = new System.Drawing.Size(65, 20);
             this.RejectedTotalTextBox.TabIndex = 11;
             this.RejectedTotalTextBox.TabStop = false;
             this.RejectedTotalTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // TotalBunchTextBox
             // 
-            this.TotalBunchTextBox.Location = new System.Drawing.Point(826, 4);
+            this.TotalBunchTextBox.Location = new System.Drawing.Point(866, 4);
             this.TotalBunchTextBox.Name = "TotalBunchTextBox";
             this.TotalBunchTextBox.ReadOnly = true;
-            this.TotalBunchTextBox.Size = new System.Drawing.Size(70, 20);
+            this.TotalBunchTextBox.Size = new System.Drawing.Size(73, 20);
             this.TotalBunchTextBox.TabIndex = 12;
             this.TotalBunchTextBox.TabStop = false;
             this.TotalBunchTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -1242,7 +1279,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // plantationOutTimeEdit
             // 
-            this.plantationOutTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "PlantationOut", true));
+            this.plantationOutTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "PlantationOut", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.plantationOutTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.plantationOutTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.plantationOutTimeEdit.Location = new System.Drawing.Point(125, 30);
             this.plantationOutTimeEdit.Name = "plantationOutTimeEdit";
             this.plantationOutTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1260,7 +1299,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // farmInTimeEdit
             // 
-            this.farmInTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "FarmIn", true));
+            this.farmInTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "FarmIn", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.farmInTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.farmInTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.farmInTimeEdit.Location = new System.Drawing.Point(125, 57);
             this.farmInTimeEdit.Name = "farmInTimeEdit";
             this.farmInTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1278,7 +1319,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // firstPadLoadTimeEdit
             // 
-            this.firstPadLoadTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "FirstPadLoad", true));
+            this.firstPadLoadTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "FirstPadLoad", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.firstPadLoadTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.firstPadLoadTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.firstPadLoadTimeEdit.Location = new System.Drawing.Point(125, 84);
             this.firstPadLoadTimeEdit.Name = "firstPadLoadTimeEdit";
             this.firstPadLoadTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1296,7 +1339,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // lastPadLoadTimeEdit
             // 
-            this.lastPadLoadTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "LastPadLoad", true));
+            this.lastPadLoadTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "LastPadLoad", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lastPadLoadTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.lastPadLoadTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.lastPadLoadTimeEdit.Location = new System.Drawing.Point(125, 111);
             this.lastPadLoadTimeEdit.Name = "lastPadLoadTimeEdit";
             this.lastPadLoadTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1314,7 +1359,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // farmOutTimeEdit
             // 
-            this.farmOutTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "FarmOut", true));
+            this.farmOutTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "FarmOut", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.farmOutTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.farmOutTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.farmOutTimeEdit.Location = new System.Drawing.Point(125, 138);
             this.farmOutTimeEdit.Name = "farmOutTimeEdit";
             this.farmOutTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1332,7 +1379,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // plantationInTimeEdit
             // 
-            this.plantationInTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "PlantationIn", true));
+            this.plantationInTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "PlantationIn", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.plantationInTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.plantationInTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.plantationInTimeEdit.Location = new System.Drawing.Point(340, 30);
             this.plantationInTimeEdit.Name = "plantationInTimeEdit";
             this.plantationInTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1350,7 +1399,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // firstPadUnloadTimeEdit
             // 
-            this.firstPadUnloadTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "FirstPadUnload", true));
+            this.firstPadUnloadTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "FirstPadUnload", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.firstPadUnloadTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.firstPadUnloadTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.firstPadUnloadTimeEdit.Location = new System.Drawing.Point(340, 57);
             this.firstPadUnloadTimeEdit.Name = "firstPadUnloadTimeEdit";
             this.firstPadUnloadTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1368,7 +1419,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // lastPadUnloadTimeEdit
             // 
-            this.lastPadUnloadTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "LastPadUnload", true));
+            this.lastPadUnloadTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "LastPadUnload", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lastPadUnloadTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.lastPadUnloadTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.lastPadUnloadTimeEdit.Location = new System.Drawing.Point(340, 84);
             this.lastPadUnloadTimeEdit.Name = "lastPadUnloadTimeEdit";
             this.lastPadUnloadTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1386,7 +1439,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // breakTimeStartTimeEdit
             // 
-            this.breakTimeStartTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "BreakTimeStart", true));
+            this.breakTimeStartTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "BreakTimeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.breakTimeStartTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.breakTimeStartTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.breakTimeStartTimeEdit.Location = new System.Drawing.Point(340, 111);
             this.breakTimeStartTimeEdit.Name = "breakTimeStartTimeEdit";
             this.breakTimeStartTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1404,7 +1459,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // breakTimeEndTimeEdit
             // 
-            this.breakTimeEndTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "BreakTimeEnd", true));
+            this.breakTimeEndTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "BreakTimeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.breakTimeEndTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.breakTimeEndTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.breakTimeEndTimeEdit.Location = new System.Drawing.Point(340, 138);
             this.breakTimeEndTimeEdit.Name = "breakTimeEndTimeEdit";
             this.breakTimeEndTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1422,7 +1479,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // breakDownStartTimeEdit
             // 
-            this.breakDownStartTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "BreakDownStart", true));
+            this.breakDownStartTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "BreakDownStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.breakDownStartTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.breakDownStartTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.breakDownStartTimeEdit.Location = new System.Drawing.Point(555, 30);
             this.breakDownStartTimeEdit.Name = "breakDownStartTimeEdit";
             this.breakDownStartTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1440,7 +1499,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // breakDownEndTimeEdit
             // 
-            this.breakDownEndTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "BreakDownEnd", true));
+            this.breakDownEndTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "BreakDownEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.breakDownEndTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.breakDownEndTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.breakDownEndTimeEdit.Location = new System.Drawing.Point(555, 57);
             this.breakDownEndTimeEdit.Name = "breakDownEndTimeEdit";
             this.breakDownEndTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1458,7 +1519,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // otherAdjustmentStartTimeEdit
             // 
-            this.otherAdjustmentStartTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "OtherAdjustmentStart", true));
+            this.otherAdjustmentStartTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "OtherAdjustmentStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.otherAdjustmentStartTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.otherAdjustmentStartTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.otherAdjustmentStartTimeEdit.Location = new System.Drawing.Point(555, 84);
             this.otherAdjustmentStartTimeEdit.Name = "otherAdjustmentStartTimeEdit";
             this.otherAdjustmentStartTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1476,7 +1539,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // otherAdjustmentEndTimeEdit
             // 
-            this.otherAdjustmentEndTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "OtherAdjustmentEnd", true));
+            this.otherAdjustmentEndTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "OtherAdjustmentEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.otherAdjustmentEndTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.otherAdjustmentEndTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.otherAdjustmentEndTimeEdit.Location = new System.Drawing.Point(555, 111);
             this.otherAdjustmentEndTimeEdit.Name = "otherAdjustmentEndTimeEdit";
             this.otherAdjustmentEndTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1494,7 +1559,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // TimeInTimeEdit
             // 
-            this.TimeInTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "TimeIn", true));
+            this.TimeInTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "TimeIn", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.TimeInTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.TimeInTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.TimeInTimeEdit.Location = new System.Drawing.Point(555, 138);
             this.TimeInTimeEdit.Name = "TimeInTimeEdit";
             this.TimeInTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1512,7 +1579,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // ActivityLookUpEdit
             // 
-            this.ActivityLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "ActivityId", true));
+            this.ActivityLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "ActivityId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.ActivityLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.ActivityLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.ActivityLookUpEdit.Location = new System.Drawing.Point(770, 30);
             this.ActivityLookUpEdit.Name = "ActivityLookUpEdit";
             this.ActivityLookUpEdit.Properties.DataSource = this.ActivityBindingSource;
@@ -1533,7 +1602,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // GuardInTimeEdit
             // 
-            this.GuardInTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "GuardIn", true));
+            this.GuardInTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "GuardIn", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.GuardInTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.GuardInTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.GuardInTimeEdit.Location = new System.Drawing.Point(770, 57);
             this.GuardInTimeEdit.Name = "GuardInTimeEdit";
             this.GuardInTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1551,7 +1622,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // GuardOutTimeEdit
             // 
-            this.GuardOutTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "GuardOut", true));
+            this.GuardOutTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "GuardOut", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.GuardOutTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.GuardOutTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.GuardOutTimeEdit.Location = new System.Drawing.Point(770, 84);
             this.GuardOutTimeEdit.Name = "GuardOutTimeEdit";
             this.GuardOutTimeEdit.Size = new System.Drawing.Size(70, 20);
@@ -1569,7 +1642,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // MemoTextBox
             // 
-            this.MemoTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "Memo", true));
+            this.MemoTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestingBindingSource, "Memo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.MemoTextBox.DataBindings["Text"].FormattingEnabled = true;
             this.MemoTextBox.Location = new System.Drawing.Point(770, 111);
             this.MemoTextBox.Name = "MemoTextBox";
             this.MemoTextBox.Size = new System.Drawing.Size(160, 20);
@@ -1587,7 +1661,9 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             // 
             // OperatorLookUpEdit
             // 
-            this.OperatorLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "OperatorId", true));
+            this.OperatorLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestingBindingSource, "OperatorId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.OperatorLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.OperatorLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.OperatorLookUpEdit.Location = new System.Drawing.Point(770, 138);
             this.OperatorLookUpEdit.Name = "OperatorLookUpEdit";
             this.OperatorLookUpEdit.Properties.DataSource = this.OperatorBindingSource;

@@ -696,6 +696,10 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
         /// </summary>
         private void HarvestingBindingSource_ListChanged(object sender, ListChangedEventArgs e)
         {
+            // The items grid is bound to the record's lines here, before the line totals read
+            // its rows.
+            this.HarvestingItemsBindingSource.DataSource = this._harvesting.HarvestingItems;
+            this.HarvestingItemsBindingSource.ResetBindings(false);
             this.CalculateTotal();
             this.CalculateLineTotal();
         }
