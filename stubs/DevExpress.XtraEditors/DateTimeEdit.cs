@@ -15,6 +15,17 @@ namespace DevExpress.XtraEditors
 
         protected abstract string DisplayFormat { get; }
 
+        /// <summary>
+        /// A date or time is taken when the editor is left, not at each typed character.
+        /// </summary>
+        protected override bool EditValueFollowsTyping => false;
+
+        protected override void OnValidated(EventArgs e)
+        {
+            base.OnValidated(e);
+            OnEditValueChanged(e);
+        }
+
         public override object EditValue
         {
             get
@@ -32,6 +43,7 @@ namespace DevExpress.XtraEditors
                     Text = dateTime.ToString(DisplayFormat, CultureInfo.CurrentCulture);
                 }
                 else base.EditValue = value;
+                OnEditValueChanged(EventArgs.Empty);
             }
         }
 

@@ -21,10 +21,15 @@ namespace DevExpress.XtraEditors
             set => Text = value == null || value == DBNull.Value ? string.Empty : value.ToString();
         }
 
+        /// <summary>
+        /// Whether each typed character changes EditValue at once.
+        /// </summary>
+        protected virtual bool EditValueFollowsTyping => true;
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            OnEditValueChanged(e);
+            if (EditValueFollowsTyping) OnEditValueChanged(e);
         }
 
         protected void OnEditValueChanged(EventArgs e) => EditValueChanged?.Invoke(this, e);

@@ -1,4 +1,5 @@
 using Microsoft.Extensions.DependencyInjection;
+using System.Linq;
 using System.Windows.Forms;
 using ValviNor.Core.Auth.Dtos;
 using ValviNor.Infrastructure.Auth.Interfaces;
@@ -25,6 +26,17 @@ namespace ValviNor.Tests
             view.Controls["PasswordTextBox"].Text = password;
             ((Button)view.Controls["OkButton"]).PerformClick();
         }
+
+        [Fact]
+        public void MainWindow_SignsInFetchesTheTokensAndShowsTheEntries() => UiTestHelper.Run(() =>
+        {
+            var mainView = ProgramHarness.StartAndSignIn();
+
+            Assert.True(UiTestHelper.Find<Button>(mainView, "HarvestProcessingEntryButton").Visible);
+            Assert.True(UiTestHelper.Find<Button>(mainView, "HarvestingEntryButton").Visible);
+            Assert.False(UiTestHelper.Find<Button>(mainView, "DatasetButton").Visible);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoginView);
+        });
 
         [Fact]
         public void WrongPassword_ShowsTheServiceMessageAndUnlocksTheForm()

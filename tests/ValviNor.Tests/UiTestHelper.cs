@@ -87,6 +87,62 @@ namespace ValviNor.Tests
             return found;
         }
 
+        /// <summary>
+        /// Runs action once on the first open form of type T, also from inside a modal dialog's
+        /// own message loop.
+        /// </summary>
+        public static void WhenFormOpens<T>(Action<T> action) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                timer.Dispose();
+                action(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// The open form of type T, once it shows.
+        /// </summary>
+        public static T WaitForForm<T>(int timeoutSeconds = 20) where T : Form
+        {
+            T form = null;
+            PumpUntil(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null, typeof(T).Name, timeoutSeconds);
+            return form;
+        }
+
+        /// <summary>
+        /// The control named name anywhere inside root.
+        /// </summary>
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Types a key into a control as the keyboard would: KeyDown, KeyPress for a character,
+        /// KeyUp.
+        /// </summary>
+        public static void Key(Control control, Keys key, char? character = null)
+        {
+            Invoke(control, "OnKeyDown", new KeyEventArgs(key));
+            if (character.HasValue) Invoke(control, "OnKeyPress", new KeyPressEventArgs(character.Value));
+            Invoke(control, "OnKeyUp", new KeyEventArgs(key));
+        }
+
+        /// <summary>
+        /// Raises a control's protected On... method, such as OnLeave or OnDoubleClick.
+        /// </summary>
+        public static void Invoke(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+
         private static void CloseMessageBoxes()
         {
             foreach (var form in Application.OpenForms.Cast<Form>().ToList())
