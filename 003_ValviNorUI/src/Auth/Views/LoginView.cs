@@ -90,7 +90,11 @@ namespace ValviNor.UI.Auth.Views
 
         public void CloseThisView() => Close();
 
-        public void ExitApplication() => Application.Exit();
+        public void ExitApplication()
+        {
+            Close();
+            Application.Exit();
+        }
 
         private void InitializeComponent()
         {
