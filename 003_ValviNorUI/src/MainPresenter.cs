@@ -250,6 +250,7 @@ namespace ValviNor.UI
                                                                         .WithTransportEquipmenetList()
                                                                         .WithTrailerList()
                                                                         .WithPlantationTeamList(15)
+                                                                        .WithBananaPeriodList()
                                                                         .WithBananaWorkingPeriod();
 
                 var form = new MaintainHarvestingView(harvestingBuild, harvestingService, varietyService, bananaEntityService, bananaPeriodService,

@@ -1,22 +1,17 @@
+using DevExpress.XtraEditors;
 using System;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Reflection;
-using System.Threading.Tasks;
 using System.Windows.Forms;
+using ValviNor.Core.BananaManagement.Dtos;
 using ValviNor.Core.BananaManagement.Harvesting.Dtos;
-using ValviNor.Infrastructure.BananaManagement.Harvesting.Builders;
-using ValviNor.UI.BananaManagement.BananaPeriod.Services;
-using ValviNor.UI.BananaManagement.Harvesting.Services;
 using ValviNor.UI.BananaManagement.Harvesting.Views;
 using Xunit;
 
 namespace ValviNor.Tests
 {
     /// <summary>
-    /// The harvesting screen and its pick list, on the harvesting API client and the stand-in
-    /// server.
+    /// The harvesting screen as the main window's Harvesting button opens it, with its pick list,
+    /// on the stand-in server.
     /// </summary>
     [Collection("StandIn")]
     public class HarvestingViewsTests
@@ -28,76 +23,139 @@ namespace ValviNor.Tests
             _standIn = standIn;
         }
 
-        private static HttpClient NewClient() => new HttpClient(new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
+        private static T Find<T>(Control root, string name) where T : Control => UiTestHelper.Find<T>(root, name);
 
-        private static T Find<T>(Control view, string name) => (T)(object)view.Controls.Find(name, true).Single();
+        private static string Text(Control root, string name) => Find<Control>(root, name).Text;
 
-        private static HarvestingDto Save(HarvestingApiService service, string token, int tripId, DateTime? date = null)
+        private static void Tool(Form view, string button) => Find<ToolStrip>(view, "toolStrip1").Items[button].PerformClick();
+
+        private HarvestingDto Stored(Func<HarvestingDto, bool> match) =>
+            _standIn.Server.Records<HarvestingDto>("harvestings").SingleOrDefault(match);
+
+        private string Title(DateTime day) => "Maintain Harvesting - Banana Week " + _standIn.Server.Records<BananaPeriodDto>("banana-periods")
+            .First(p => p.FromDate <= day && day <= p.ToDate).WeekNo;
+
+        /// <summary>
+        /// Signs in, clicks Harvesting and waits for the blank record of plantation 15.
+        /// </summary>
+        private static MaintainHarvestingView Open()
         {
-            var harvesting = service.GetHarvestingAsync(0, 15, token).Result;
-            harvesting.TripId = tripId;
-            harvesting.HarvestingDate = date ?? harvesting.HarvestingDate;
-            harvesting.HarvestingItems.Add(new HarvestingItemDto { BananaEntityId = 1, Age9Qty = 4, Age10Qty = 3, NoTagQty = 2, RejectedQty = 1 });
-            harvesting.HarvestingItems.Add(new HarvestingItemDto { BananaEntityId = 2, Age11Qty = 7 });
-            return service.CreateHarvestingsAsync(harvesting, token).Result;
+            ProgramHarness.Click(ProgramHarness.StartAndSignIn(), "HarvestingEntryButton");
+            var view = UiTestHelper.WaitForForm<MaintainHarvestingView>();
+            UiTestHelper.PumpUntil(() => Text(view, "plantationNameTextBox") == "Plantation 15", "the blank harvesting");
+            return view;
+        }
+
+        /// <summary>
+        /// Picks an entity, types its counts and places the line with Enter in the Rejected box.
+        /// </summary>
+        private static void PlaceLine(Control view, int entityRow, params (string box, string count)[] counts)
+        {
+            Find<LookUpEdit>(view, "BananaEntityLookUpEdit").SelectedIndex = entityRow;
+            foreach (var (box, count) in counts) Find<TextBox>(view, box).Text = count;
+            UiTestHelper.Key(Find<TextBox>(view, "RejectedTextBox"), Keys.Enter, '\r');
+        }
+
+        /// <summary>
+        /// List, then in the pick list: the working week's harvestings without this one (it is
+        /// dated outside the week), a search by its number, and a double-click on it.
+        /// </summary>
+        private static void Reopen(MaintainHarvestingView view, int id)
+        {
+            var inWorkingWeek = true;
+            UiTestHelper.WhenFormOpens<HarvestingSelectView>(list =>
+            {
+                var grid = Find<DataGridView>(list, "HarvestingDataGridView");
+                UiTestHelper.PumpUntil(() => !Find<Panel>(list, "LoaderPanel").Visible, "the working week's harvestings");
+                inWorkingWeek = grid.Rows.Cast<DataGridViewRow>().Any(r => (int)r.Cells[0].Value == id);
+                Find<TextBox>(list, "SearchTextBox").Text = id.ToString();
+                Find<Button>(list, "SearchButton").PerformClick();
+                UiTestHelper.PumpUntil(() => grid.Rows.Count == 1 && (int)grid.Rows[0].Cells[0].Value == id, "harvesting no. " + id);
+                UiTestHelper.Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+            });
+            Tool(view, "ListToolStripButton");
+            UiTestHelper.PumpUntil(() => Text(view, "harvestingIdTextBox") == id.ToString(), "harvesting no. " + id + " on screen");
+            Assert.False(inWorkingWeek);
+            Assert.Equal(2, Find<DataGridView>(view, "HarvestingItemsDataGridView").Rows.Count);
+        }
+
+        /// <summary>
+        /// UiTestHelper closes a Yes/No box with Cancel; this answers Yes as soon as the box takes
+        /// a message.
+        /// </summary>
+        private sealed class YesAnswer : IMessageFilter
+        {
+            public bool Answered;
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (box != null && !Answered) { box.DialogResult = DialogResult.Yes; Answered = true; }
+                return false;
+            }
         }
 
         [Fact]
-        public void PickList_ShowsTheWorkingWeek_FindsByNumber_AndHandsBackTheDoubleClickedOne()
+        public void Harvesting_SavesReopensFromTheList_UpdatesAndDeletes() => UiTestHelper.Run(() =>
         {
-            var token = _standIn.SignIn();
-            var service = new HarvestingApiService(NewClient());
-            var current = Save(service, token, 7001);
-            var older = Save(service, token, 7002, DateTime.Today.AddDays(-60));
-            var build = new HarvestingBuild { BananaWorkingPeriod = new BananaPeriodApiService(NewClient()).GetBananaWorkingPeriodAsync(token).Result };
-            build.Harvesting.PlantationId = 15;
-            var picked = (0, 0);
+            var view = Open();
+            Assert.Equal(Title(DateTime.Today), view.Text);
+            // The date editor takes a typed date when it is left; the title follows its week.
+            var date = DateTime.Today.AddDays(-60);
+            var dateEdit = Find<DateEdit>(view, "HarvestingDateEdit");
+            dateEdit.Text = date.ToString("d");
+            UiTestHelper.Invoke(dateEdit, "OnValidated", EventArgs.Empty);
+            Assert.Equal(Title(date), view.Text);
+            Find<TextBox>(view, "tripIdTextBox").Text = "7101";
+            Find<TextBox>(view, "tripNoTextBox").Text = "1";
+            Find<TextBox>(view, "manCountTextBox").Text = "5";
+            foreach (var lookUp in new[] { "VarietyLookUpEdit", "TeamLookUpEdit", "EquipmentLookUpEdit", "TrailerLookUpEdit", "OperatorLookUpEdit" })
+                Find<LookUpEdit>(view, lookUp).SelectedIndex = 0;
+            PlaceLine(view, 0, ("Age9TextBox", "4"), ("Age10TextBox", "3"), ("NoTagTextBox", "2"), ("RejectedTextBox", "1"));
+            PlaceLine(view, 1, ("Age11TextBox", "7"));
 
-            UiTestHelper.Run(() =>
-            {
-                var view = new HarvestingSelectView(build, service, token) { HarvestingCallback = (id, plantationId) => { picked = (id, plantationId); return Task.CompletedTask; } };
-                view.Show();
-                var grid = Find<DataGridView>(view, "HarvestingDataGridView");
-                UiTestHelper.PumpUntil(() => grid.Rows.Count > 0, "the working week's harvestings");
-                var listed = grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells[0].Value).ToList();
-                Assert.Contains(current.HarvestingId, listed);
-                Assert.DoesNotContain(older.HarvestingId, listed);
+            // Line totals and the bunch total leave rejected bunches out.
+            var lines = Find<DataGridView>(view, "HarvestingItemsDataGridView").Rows.Cast<DataGridViewRow>();
+            Assert.Equal(new[] { "9", "7" }, lines.Select(r => (string)r.Cells["LineTotal"].Value));
+            Assert.Equal(("16", "1"), (Text(view, "TotalBunchTextBox"), Text(view, "RejectedTotalTextBox")));
 
-                // A number search is not held to the working week.
-                Find<TextBox>(view, "SearchTextBox").Text = older.HarvestingId.ToString();
-                Find<Button>(view, "SearchButton").PerformClick();
-                UiTestHelper.PumpUntil(() => grid.Rows.Count == 1 && (int)grid.Rows[0].Cells[0].Value == older.HarvestingId, "the harvesting searched for");
+            Tool(view, "SaveToolStripButton");
+            UiTestHelper.PumpUntil(() => Stored(h => h.TripId == 7101) != null, "the saved harvesting");
+            var saved = Stored(h => h.TripId == 7101);
+            UiTestHelper.WaitForMessage($"Harvesting no. {saved.HarvestingId} was added.");
+            Assert.Equal((date, (int?)1, 5), (saved.HarvestingDate, saved.TripNo, saved.ManCount));
+            Assert.Equal(new[] { (1, 4, 3, 0, 2, 1), (2, 0, 0, 7, 0, 0) },
+                saved.HarvestingItems.Select(i => (i.BananaEntityId, i.Age9Qty, i.Age10Qty, i.Age11Qty, i.NoTagQty, i.RejectedQty)));
+            Assert.Equal("0", Text(view, "harvestingIdTextBox"));
 
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
-                Assert.Equal((older.HarvestingId, 15), picked);
-                Assert.True(view.IsDisposed);
-            });
-        }
+            Reopen(view, saved.HarvestingId);
+            Assert.Equal(("7101", "16"), (Text(view, "tripIdTextBox"), Text(view, "TotalBunchTextBox")));
+            Find<TextBox>(view, "tripNoTextBox").Text = "2";
+            Tool(view, "SaveToolStripButton");
+            UiTestHelper.WaitForMessage($"Harvesting no. {saved.HarvestingId} was updated!");
+            // Still one record of trip 7101: the change went out as an update.
+            Assert.Equal(2, Stored(h => h.TripId == 7101).TripNo);
+
+            Reopen(view, saved.HarvestingId);
+            var yes = new YesAnswer();
+            Application.AddMessageFilter(yes);
+            // The rare time UiTestHelper's closer gets to the box first, the delete is asked again.
+            for (var tries = 0; !yes.Answered && tries < 3; tries++) Tool(view, "DeleteToolStripButton");
+            Application.RemoveMessageFilter(yes);
+            UiTestHelper.WaitForMessage($"Harvesting no. {saved.HarvestingId} was deleted.");
+            Assert.Null(Stored(h => h.HarvestingId == saved.HarvestingId));
+        });
 
         [Fact]
-        public void SavedHarvesting_OpensWithItsLines_AndTotalsLeaveRejectedBunchesOut()
+        public void Save_WithNoVariety_ShowsTheViewsMessage_AndSendsNothing() => UiTestHelper.Run(() =>
         {
-            var token = _standIn.SignIn();
-            var service = new HarvestingApiService(NewClient());
-            var saved = Save(service, token, 7003);
-            var build = new HarvestingBuild();
-            build.Harvesting.HarvestingId = saved.HarvestingId;
-            build.Harvesting.PlantationId = 15;
+            var view = Open();
+            Find<TextBox>(view, "tripIdTextBox").Text = "7102";
 
-            UiTestHelper.Run(() =>
-            {
-                var view = new MaintainHarvestingView(build, service, null, null, null, null, null, null, null, null, null, null, token);
-                view.Show();
-                UiTestHelper.PumpUntil(() => Find<TextBox>(view, "harvestingIdTextBox").Text == saved.HarvestingId.ToString(), "the saved harvesting");
-                UiTestHelper.PumpUntil(() => Find<DataGridView>(view, "HarvestingItemsDataGridView").Rows.Count == 2, "its two lines");
+            Tool(view, "SaveToolStripButton");
 
-                var grid = Find<DataGridView>(view, "HarvestingItemsDataGridView");
-                Assert.Equal(new[] { "9", "7" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["LineTotal"].Value));
-                Assert.Equal("16", Find<TextBox>(view, "TotalBunchTextBox").Text);
-                Assert.Equal("1", Find<TextBox>(view, "RejectedTotalTextBox").Text);
-                Assert.Equal("7003", Find<TextBox>(view, "tripIdTextBox").Text);
-            });
-        }
+            UiTestHelper.WaitForMessage("Cause : Variety unspecified!");
+            Assert.Null(Stored(h => h.TripId == 7102));
+        });
     }
 }
