@@ -79,22 +79,6 @@ namespace ValviNor.Tests
             Assert.Equal(2, Find<DataGridView>(view, "HarvestingItemsDataGridView").Rows.Count);
         }
 
-        /// <summary>
-        /// UiTestHelper closes a Yes/No box with Cancel; this answers Yes as soon as the box takes
-        /// a message.
-        /// </summary>
-        private sealed class YesAnswer : IMessageFilter
-        {
-            public bool Answered;
-
-            public bool PreFilterMessage(ref Message m)
-            {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                if (box != null && !Answered) { box.DialogResult = DialogResult.Yes; Answered = true; }
-                return false;
-            }
-        }
-
         [Fact]
         public void Harvesting_SavesReopensFromTheList_UpdatesAndDeletes() => UiTestHelper.Run(() =>
         {
@@ -137,11 +121,8 @@ namespace ValviNor.Tests
             Assert.Equal(2, Stored(h => h.TripId == 7101).TripNo);
 
             Reopen(view, saved.HarvestingId);
-            var yes = new YesAnswer();
-            Application.AddMessageFilter(yes);
-            // The rare time UiTestHelper's closer gets to the box first, the delete is asked again.
-            for (var tries = 0; !yes.Answered && tries < 3; tries++) Tool(view, "DeleteToolStripButton");
-            Application.RemoveMessageFilter(yes);
+            Tool(view, "DeleteToolStripButton");
+            Assert.Contains("Do you want to proceed?", UiTestHelper.WaitForMessage("You are about to delete"));
             UiTestHelper.WaitForMessage($"Harvesting no. {saved.HarvestingId} was deleted.");
             Assert.Null(Stored(h => h.HarvestingId == saved.HarvestingId));
         });

@@ -11,7 +11,8 @@ namespace ValviNor.Tests
 {
     /// <summary>
     /// Runs a test's screens on a thread of their own with a message loop, as the program runs
-    /// them, and closes every message box that they show, keeping its text.
+    /// them, and closes every message box that they show (answering Yes to a question), keeping its
+    /// text.
     /// </summary>
     public static class UiTestHelper
     {
@@ -150,7 +151,8 @@ namespace ValviNor.Tests
                 if (form.GetType().Name != "MessageBoxForm") continue;
                 var text = string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)));
                 lock (Messages) Messages.Add(form.Text + ": " + MessageText(form) + " " + text);
-                form.Close();
+                // A question is answered Yes, as a user going on with the job would.
+                form.DialogResult = form.Controls.Cast<Control>().Any(c => c.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK;
             }
         }
 
