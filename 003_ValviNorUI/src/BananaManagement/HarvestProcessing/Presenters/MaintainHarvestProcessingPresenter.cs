@@ -1555,73 +1555,73 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             // Lookup N is reached with the component right of the field before it: the date picker
             // for lookup 1, then lookup N-1 for each later one. A zero quantity accepts an empty
             // lookup here.
-            if (_maintainHarvestProcessingView.GetStockKeepingItem1Value() == null && _stockItemQty1 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem1Value().StockKeepingItemId == 0 && _stockItemQty1 > 0)
             {
                 _maintainHarvestProcessingView.SetHarvestProcessingDatePickerRightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem2Value() == null && _stockItemQty2 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem2Value().StockKeepingItemId == 0 && _stockItemQty2 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp1RightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem3Value() == null && _stockItemQty3 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem3Value().StockKeepingItemId == 0 && _stockItemQty3 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp2RightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem4Value() == null && _stockItemQty4 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem4Value().StockKeepingItemId == 0 && _stockItemQty4 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp3RightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem5Value() == null && _stockItemQty5 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem5Value().StockKeepingItemId == 0 && _stockItemQty5 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp4RightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem6Value() == null && _stockItemQty6 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem6Value().StockKeepingItemId == 0 && _stockItemQty6 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp5RightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem7Value() == null && _stockItemQty7 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem7Value().StockKeepingItemId == 0 && _stockItemQty7 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp6RightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem8Value() == null && _stockItemQty8 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem8Value().StockKeepingItemId == 0 && _stockItemQty8 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp7RightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem9Value() == null && _stockItemQty9 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem9Value().StockKeepingItemId == 0 && _stockItemQty9 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp8RightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem10Value() == null && _stockItemQty10 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem10Value().StockKeepingItemId == 0 && _stockItemQty10 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp9RightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem11Value() == null && _stockItemQty11 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem11Value().StockKeepingItemId == 0 && _stockItemQty11 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp10RightComponent();
                 throw new Exception("Stock item unit unspecified!");
             }
 
-            if (_maintainHarvestProcessingView.GetStockKeepingItem12Value() == null && _stockItemQty12 > 0)
+            if (_maintainHarvestProcessingView.GetStockKeepingItem12Value().StockKeepingItemId == 0 && _stockItemQty12 > 0)
             {
                 _maintainHarvestProcessingView.SetStockKeepingItemLookUp11RightComponent();
                 throw new Exception("Stock item unit unspecified!");
@@ -1747,6 +1747,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             _maintainHarvestProcessingView.SetStockKeepingItem12TotalTextBox(null);
             _maintainHarvestProcessingView.SetStockItemTotalTextValue(null);
             _maintainHarvestProcessingView.SetBoxStemTotalTextValue(null);
+            // The record now on screen has no lines, so no pack column stays locked.
+            EnableStockItemLookups();
             // Edit and Delete stay disabled until another existing record is loaded through
             // GetHarvestProcessingAsync.
             _listToolbarView.DisableDeleteButton();
