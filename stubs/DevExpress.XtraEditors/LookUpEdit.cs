@@ -11,6 +11,7 @@ namespace DevExpress.XtraEditors
     {
         private object _editValue;
         private bool _filling;
+        private string _raisedText = string.Empty;
 
         public LookUpEdit()
         {
@@ -38,10 +39,19 @@ namespace DevExpress.XtraEditors
                 _editValue = newValue;
                 SelectMatchingRow();
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
+                // Mono's drop-down list raises no TextChanged when its row changes; the shown
+                // text follows the picked row, so it is raised here when the text moved.
+                if (Text != _raisedText) OnTextChanged(EventArgs.Empty);
             }
         }
 
         public void ClosePopup() => DroppedDown = false;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            _raisedText = Text;
+            base.OnTextChanged(e);
+        }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {

@@ -120,20 +120,19 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Views
         }
 
         /// <summary>
-        /// The lookup's shown text follows its EditValue, and under Mono a picked row raises no
-        /// TextChanged, so these forward EditValueChanged. The survey binding listens to the same
-        /// event and was attached first, so the bound survey already holds the new id.
+        /// The lookup raises TextChanged after EditValueChanged, which the survey binding listens
+        /// to, so the bound survey already holds the new id.
         /// </summary>
         public event EventHandler UnitParcelaLookUpTextChanged
         {
-            add { this.UnitParcelaLookUpEdit.EditValueChanged += value; }
-            remove { this.UnitParcelaLookUpEdit.EditValueChanged -= value; }
+            add { this.UnitParcelaLookUpEdit.TextChanged += value; }
+            remove { this.UnitParcelaLookUpEdit.TextChanged -= value; }
         }
 
         public event EventHandler VarietyLookUpTextChanged
         {
-            add { this.VarietyLookUpEdit.EditValueChanged += value; }
-            remove { this.VarietyLookUpEdit.EditValueChanged -= value; }
+            add { this.VarietyLookUpEdit.TextChanged += value; }
+            remove { this.VarietyLookUpEdit.TextChanged -= value; }
         }
 
         /// <summary>
