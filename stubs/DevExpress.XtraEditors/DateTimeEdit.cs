@@ -16,9 +16,9 @@ namespace DevExpress.XtraEditors
         protected abstract string DisplayFormat { get; }
 
         /// <summary>
-        /// A date or time is taken when the editor is left, not at each typed character.
+        /// Typed text is taken as soon as it reads as a date or time; other text when the editor is left.
         /// </summary>
-        protected override bool EditValueFollowsTyping => false;
+        protected override bool EditValueFollowsTyping => EditValue is DateTime;
 
         protected override void OnValidated(EventArgs e)
         {
@@ -40,7 +40,7 @@ namespace DevExpress.XtraEditors
                 if (value is DateTime dateTime)
                 {
                     _date = dateTime.Date;
-                    Text = dateTime.ToString(DisplayFormat, CultureInfo.CurrentCulture);
+                    if (!value.Equals(EditValue)) Text = dateTime.ToString(DisplayFormat, CultureInfo.CurrentCulture);
                 }
                 else base.EditValue = value;
                 OnEditValueChanged(EventArgs.Empty);

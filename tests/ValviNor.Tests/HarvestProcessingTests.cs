@@ -140,6 +140,7 @@ namespace ValviNor.Tests
             Assert.Equal(6, entities.Count);
             Assert.Equal(entities.OrderBy(e => e), entities);
 
+            Type(view, "NetPackWeightAvgTextBox1", "13.5");
             EnterLine(view, 2, 1, "100", "4", "30", "20");
             EnterLine(view, 1, 2, "60", "", "10");
 
@@ -162,6 +163,7 @@ namespace ValviNor.Tests
             Assert.Equal(new[] { (2, 100, 4, 30, 20), (1, 60, 0, 10, 0) },
                 stored.HarvestProcessingItems.Select(l => (l.BananaEntityId, l.HarvestedQty, l.RejectedQty, l.StockKeepingItemQty1, l.StockKeepingItemQty2)));
             Assert.Equal(1, stored.StockKeepingItemId1);
+            Assert.Equal(13.5m, stored.NetPackWeightAverage1);
             // The screen is on a new blank record, whose pack columns are free again.
             Assert.Equal(0, grid.Rows.Count);
             Assert.True(Find<LookUpEdit>(view, "StockKeepingItem1LookUpEdit").Enabled);
@@ -173,7 +175,7 @@ namespace ValviNor.Tests
             var token = _standIn.SignIn();
             var service = new HarvestProcessingApiService(new HttpClient(new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip }));
             var record = service.GetHarvestProcessingAsync(0, 15, token).Result;
-            (record.PlantationStart, record.PlantationEnd, record.ManCount) = (DateTime.Today.AddHours(6), DateTime.Today.AddHours(14), 12);
+            (record.PlantationStart, record.PlantationEnd, record.ManCount, record.NetPackWeightAverage1) = (DateTime.Today.AddHours(6), DateTime.Today.AddHours(14), 12, 13.5m);
             record.HarvestProcessingItems.Add(new HarvestProcessingItemDto { BananaEntityId = 1, ProductId = 1, HarvestedQty = 40, RejectedQty = 2, StockKeepingItemQty1 = 3 });
             record.HarvestProcessingItems.Add(new HarvestProcessingItemDto { BananaEntityId = 2, ProductId = 1, HarvestedQty = 30, StockKeepingItemQty1 = 2 });
             var id = service.CreateHarvestProcessingAsync(record, token).Result.HarvestProcessingId;
@@ -181,13 +183,16 @@ namespace ValviNor.Tests
             var view = Open();
             Pick(view, id, 2);
             Assert.Equal("70", Find<TextBox>(view, "HarvestedTotalTextBox").Text);
+            Assert.Equal("13.5", Find<TextBox>(view, "NetPackWeightAvgTextBox1").Text);
             Assert.True(Tool(view, "EditButton").Enabled && Tool(view, "DeleteButton").Enabled);
             Assert.False(Tool(view, "SaveButton").Enabled);
 
             Tool(view, "EditButton").PerformClick();
-            Type(view, "ManCountTextBox", "14");
+            // Typed and saved at once, without leaving the fields.
+            Find<TextBox>(view, "ManCountTextBox").Text = "14";
+            Find<TextBox>(view, "PlantationEndTimeEdit").Text = "16:00";
             Assert.Contains("Harvest processing no. " + id + " was updated!", Save(view, "was updated!"));
-            Assert.Equal(14, Stored(id).ManCount);
+            Assert.Equal((14, 16), (Stored(id).ManCount, Stored(id).PlantationEnd.Value.Hour));
             Assert.Equal(2, Stored(id).HarvestProcessingItems.Count);
 
             Pick(view, id, 2);

@@ -400,10 +400,11 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
         }
 
         /// <summary>
-        /// Leave fires when focus moves out of the control, before Validating and Validated. With
-        /// the default OnValidation update mode, the bound DTO receives the new value during
-        /// validation. A handler here may therefore still see the old value in the DTO and should
-        /// read the control itself if it needs what was just typed.
+        /// Leave fires when focus moves out of the control, before Validating and Validated. The
+        /// date is bound with OnPropertyChanged, so the DTO holds a date as soon as it is typed in
+        /// full. With the default OnValidation update mode, as on the stock item lookups, the bound
+        /// DTO receives the new value during validation, so a handler may still see the old value
+        /// in the DTO and should read the control itself if it needs what was just typed.
         /// </summary>
         public event EventHandler HarvestProcessingDatePickerLeft
         {

@@ -336,7 +336,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // HarvestProcessingDateEdit
             // 
-            this.HarvestProcessingDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestProcessingBindingSource, "HarvestProcessingDate", true));
+            this.HarvestProcessingDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestProcessingBindingSource, "HarvestProcessingDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.HarvestProcessingDateEdit.DataBindings["EditValue"].FormattingEnabled = true;
             this.HarvestProcessingDateEdit.Location = new System.Drawing.Point(80, 80);
             this.HarvestProcessingDateEdit.Name = "HarvestProcessingDateEdit";
             this.HarvestProcessingDateEdit.Size = new System.Drawing.Size(100, 20);
@@ -386,7 +387,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // PlantationStartTimeEdit
             // 
-            this.PlantationStartTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestProcessingBindingSource, "PlantationStart", true));
+            this.PlantationStartTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestProcessingBindingSource, "PlantationStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.PlantationStartTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
             this.PlantationStartTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.PlantationStartTimeEdit.Location = new System.Drawing.Point(80, 108);
             this.PlantationStartTimeEdit.Name = "PlantationStartTimeEdit";
@@ -395,7 +397,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // PlantationEndTimeEdit
             // 
-            this.PlantationEndTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestProcessingBindingSource, "PlantationEnd", true));
+            this.PlantationEndTimeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.HarvestProcessingBindingSource, "PlantationEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.PlantationEndTimeEdit.DataBindings["EditValue"].FormattingEnabled = true;
             this.PlantationEndTimeEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.PlantationEndTimeEdit.Location = new System.Drawing.Point(260, 108);
             this.PlantationEndTimeEdit.Name = "PlantationEndTimeEdit";
@@ -404,7 +407,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // ManCountTextBox
             // 
-            this.ManCountTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "ManCount", true));
+            this.ManCountTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "ManCount", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.ManCountTextBox.DataBindings["Text"].FormattingEnabled = true;
             this.ManCountTextBox.Location = new System.Drawing.Point(420, 108);
             this.ManCountTextBox.Name = "ManCountTextBox";
             this.ManCountTextBox.Size = new System.Drawing.Size(60, 20);
@@ -425,6 +429,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox1
             // 
+            this.NetPackWeightAvgTextBox1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox1.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox1.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox1.Location = new System.Drawing.Point(220, 160);
             this.NetPackWeightAvgTextBox1.Name = "NetPackWeightAvgTextBox1";
             this.NetPackWeightAvgTextBox1.Size = new System.Drawing.Size(70, 20);
@@ -463,6 +470,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox2
             // 
+            this.NetPackWeightAvgTextBox2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox2.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox2.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox2.Location = new System.Drawing.Point(220, 185);
             this.NetPackWeightAvgTextBox2.Name = "NetPackWeightAvgTextBox2";
             this.NetPackWeightAvgTextBox2.Size = new System.Drawing.Size(70, 20);
@@ -501,6 +511,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox3
             // 
+            this.NetPackWeightAvgTextBox3.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox3.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox3.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox3.Location = new System.Drawing.Point(220, 210);
             this.NetPackWeightAvgTextBox3.Name = "NetPackWeightAvgTextBox3";
             this.NetPackWeightAvgTextBox3.Size = new System.Drawing.Size(70, 20);
@@ -539,6 +552,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox4
             // 
+            this.NetPackWeightAvgTextBox4.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage4", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox4.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox4.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox4.Location = new System.Drawing.Point(220, 235);
             this.NetPackWeightAvgTextBox4.Name = "NetPackWeightAvgTextBox4";
             this.NetPackWeightAvgTextBox4.Size = new System.Drawing.Size(70, 20);
@@ -577,6 +593,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox5
             // 
+            this.NetPackWeightAvgTextBox5.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage5", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox5.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox5.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox5.Location = new System.Drawing.Point(220, 260);
             this.NetPackWeightAvgTextBox5.Name = "NetPackWeightAvgTextBox5";
             this.NetPackWeightAvgTextBox5.Size = new System.Drawing.Size(70, 20);
@@ -615,6 +634,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox6
             // 
+            this.NetPackWeightAvgTextBox6.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage6", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox6.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox6.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox6.Location = new System.Drawing.Point(220, 285);
             this.NetPackWeightAvgTextBox6.Name = "NetPackWeightAvgTextBox6";
             this.NetPackWeightAvgTextBox6.Size = new System.Drawing.Size(70, 20);
@@ -653,6 +675,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox7
             // 
+            this.NetPackWeightAvgTextBox7.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage7", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox7.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox7.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox7.Location = new System.Drawing.Point(220, 310);
             this.NetPackWeightAvgTextBox7.Name = "NetPackWeightAvgTextBox7";
             this.NetPackWeightAvgTextBox7.Size = new System.Drawing.Size(70, 20);
@@ -691,6 +716,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox8
             // 
+            this.NetPackWeightAvgTextBox8.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage8", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox8.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox8.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox8.Location = new System.Drawing.Point(220, 335);
             this.NetPackWeightAvgTextBox8.Name = "NetPackWeightAvgTextBox8";
             this.NetPackWeightAvgTextBox8.Size = new System.Drawing.Size(70, 20);
@@ -729,6 +757,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox9
             // 
+            this.NetPackWeightAvgTextBox9.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage9", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox9.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox9.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox9.Location = new System.Drawing.Point(220, 360);
             this.NetPackWeightAvgTextBox9.Name = "NetPackWeightAvgTextBox9";
             this.NetPackWeightAvgTextBox9.Size = new System.Drawing.Size(70, 20);
@@ -767,6 +798,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox10
             // 
+            this.NetPackWeightAvgTextBox10.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage10", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox10.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox10.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox10.Location = new System.Drawing.Point(220, 385);
             this.NetPackWeightAvgTextBox10.Name = "NetPackWeightAvgTextBox10";
             this.NetPackWeightAvgTextBox10.Size = new System.Drawing.Size(70, 20);
@@ -805,6 +839,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox11
             // 
+            this.NetPackWeightAvgTextBox11.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage11", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox11.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox11.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox11.Location = new System.Drawing.Point(220, 410);
             this.NetPackWeightAvgTextBox11.Name = "NetPackWeightAvgTextBox11";
             this.NetPackWeightAvgTextBox11.Size = new System.Drawing.Size(70, 20);
@@ -843,6 +880,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // 
             // NetPackWeightAvgTextBox12
             // 
+            this.NetPackWeightAvgTextBox12.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.HarvestProcessingBindingSource, "NetPackWeightAverage12", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.NetPackWeightAvgTextBox12.DataBindings["Text"].FormattingEnabled = true;
+            this.NetPackWeightAvgTextBox12.DataBindings["Text"].DataSourceNullValue = null;
             this.NetPackWeightAvgTextBox12.Location = new System.Drawing.Point(220, 435);
             this.NetPackWeightAvgTextBox12.Name = "NetPackWeightAvgTextBox12";
             this.NetPackWeightAvgTextBox12.Size = new System.Drawing.Size(70, 20);
