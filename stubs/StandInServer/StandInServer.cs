@@ -3,7 +3,8 @@
 //   auth/oauth/token, auth/userinfo  - signs in the users of data.json with random tokens it keeps;
 //   operation/api/..., evtefen/api/... - keeps the records in memory, loaded from data.json at
 //                                        start; banana weeks and accounting periods are made from
-//                                        today's date.
+//                                        today's date; a stored record and its lines get the
+//                                        names of the ids they hold from the reference data.
 // Every API call needs a token this server issued (else 401); an unknown id gives 404 and a body
 // that does not read as the record's data class gives 400.
 using Newtonsoft.Json;
@@ -101,6 +102,26 @@ namespace ValviNor.StandIn
             "OtherAdjustmentEnd",
         };
 
+        /// <summary>
+        /// The names a stored record carries: the id property (StockKeepingItemId1..12 read as
+        /// StockKeepingItemId), the reference records it names, their name property and the
+        /// record's name property (with the id's number).
+        /// </summary>
+        private static readonly (string Id, string Path, string Name, string RecordName)[] Names =
+        {
+            ("VarietyId", "varieties", "Name", "VarietyName"),
+            ("UnitParcelaId", "unit-parcelas", "Name", "UnitParcelaName"),
+            ("BananaEntityId", "banana-entities", "Name", "BananaEntityName"),
+            ("TeamId", "teams", "TeamName", "TeamName"),
+            ("EquipmentId", "transportation-equipments", "Name", "TransportationEquipmentName"),
+            ("TrailerId", "trailers", "Name", "TrailerName"),
+            ("OperatorId", "operators", "Name", "OperatorName"),
+            ("ActivityId", "activities", "Name", "ActivityName"),
+            ("ProductId", "products", "Name", "ProductName"),
+            ("StockKeepingItemId", "stock-keeping-items", "Name", "StockKeepingItemName"),
+            ("PlantationId", "plantations", "PlantationName", "PlantationName"),
+        };
+
         private readonly Dictionary<string, List<JObject>> _store = new Dictionary<string, List<JObject>>();
         private readonly List<JObject> _users;
         private readonly List<JObject> _plantations;
@@ -115,6 +136,7 @@ namespace ValviNor.StandIn
             _plantations = data["plantations"].Children<JObject>().ToList();
             foreach (var resource in Resources)
                 _store[resource.Path] = data[resource.Path]?.Children<JObject>().ToList() ?? new List<JObject>();
+            _store["plantations"] = _plantations;
             _store["banana-periods"] = Calendar.BananaPeriods(DateTime.Today);
             _store["periods"] = Calendar.Periods(DateTime.Today, _store["user-companies"]);
         }
@@ -341,7 +363,7 @@ namespace ValviNor.StandIn
         /// <summary>
         /// Stores record in place of existing (update) or as a new record, with the next id when
         /// it has none. Its lines get the record's id, plantation and company, and a sequence
-        /// number when they have none.
+        /// number when they have none; both get the names of the ids they hold.
         /// </summary>
         private JObject Save(Resource resource, JObject record, JObject existing)
         {
@@ -361,10 +383,30 @@ namespace ValviNor.StandIn
                         if (line[key] != null && record[key] != null) line[key] = record[key];
                     if (Same(line["SequenceId"], "0")) line["SequenceId"] = i + 1;
                 }
+            FillNames(record);
 
             if (existing != null) records[records.IndexOf(existing)] = record;
             else records.Add(record);
             return record;
+        }
+
+        /// <summary>
+        /// Sets each name of Names that record (or a line of it) has to the name of the reference
+        /// record its id names; an id that names none leaves the name as sent.
+        /// </summary>
+        private void FillNames(JObject record)
+        {
+            foreach (var property in record.Properties().ToList())
+            {
+                foreach (var line in (property.Value as JArray)?.OfType<JObject>() ?? Enumerable.Empty<JObject>())
+                    FillNames(line);
+                var id = property.Name.TrimEnd("0123456789".ToCharArray());
+                var names = Names.FirstOrDefault(n => n.Id == id);
+                var name = names.RecordName + property.Name.Substring(id.Length);
+                if (names.Id == null || !record.ContainsKey(name)) continue;
+                var reference = _store[names.Path].FirstOrDefault(r => Same(r[names.Id], property.Value.ToString()));
+                if (reference != null) record[name] = reference[names.Name];
+            }
         }
 
         /// <summary>

@@ -63,6 +63,7 @@ namespace ValviNor.Tests
         private static void Reopen(MaintainHarvestingView view, int id)
         {
             var inWorkingWeek = true;
+            string variety = null;
             UiTestHelper.WhenFormOpens<HarvestingSelectView>(list =>
             {
                 var grid = Find<DataGridView>(list, "HarvestingDataGridView");
@@ -71,11 +72,14 @@ namespace ValviNor.Tests
                 Find<TextBox>(list, "SearchTextBox").Text = id.ToString();
                 Find<Button>(list, "SearchButton").PerformClick();
                 UiTestHelper.PumpUntil(() => grid.Rows.Count == 1 && (int)grid.Rows[0].Cells[0].Value == id, "harvesting no. " + id);
+                variety = (string)grid.Rows[0].Cells["VarietyNameColumn"].Value;
                 UiTestHelper.Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
             });
             Tool(view, "ListToolStripButton");
             UiTestHelper.PumpUntil(() => Text(view, "harvestingIdTextBox") == id.ToString(), "harvesting no. " + id + " on screen");
             Assert.False(inWorkingWeek);
+            // The server names the variety the record holds.
+            Assert.Equal("Grand Nain", variety);
             Assert.Equal(2, Find<DataGridView>(view, "HarvestingItemsDataGridView").Rows.Count);
         }
 
