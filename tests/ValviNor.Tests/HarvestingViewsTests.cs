@@ -88,7 +88,7 @@ namespace ValviNor.Tests
         {
             var view = Open();
             Assert.Equal(Title(DateTime.Today), view.Text);
-            // The date editor takes a typed date when it is left; the title follows its week.
+            // The date editor takes a typed date; the title follows its week.
             var date = DateTime.Today.AddDays(-60);
             var dateEdit = Find<DateEdit>(view, "HarvestingDateEdit");
             dateEdit.Text = date.ToString("d");
