@@ -396,10 +396,10 @@ namespace ValviNor.StandIn
         /// </summary>
         private void FillNames(JObject record)
         {
+            foreach (var line in Lines(record))
+                FillNames(line);
             foreach (var property in record.Properties().ToList())
             {
-                foreach (var line in (property.Value as JArray)?.OfType<JObject>() ?? Enumerable.Empty<JObject>())
-                    FillNames(line);
                 var id = property.Name.TrimEnd("0123456789".ToCharArray());
                 var names = Names.FirstOrDefault(n => n.Id == id);
                 var name = names.RecordName + property.Name.Substring(id.Length);
