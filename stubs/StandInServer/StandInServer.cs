@@ -252,7 +252,7 @@ namespace ValviNor.StandIn
                 switch (route[0])
                 {
                     case "banana-periods":
-                        return BananaPeriods(head);
+                        return BananaPeriods(head, tail);
                     case "periods" when head == "query" && tail == "working-period":
                         return Found(Filter(Find("periods"), query).FirstOrDefault(p => Calendar.Holds(p, DateTime.Today)));
                     case "utilizations" when head == "report-query":
@@ -318,22 +318,20 @@ namespace ValviNor.StandIn
         }
 
         /// <summary>
-        /// query: every banana week; query{year}: the weeks of that year; working-year and
+        /// query: every banana week; query/{year}: the weeks of that year; working-year and
         /// working-period: the week that holds today; date-ranges: ranges around today.
         /// </summary>
-        private (int, object) BananaPeriods(string head)
+        private (int, object) BananaPeriods(string head, string year)
         {
             var weeks = _store["banana-periods"];
             var working = weeks.First(w => Calendar.Holds(w, DateTime.Today));
             switch (head)
             {
-                case "query": return Ok(weeks);
+                case "query": return Ok(year == null ? weeks : weeks.Where(w => Same(w["Year"], year)).ToList());
                 case "working-year": return Ok(working["Year"]);
                 case "working-period": return Ok(working);
                 case "date-ranges": return Ok(Calendar.DateRanges(weeks, working, DateTime.Today));
             }
-            if (head != null && head.StartsWith("query"))
-                return Ok(weeks.Where(w => Same(w["Year"], head.Substring(5))).ToList());
             return NotFound;
         }
 

@@ -21,10 +21,10 @@ namespace ValviNor.UI.Services
     public class PlantationScopeApiService : IPlantationScopeService
     {
         /// <summary>
-        /// One source for every request of this instance. It is never replaced, so after
-        /// CancelHttpRequest every later call on this instance is cancelled at once.
+        /// One source for the requests of this instance. CancelHttpRequest cancels it and puts a
+        /// fresh one in its place, so later calls are sent as usual.
         /// </summary>
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
         private HttpClient HttpClient { get; }
 
         public PlantationScopeApiService(HttpClient httpClient)
@@ -174,7 +174,8 @@ namespace ValviNor.UI.Services
                             if (response.StatusCode == HttpStatusCode.BadRequest)
                             {
                                 var errorStream = await response.Content.ReadAsStreamAsync();
-                                var readError = errorStream.ReadAndDeserializeFromJson<PlantationScopeDto>();
+                                var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else
                             {
@@ -213,7 +214,8 @@ namespace ValviNor.UI.Services
                             if (response.StatusCode == HttpStatusCode.BadRequest)
                             {
                                 var errorStream = await response.Content.ReadAsStreamAsync();
-                                var readError = errorStream.ReadAndDeserializeFromJson<PlantationScopeDto>();
+                                var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else
                             {
@@ -315,9 +317,9 @@ namespace ValviNor.UI.Services
         // Cancels Http Requests
         public void CancelHttpRequest()
         {
-            // One-way: this cancels requests in flight and every later request on this instance,
-            // because the source is never reset.
+            // This cancels requests in flight; later requests on this instance use a fresh source.
             if (!_cancellationTokenSource.IsCancellationRequested) _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

@@ -20,10 +20,10 @@ namespace ValviNor.UI.SalesDistribution.Services
     public class ProductApiService : IProductService
     {
         /// <summary>
-        /// One source serves every request from this instance. It is never reset, so after
-        /// CancelServiceRequest every later call fails at once with a cancellation exception.
+        /// One source serves every request from this instance until CancelServiceRequest cancels it
+        /// and puts a fresh one in its place for later calls.
         /// </summary>
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
         private HttpClient HttpClient { get; }
 
         public ProductApiService(HttpClient httpClient)
@@ -189,9 +189,10 @@ namespace ValviNor.UI.SalesDistribution.Services
 
         public void CancelServiceRequest()
         {
-            // Cancel is one-way. Once it has fired, this instance cannot send requests again.
+            // This cancels the requests in flight; the fresh source lets this instance send again.
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

@@ -22,10 +22,10 @@ namespace ValviNor.UI.SalesDistribution.Services
     {
         private HttpClient HttpClient { get; }
         /// <summary>
-        /// Never replaced, so once CancelServiceRequest runs, every later call on this instance is
-        /// cancelled at once.
+        /// CancelServiceRequest cancels it and puts a fresh one in its place, so later calls on
+        /// this instance are sent as usual.
         /// </summary>
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
 
         /// <summary>
         /// Reconfigures the passed HttpClient. BaseAddress and default headers can only be changed
@@ -226,8 +226,9 @@ namespace ValviNor.UI.SalesDistribution.Services
         /// </summary>
         public void CancelServiceRequest()
         {
-            // One-way: this cancels requests in flight and every later call on this instance.
+            // This cancels requests in flight; later calls on this instance use a fresh source.
             if (!_cancellationTokenSource.IsCancellationRequested) _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

@@ -14,15 +14,14 @@ namespace ValviNor.UI.BananaManagement.BananaPeriod.Services
 {
     /// <summary>
     /// This client reads banana periods, the working year and period, and date ranges. It uses the
-    /// same per-request token and shared one-way cancellation as the plantings client.
+    /// same per-request token and shared cancellation source as the plantings client.
     /// </summary>
     public class BananaPeriodApiService : IBananaPeriodService
     {
         private HttpClient HttpClient { get; }
 
         /// <summary>
-        /// This is only assigned in the constructor, so cancellation here is also permanent for the
-        /// instance.
+        /// CancelHttpRequest replaces this after cancelling it, as in the plantings client.
         /// </summary>
         private CancellationTokenSource _cancellationTokenSource;
 
@@ -85,7 +84,7 @@ namespace ValviNor.UI.BananaManagement.BananaPeriod.Services
         public async Task<List<BananaPeriodDto>> GetBananaPeriodsAsync(int year, string authToken)
         {
             using (var request = new HttpRequestMessage(HttpMethod.Get,
-                $"api/banana-periods/query{year}"))
+                $"api/banana-periods/query/{year}"))
             {
                 request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
@@ -219,13 +218,13 @@ namespace ValviNor.UI.BananaManagement.BananaPeriod.Services
             }
         }
         /// <summary>
-        /// After this runs, every later call on this instance fails at once, because the source is
-        /// never replaced.
+        /// Cancels the calls in flight; later calls on this instance use a fresh source.
         /// </summary>
         public void CancelHttpRequest()
         {
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

@@ -105,8 +105,8 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Services
                             if (response.StatusCode == HttpStatusCode.BadRequest)
                             {
                                 var errorStream = await response.Content.ReadAsStreamAsync();
-                                var readError = errorStream.ReadAndDeserializeFromJson<System.IO.Stream>();
-
+                                var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else
                             {
@@ -144,7 +144,8 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Services
                             if (response.StatusCode == HttpStatusCode.BadRequest)
                             {
                                 var errorStream = await response.Content.ReadAsStreamAsync();
-                                var readError = errorStream.ReadAndDeserializeFromJson<System.IO.Stream>();
+                                var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else
                             {
@@ -278,13 +279,14 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Services
         }
 
         /// <summary>
-        /// Cancels every in-flight request of this instance. The source is never replaced, so any
-        /// call made afterwards is cancelled at once.
+        /// Cancels every in-flight request of this instance. The source is then replaced, so calls
+        /// made afterwards are sent as usual.
         /// </summary>
         public void CancelHttpRequest()
         {
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

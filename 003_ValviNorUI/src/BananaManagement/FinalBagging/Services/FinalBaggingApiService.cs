@@ -98,10 +98,7 @@ namespace ValviNor.UI.BananaManagement.FinalBagging.Services
                         else if (response.StatusCode == HttpStatusCode.BadRequest)
                             throw new Exception("Request content is invalid!");
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                    response.EnsureSuccessStatusCode();
                     var stream = await response.Content.ReadAsStreamAsync();
                     return stream.ReadAndDeserializeFromJson<List<FinalBaggingCondenseDto>>();
                 }
@@ -180,7 +177,8 @@ namespace ValviNor.UI.BananaManagement.FinalBagging.Services
                             if (response.StatusCode == HttpStatusCode.BadRequest)
                             {
                                 var errorStream = await response.Content.ReadAsStreamAsync();
-                                var readError = errorStream.ReadAndDeserializeFromJson<Stream>();
+                                var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else
                             {
@@ -216,7 +214,8 @@ namespace ValviNor.UI.BananaManagement.FinalBagging.Services
                             if (response.StatusCode == HttpStatusCode.BadRequest)
                             {
                                 var errorStream = await response.Content.ReadAsStreamAsync();
-                                var readError = errorStream.ReadAndDeserializeFromJson<Stream>();
+                                var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else
                             {
@@ -293,10 +292,11 @@ namespace ValviNor.UI.BananaManagement.FinalBagging.Services
 
         public void CancelHttpRequest()
         {
-            // Cancel is called only once. It stops every request of this instance that is still
-            // waiting on the shared token.
+            // Cancel is called only once per source. It stops every request of this instance that
+            // is still waiting on the shared token; later requests use a fresh source.
             if (!_cancellationTokenSource.IsCancellationRequested)
                  _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

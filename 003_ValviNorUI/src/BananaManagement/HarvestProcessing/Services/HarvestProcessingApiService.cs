@@ -16,14 +16,13 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Services
 {
     /// <summary>
     /// Wraps the injected HttpClient for the harvest-processing endpoints. One
-    /// CancellationTokenSource serves every request for the life of the instance; after
-    /// CancelHttpRequest, every later call through this instance is cancelled at once, because the
-    /// source is never replaced.
+    /// CancellationTokenSource serves every request until CancelHttpRequest cancels it and puts a
+    /// fresh one in its place for later calls.
     /// </summary>
     public class HarvestProcessingApiService : IHarvestProcessingService
     {
         private HttpClient HttpClient { get; }
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
 
         public HarvestProcessingApiService(HttpClient httpClient)
         {
@@ -276,6 +275,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Services
         {
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

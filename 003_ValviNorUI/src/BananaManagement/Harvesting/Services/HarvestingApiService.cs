@@ -17,13 +17,13 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Services
 {
     /// <summary>
     /// Wraps the injected HttpClient for the harvesting endpoints. One CancellationTokenSource
-    /// serves every request for the life of the instance, so after CancelHttpRequest every later
-    /// call through this instance is cancelled at once.
+    /// serves every request until CancelHttpRequest cancels it and puts a fresh one in its place
+    /// for later calls.
     /// </summary>
     public class HarvestingApiService : IHarvestingService
     {
         private HttpClient HttpClient { get; }
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
 
         public HarvestingApiService(HttpClient httpClient)
         {
@@ -335,6 +335,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Services
         {
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

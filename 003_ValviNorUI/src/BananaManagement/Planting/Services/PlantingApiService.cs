@@ -26,11 +26,10 @@ namespace ValviNor.UI.BananaManagement.Planting.Services
         private HttpClient HttpClient { get; }
 
         /// <summary>
-        /// This is readonly and never replaced. Once CancelHttpRequest has run, the token stays
-        /// cancelled for the life of this instance, and every later call fails with an
-        /// OperationCanceledException before any response arrives.
+        /// CancelHttpRequest cancels this source and replaces it, so calls in flight fail with an
+        /// OperationCanceledException and later calls are sent as usual.
         /// </summary>
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
 
         public PlantingApiService(HttpClient httpClient)
         {
@@ -260,7 +259,8 @@ namespace ValviNor.UI.BananaManagement.Planting.Services
                             if (response.StatusCode == HttpStatusCode.BadRequest)
                             {
                                 var errorStream = await response.Content.ReadAsStreamAsync();
-                                var readError = errorStream.ReadAndDeserializeFromJson<Stream>();
+                                var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else
                             {
@@ -311,7 +311,8 @@ namespace ValviNor.UI.BananaManagement.Planting.Services
                             if (response.StatusCode == HttpStatusCode.BadRequest)
                             {
                                 var errorStream = await response.Content.ReadAsStreamAsync();
-                                var readError = errorStream.ReadAndDeserializeFromJson<PlantingDto>();
+                                var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else
                             {
@@ -456,14 +457,15 @@ namespace ValviNor.UI.BananaManagement.Planting.Services
         }
 
         /// <summary>
-        /// Cancellation only goes one way. The source is never recreated, so after this call every
-        /// request on this instance fails until a new service is constructed. The check avoids a
-        /// second Cancel on a source that is already cancelled.
+        /// Cancels the requests in flight, then recreates the source so later requests on this
+        /// instance are sent as usual. The check avoids a second Cancel on a source that is
+        /// already cancelled.
         /// </summary>
         public void CancelHttpRequest()
         {
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

@@ -21,8 +21,8 @@ namespace ValviNor.UI.BananaManagement.PreliminaryBagging.Services
         private HttpClient HttpClient { get; }
         public PreliminaryBaggingApiService(HttpClient httpClient) 
         {
-            // This single source lives as long as the service and is never replaced, so after
-            // CancelHttpRequest every later request on this instance is cancelled at once.
+            // CancelHttpRequest cancels this source and puts a fresh one in its place, so later
+            // requests on this instance are sent as usual.
             _cancellationTokenSource = new CancellationTokenSource();
             HttpClient = httpClient;
             SetDefaults();
@@ -90,10 +90,7 @@ namespace ValviNor.UI.BananaManagement.PreliminaryBagging.Services
                             throw new Exception("Request content is invalid!");
                         }
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                    response.EnsureSuccessStatusCode();
                     // The body must be fully deserialized before the using block disposes the
                     // response.
                     var stream = await response.Content.ReadAsStreamAsync();
@@ -173,14 +170,13 @@ namespace ValviNor.UI.BananaManagement.PreliminaryBagging.Services
                     {
                         if (!response.IsSuccessStatusCode)
                         {
-                            // A 400 body is read as a PreliminaryBaggingDto and returned like a
-                            // success, so the caller must tell a validation result from a saved
-                            // record.
+                            // A 400 body is read and thrown as an Exception carrying the server's
+                            // error.
                             if (response.StatusCode == HttpStatusCode.BadRequest) //400 Error
                             {
                                 var errorStream = await response.Content.ReadAsStreamAsync();
-                                var readError = errorStream.ReadAndDeserializeFromJson<PreliminaryBaggingDto>();
-                                return readError;
+                                var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else //Some other general Error
                             {
@@ -220,12 +216,12 @@ namespace ValviNor.UI.BananaManagement.PreliminaryBagging.Services
                     {
                         if (!response.IsSuccessStatusCode)
                         {
-                            // As in create, a 400 result comes back as a DTO, not an exception.
+                            // As in create, a 400 result is thrown with the server's error.
                             if (response.StatusCode == HttpStatusCode.BadRequest) //400 Error
                             {
                                 var errorStream = await response.Content.ReadAsStreamAsync();
-                                var readError = errorStream.ReadAndDeserializeFromJson<PreliminaryBaggingDto>();
-                                return readError;
+                                var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else //Some other general Error
                             {
@@ -306,6 +302,7 @@ namespace ValviNor.UI.BananaManagement.PreliminaryBagging.Services
             // Repeated calls are harmless once the token is cancelled.
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

@@ -20,10 +20,10 @@ namespace ValviNor.UI.BananaManagement.Variety.Services
     public class VarietyApiService : IVarietyService
     {
         /// <summary>
-        /// One source serves every request from this instance. It is never reset, so after
-        /// CancelHttpRequest every later call fails at once with a cancellation exception.
+        /// One source serves every request from this instance until CancelHttpRequest cancels it
+        /// and puts a fresh one in its place for later calls.
         /// </summary>
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
         private HttpClient HttpClient { get; }
 
         public VarietyApiService(HttpClient httpClient)
@@ -171,6 +171,7 @@ namespace ValviNor.UI.BananaManagement.Variety.Services
         {
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

@@ -21,10 +21,10 @@ namespace ValviNor.UI.DocumentManagement.DocumentRequester.Services
     public class DocumentRequesterApiService : IDocumentRequesterService
     {
         /// <summary>
-        /// Every call on this instance shares this source, and it is never replaced. After
-        /// CancelServiceRequest, any later call that passes its token is cancelled at once.
+        /// Every call on this instance shares this source. CancelServiceRequest cancels it and
+        /// puts a fresh one in its place, so later calls are sent as usual.
         /// </summary>
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
         private HttpClient HttpClient { get; }
         public DocumentRequesterApiService(HttpClient httpClient)
         {
@@ -57,7 +57,7 @@ namespace ValviNor.UI.DocumentManagement.DocumentRequester.Services
             {
                 request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
-                request.Headers.Add("Authorization", $"Bearer {authToken.ToString()}");
+                request.Headers.Add("Authorization", $"Bearer {authToken}");
 
                 // ResponseHeadersRead returns as soon as the headers arrive and the body is
                 // streamed, so the response must stay undisposed until deserialization below has
@@ -79,7 +79,7 @@ namespace ValviNor.UI.DocumentManagement.DocumentRequester.Services
             {
                 request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
-                request.Headers.Add("Authorization", $"Bearer {authToken.ToString()}");
+                request.Headers.Add("Authorization", $"Bearer {authToken}");
 
                 using var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, _cancellationTokenSource.Token)
                     .ConfigureAwait(false);
@@ -109,7 +109,7 @@ namespace ValviNor.UI.DocumentManagement.DocumentRequester.Services
             {
                 request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
-                request.Headers.Add("Authorization", $"Bearer {authToken.ToString()}");
+                request.Headers.Add("Authorization", $"Bearer {authToken}");
                 // Disposing the content also disposes the memory stream.
                 using (var streamContent = new StreamContent(memoryContentStream))
                 {
@@ -138,7 +138,7 @@ namespace ValviNor.UI.DocumentManagement.DocumentRequester.Services
             {
                 request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
-                request.Headers.Add("Authorization", $"Bearer {authToken.ToString()}");
+                request.Headers.Add("Authorization", $"Bearer {authToken}");
                 using (var streamContent = new StreamContent(memoryContentStream))
                 {
                     streamContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
@@ -161,7 +161,7 @@ namespace ValviNor.UI.DocumentManagement.DocumentRequester.Services
             {
                 request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
-                request.Headers.Add("Authorization", $"Bearer {authToken.ToString()}");
+                request.Headers.Add("Authorization", $"Bearer {authToken}");
 
                 using var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead);
                 if (!response.IsSuccessStatusCode)
@@ -174,11 +174,13 @@ namespace ValviNor.UI.DocumentManagement.DocumentRequester.Services
             }
         }
         /// <summary>
-        /// Cancellation is one-way. The check only skips a second Cancel call.
+        /// Cancels the calls in flight; later calls get a fresh source. The check only skips a
+        /// second Cancel call.
         /// </summary>
         public void CancelServiceRequest()
         {
             if (!_cancellationTokenSource.IsCancellationRequested) _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 

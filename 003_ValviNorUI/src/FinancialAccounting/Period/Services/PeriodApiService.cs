@@ -82,10 +82,7 @@ namespace ValviNor.UI.FinancialAccounting.Period.Services
                         if (response.StatusCode == HttpStatusCode.NotFound) throw new Exception("The requested resource was not found!");
                         if (response.StatusCode == HttpStatusCode.BadRequest) throw new Exception("Request content is invalid!");
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                    response.EnsureSuccessStatusCode();
 
                     var stream = await response.Content.ReadAsStreamAsync();
                     return stream.ReadAndDeserializeFromJson<List<PeriodDto>>();
@@ -134,10 +131,7 @@ namespace ValviNor.UI.FinancialAccounting.Period.Services
                         if (response.StatusCode == HttpStatusCode.NotFound) throw new Exception("The requested resource was not found!");
                         if (response.StatusCode == HttpStatusCode.BadRequest) throw new Exception("Request content is invalid!");
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                    response.EnsureSuccessStatusCode();
 
                     var stream = await response.Content.ReadAsStreamAsync();
                     return stream.ReadAndDeserializeFromJson<PeriodDto>();

@@ -67,7 +67,8 @@ namespace ValviNor.UI.HumanResources.Department.Services
                     .ConfigureAwait(false))
                 {
                     // Only 401 and 404 are mapped. A 401 raises a plain Exception and a 404 raises
-                    // an HttpRequestException.
+                    // an HttpRequestException; any other failure status throws from
+                    // EnsureSuccessStatusCode.
                     if (!response.IsSuccessStatusCode)
                     {
                         if (response.StatusCode == HttpStatusCode.Unauthorized)
@@ -79,10 +80,7 @@ namespace ValviNor.UI.HumanResources.Department.Services
                             throw new HttpRequestException("The requested resource was not found!");
                         }
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                    response.EnsureSuccessStatusCode();
 
                     var stream = await response.Content.ReadAsStreamAsync();
                     return stream.ReadAndDeserializeFromJson<List<DepartmentDto>>();
@@ -112,10 +110,7 @@ namespace ValviNor.UI.HumanResources.Department.Services
                             throw new HttpRequestException("The requested resource was not found!");
                         }
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                    response.EnsureSuccessStatusCode();
 
                     var stream = await response.Content.ReadAsStreamAsync();
                     return stream.ReadAndDeserializeFromJson<DepartmentDto>();
@@ -153,17 +148,15 @@ namespace ValviNor.UI.HumanResources.Department.Services
                             if (response.StatusCode == HttpStatusCode.BadRequest)
                             {
                                 var streamError = await response.Content.ReadAsStreamAsync();
-                                var readError = streamError.ReadAndDeserializeFromJson<Stream>();
+                                var readError = streamError.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else if (response.StatusCode == HttpStatusCode.NotFound)
                             {
                                 throw new HttpRequestException("The requested resource was not found!");
                             }
                         }
-                        else
-                        {
-                            response.EnsureSuccessStatusCode();
-                        }
+                        response.EnsureSuccessStatusCode();
 
                         var stream = await response.Content.ReadAsStreamAsync();
                         return stream.ReadAndDeserializeFromJson<DepartmentDto>();
@@ -198,17 +191,15 @@ namespace ValviNor.UI.HumanResources.Department.Services
                             if (response.StatusCode == HttpStatusCode.BadRequest)
                             {
                                 var streamError = await response.Content.ReadAsStreamAsync();
-                                var readError = streamError.ReadAndDeserializeFromJson<Stream>();
+                                var readError = streamError.ReadAndDeserializeFromJson<object>();
+                                throw new Exception("Request content is invalid! " + readError);
                             }
                             else if (response.StatusCode == HttpStatusCode.NotFound)
                             {
                                 throw new HttpRequestException("The requested resource was not found!");
                             }
                         }
-                        else
-                        {
-                            response.EnsureSuccessStatusCode();
-                        }
+                        response.EnsureSuccessStatusCode();
 
                         var stream = await response.Content.ReadAsStreamAsync();
                         return stream.ReadAndDeserializeFromJson<DepartmentDto>();
@@ -242,10 +233,7 @@ namespace ValviNor.UI.HumanResources.Department.Services
                             throw new HttpRequestException("The requested resource was not found!");
                         }
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                    response.EnsureSuccessStatusCode();
 
                     var stream = await response.Content.ReadAsStreamAsync();
                     return stream.ReadAndDeserializeFromJson<int>();
@@ -254,8 +242,8 @@ namespace ValviNor.UI.HumanResources.Department.Services
         }
 
         /// <summary>
-        /// Cancellation is one-way. The source is never replaced, so afterwards every request on
-        /// this instance is cancelled at once. The check makes a repeated call do nothing.
+        /// Cancels the requests in flight, then replaces the source so later requests on this
+        /// instance are sent as usual. The check skips a second Cancel.
         /// </summary>
         public void CancelRequest()
         {
@@ -263,6 +251,7 @@ namespace ValviNor.UI.HumanResources.Department.Services
             {
                 _cancellationTokenSource.Cancel();
             }
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

@@ -17,7 +17,7 @@ namespace ValviNor.UI.HumanResources.DepartmentSignatory.Services
     /// </summary>
     public class DepartmentSignatoryApiService : IDepartmentSignatoryService
     {
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
         private HttpClient HttpClient { get; }
 
         public DepartmentSignatoryApiService(HttpClient httpClient)
@@ -72,13 +72,13 @@ namespace ValviNor.UI.HumanResources.DepartmentSignatory.Services
         }
 
         /// <summary>
-        /// One-way: the source is never replaced, so later requests on this instance are cancelled
-        /// immediately.
+        /// Cancels the requests in flight; later requests on this instance use a fresh source.
         /// </summary>
         public void CancelServiceRequest()
         {
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

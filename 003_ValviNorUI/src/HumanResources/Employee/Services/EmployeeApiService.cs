@@ -86,8 +86,9 @@ namespace ValviNor.UI.HumanResources.Employee.Services
                 using (var response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, _cancellationTokenSource.Token)
                     .ConfigureAwait(false))
                 {
-                    // Read failures are thrown as plain Exception, while the write methods throw
-                    // HttpRequestException. Callers catching only HttpRequestException miss these.
+                    // Read failures 401, 404 and 400 are thrown as plain Exception, while the write
+                    // methods throw HttpRequestException. Callers catching only HttpRequestException
+                    // miss these. Any other failure status throws from EnsureSuccessStatusCode.
                     if (!response.IsSuccessStatusCode)
                     {
                         if (response.StatusCode == HttpStatusCode.Unauthorized)
@@ -99,10 +100,7 @@ namespace ValviNor.UI.HumanResources.Employee.Services
                         if (response.StatusCode == HttpStatusCode.BadRequest)
                             throw new Exception("Request content is invalid!");
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                    response.EnsureSuccessStatusCode();
 
                     var stream = await response.Content.ReadAsStreamAsync();
                     return stream.ReadAndDeserializeFromJson<List<EmployeeCondenseDto>>();
@@ -147,10 +145,7 @@ namespace ValviNor.UI.HumanResources.Employee.Services
                         if (response.StatusCode == HttpStatusCode.BadRequest)
                             throw new Exception("Request content is invalid!");
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                    response.EnsureSuccessStatusCode();
 
                     var stream = await response.Content.ReadAsStreamAsync();
                     return stream.ReadAndDeserializeFromJson<EmployeeDto>();
@@ -200,10 +195,7 @@ namespace ValviNor.UI.HumanResources.Employee.Services
                                 throw new HttpRequestException("The request content was invalid!");
                             }
                         }
-                        else
-                        {
-                            response.EnsureSuccessStatusCode();
-                        }
+                        response.EnsureSuccessStatusCode();
 
                         var stream = await response.Content.ReadAsStreamAsync();
                         return stream.ReadAndDeserializeFromJson<EmployeeDto>();
@@ -249,10 +241,7 @@ namespace ValviNor.UI.HumanResources.Employee.Services
                                 throw new HttpRequestException("The request content was invalid!");
                             }
                         }
-                        else
-                        {
-                            response.EnsureSuccessStatusCode();
-                        }
+                        response.EnsureSuccessStatusCode();
 
                         var stream = await response.Content.ReadAsStreamAsync();
                         return stream.ReadAndDeserializeFromJson<EmployeeDto>();
@@ -291,10 +280,7 @@ namespace ValviNor.UI.HumanResources.Employee.Services
                             throw new HttpRequestException("The request content was invalid!");
                         }
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                    response.EnsureSuccessStatusCode();
 
                     var stream = await response.Content.ReadAsStreamAsync();
                     return stream.ReadAndDeserializeFromJson<int>();

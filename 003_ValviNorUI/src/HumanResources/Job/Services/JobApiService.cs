@@ -20,7 +20,7 @@ namespace ValviNor.UI.HumanResources.Job.Services
     /// </summary>
     public class JobApiService : IJobService
     {
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
         private HttpClient HttpClient { get; }
 
         /// <summary>
@@ -203,13 +203,14 @@ namespace ValviNor.UI.HumanResources.Job.Services
 
 
         /// <summary>
-        /// The source is never replaced, so once cancelled, this and all later calls on the
-        /// instance fail with a cancellation exception.
+        /// Calls in flight fail with a cancellation exception; the source is then replaced, so
+        /// later calls on the instance are sent as usual.
         /// </summary>
         public void CancelServiceRequest()
         {
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

@@ -19,12 +19,11 @@ namespace ValviNor.UI.HumanResources.PersonnelRequest.Services
 {
     /// <summary>
     /// Every call adds the bearer token it is given. All calls share one cancellation source, so
-    /// after CancelServiceRequest each call on this instance is cancelled, including calls made
-    /// later.
+    /// CancelServiceRequest cancels each call in flight on this instance.
     /// </summary>
     public class PersonnelRequestApiService : IPersonnelRequestService
     {
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
         public HttpClient HttpClient { get; }
         /// <summary>
         /// The constructor reconfigures the given client. HttpClient rejects changes to BaseAddress
@@ -103,10 +102,7 @@ namespace ValviNor.UI.HumanResources.PersonnelRequest.Services
                 if (response.StatusCode == HttpStatusCode.BadRequest)
                     throw new Exception("Request content is invalid!");
             }
-            else
-            {
-                response.EnsureSuccessStatusCode();
-            }
+            response.EnsureSuccessStatusCode();
 
             // Create a content stream for processing
             Stream stream = await response.Content.ReadAsStreamAsync();
@@ -169,10 +165,7 @@ namespace ValviNor.UI.HumanResources.PersonnelRequest.Services
                 if (response.StatusCode == HttpStatusCode.BadRequest)
                     throw new Exception("Request content is invalid!");
             }
-            else
-            {
-                response.EnsureSuccessStatusCode();
-            }
+            response.EnsureSuccessStatusCode();
 
             // Create a content stream for processing
             Stream stream = await response.Content.ReadAsStreamAsync();
@@ -334,7 +327,8 @@ namespace ValviNor.UI.HumanResources.PersonnelRequest.Services
                 if (response.StatusCode == HttpStatusCode.BadRequest)
                 {
                     var errorStream = await response.Content.ReadAsStreamAsync();
-                    var readError = errorStream.ReadAndDeserializeFromJson<Stream>();
+                    var readError = errorStream.ReadAndDeserializeFromJson<object>();
+                    throw new Exception("Request content is invalid! " + readError);
                 }
                 else
                 {
@@ -378,14 +372,14 @@ namespace ValviNor.UI.HumanResources.PersonnelRequest.Services
 
 
         /// <summary>
-        /// The source is set only in the constructor and never replaced, so a cancel here is
-        /// permanent. In-flight calls end with a cancellation exception, and every later call on
-        /// this instance fails the same way at once.
+        /// In-flight calls end with a cancellation exception. The source is then replaced, so later
+        /// calls on this instance are sent as usual.
         /// </summary>
         public void CancelServiceRequest()
         {
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }

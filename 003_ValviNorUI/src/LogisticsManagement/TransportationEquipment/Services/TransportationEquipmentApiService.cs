@@ -20,9 +20,9 @@ namespace ValviNor.UI.LogisticsManagement.TransportationEquipment.Services
     public class TransportationEquipmentApiService : ITransportationEquipmentService
     {
         /// <summary>
-        /// One source serves every request from this instance and is never reset.
+        /// One source serves every request from this instance until the cancel call replaces it.
         /// </summary>
-        private readonly CancellationTokenSource _cancellationTokenSource;
+        private CancellationTokenSource _cancellationTokenSource;
         private HttpClient HttpClient { get; }
 
         public TransportationEquipmentApiService(HttpClient httpClient)
@@ -171,9 +171,10 @@ namespace ValviNor.UI.LogisticsManagement.TransportationEquipment.Services
 
         public void CancelHttpRequest()
         {
-            // Cancel is one-way. Once it has fired, this instance cannot send requests again.
+            // This cancels the requests in flight; the fresh source lets this instance send again.
             if (!_cancellationTokenSource.IsCancellationRequested)
                 _cancellationTokenSource.Cancel();
+            _cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }
