@@ -203,6 +203,61 @@ namespace ValviNor.Tests
         });
 
         [Fact]
+        public void ListAndRecordFailures_AreShown_AndAFailedUpdateIsNotSavedAsANewRecord() => UiTestHelper.Run(() =>
+        {
+            var token = _standIn.SignIn();
+            var service = new HarvestProcessingApiService(new HttpClient(new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip }));
+            var ids = new int[2];
+            for (var n = 0; n < 2; n++)
+            {
+                var record = service.GetHarvestProcessingAsync(0, 15, token).Result;
+                (record.PlantationStart, record.PlantationEnd, record.ManCount) = (DateTime.Today.AddHours(6), DateTime.Today.AddHours(14), 9);
+                record.HarvestProcessingItems.Add(new HarvestProcessingItemDto { BananaEntityId = 1, ProductId = 1, HarvestedQty = 20, StockKeepingItemId5 = 5, StockKeepingItemQty5 = 3 });
+                ids[n] = service.CreateHarvestProcessingAsync(record, token).Result.HarvestProcessingId;
+            }
+            var view = Open();
+
+            // A search by number, then an empty search, lists the working week again.
+            InDialog<HarvestProcessingSelectView>(() => Tool(view, "ListButton").PerformClick(), list =>
+            {
+                var grid = Find<DataGridView>(list, "HarvestProcessingDataGridView");
+                Find<TextBox>(list, "SearchTextBox").Text = ids[0].ToString();
+                Find<Button>(list, "SearchButton").PerformClick();
+                UiTestHelper.PumpUntil(() => grid.Rows.Count == 1, "the record searched for");
+                Find<TextBox>(list, "SearchTextBox").Text = "";
+                Find<Button>(list, "SearchButton").PerformClick();
+                UiTestHelper.PumpUntil(() => grid.Rows.Cast<DataGridViewRow>().Count(r => ids.Contains((int)r.Cells[0].Value)) == 2, "the working week's records");
+                list.Close();
+            });
+            // The list shows why it cannot fetch.
+            _standIn.WhileDown(() => InDialog<HarvestProcessingSelectView>(() => Tool(view, "ListButton").PerformClick(), list =>
+            {
+                UiTestHelper.WaitForMessage("Attention: Error : ");
+                list.Close();
+            }));
+
+            Pick(view, ids[0], 1);
+            Assert.Equal("3", Find<TextBox>(view, "StockItem5TotalTextBox").Text);
+            Tool(view, "EditButton").PerformClick();
+            // Removed from the server meanwhile: the update fails, and saving again is still an
+            // update, not a new record.
+            service.DeleteHarvestProcessingAsync(ids[0], 15, token).Wait();
+            var count = _standIn.Server.Records<HarvestProcessingDto>("harvest-processings").Count;
+            for (var n = 0; n < 2; n++)
+            {
+                lock (UiTestHelper.Messages) UiTestHelper.Messages.Clear();
+                Save(view, "The requested resource was not found!");
+            }
+            Assert.Equal(count, _standIn.Server.Records<HarvestProcessingDto>("harvest-processings").Count);
+            Assert.False(Find<Panel>(view, "LoaderPanel").Visible);
+
+            lock (UiTestHelper.Messages) UiTestHelper.Messages.Clear();
+            Tool(view, "DeleteButton").PerformClick();
+            UiTestHelper.WaitForMessage("The requested resource was not found!");
+            Assert.Equal(ids[0].ToString(), Find<TextBox>(view, "harvestProcessingIdTextBox").Text);
+        });
+
+        [Fact]
         public void Save_RefusesARecordWithoutLines_BadTimes_AndABadManCount() => UiTestHelper.Run(() =>
         {
             var count = _standIn.Server.Records<HarvestProcessingDto>("harvest-processings").Count;

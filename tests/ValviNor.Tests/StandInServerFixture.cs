@@ -32,8 +32,24 @@ namespace ValviNor.Tests
         public StandInServerFixture()
         {
             var folder = Path.GetDirectoryName(new Uri(typeof(StandInServerFixture).Assembly.CodeBase).LocalPath);
-            var address = new Uri(ConfigurationManager.AppSettings["OperationCloudBaseAddress"]);
             Server = new StandInServer(Path.Combine(folder, "data.json"));
+            Start();
+        }
+
+        /// <summary>
+        /// Runs action while the server is stopped, as when it cannot be reached, then starts it
+        /// again with the records and tokens it holds.
+        /// </summary>
+        public void WhileDown(Action action)
+        {
+            Server.Stop();
+            try { action(); }
+            finally { Start(); }
+        }
+
+        private void Start()
+        {
+            var address = new Uri(ConfigurationManager.AppSettings["OperationCloudBaseAddress"]);
 
             // Another test run on this machine may hold the port for a while; wait for it.
             var waited = Stopwatch.StartNew();

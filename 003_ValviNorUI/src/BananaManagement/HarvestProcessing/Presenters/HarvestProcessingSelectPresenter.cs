@@ -83,6 +83,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
 
             if (string.IsNullOrWhiteSpace(_searchParameter) || string.IsNullOrEmpty(_searchParameter))
             {
+                // An empty search lists the whole working period again, as Clear does.
+                _harvestProcessingId = 0;
                 GetHarvestProcessingAsync();
                 return;
             }
@@ -179,16 +181,16 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             }
             catch (Exception ex)
             {
-                // The inner exception's message is folded into the text, because only a new
-                // Exception carrying this text is thrown.
+                // The inner exception's message is folded into the text. No caller awaits this
+                // task, so the failure is shown here.
                 var error = ex.InnerException != null ? "Error : " + ex.Message + "\n\nDetails : " + ex.InnerException.Message
                    : ex.Message;
 
-                // The loader is hidden before the rethrow so the view does not stay stuck on
+                // The loader is hidden before the message so the view does not stay stuck on
                 // "Fetching data".
                 OnFetched();
 
-                throw new Exception(error);
+                MessageBox.Show(error, "Attention");
             }
         }
     }

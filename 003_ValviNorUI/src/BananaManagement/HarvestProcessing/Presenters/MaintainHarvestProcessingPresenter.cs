@@ -936,7 +936,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                         _maintainHarvestProcessingView.ShowLoaderPanel();
                         _maintainHarvestProcessingView.SetLoaderText("Savng data ...");
                         // Update mode ends as soon as an update is attempted. On success,
-                        // _isEditing is cleared again below and the next Save creates.
+                        // _isEditing is cleared again below and the next Save creates; a failed
+                        // update restores it in the catch.
                         _isEditing = false;
 
                         // The update is keyed on the id and plantation id of the record now on
@@ -962,6 +963,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                     catch (Exception ex)
                     {
                         _maintainHarvestProcessingView.HideLoaderPanel();
+                        // The record was not stored, so the next Save updates it again.
+                        _isEditing = true;
                 throw new Exception(ex.Message);
                     }
                 }
@@ -1012,7 +1015,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             catch (Exception ex)
             {
                 _maintainHarvestProcessingView.HideLoaderPanel();
-                throw new Exception(ex.Message);
+                MessageBox.Show("Exception raised!\n\nCause : " + ex.Message, "Attention", MessageBoxButtons.OK);
+                return;
             }
 
             // Reached only after a successful delete. The screen is then showing the record
@@ -2947,7 +2951,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.Message);
+                // Nothing awaits this task, so the failure is shown here.
+                _maintainHarvestProcessingView.HideLoaderPanel();
+                MessageBox.Show(ex.Message, "Attention");
             }
         }
 
@@ -3002,7 +3008,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.Message);
+                MessageBox.Show(ex.Message, "Attention");
             }
         }
 
