@@ -140,6 +140,61 @@ namespace ValviNor.Tests
         }
 
         [Fact]
+        public async Task Failures_AreShown_FreeTheForm_AndAFailedUpdateIsNotSavedAsANewSurvey()
+        {
+            var service = new FieldLossSurveyApiService(new HttpClient());
+            var token = _standIn.SignIn();
+            var ids = new int[2];
+            for (var n = 0; n < 2; n++)
+            {
+                var survey = await service.GetFieldLossSurveyAsync(0, 15, token);
+                (survey.UnitParcelaId, survey.VarietyId) = (1, 1);
+                survey.FieldLossSurveyItems.Add(new FieldLossSurveyItemDto { SequenceId = 1, BananaEntityId = 4, EstablishedQty = 5 });
+                ids[n] = (await service.CreateFieldLossSurveyAsync(survey, token)).FieldLossSurveyId;
+            }
+
+            UiTestHelper.Run(() =>
+            {
+                var view = Open();
+                // A search by number, then an empty search, lists the working week again.
+                HarvestProcessingTests.InDialog<FieldLossSurveySelectView>(() => Click(view, "ListButton"), list =>
+                {
+                    var grid = Find<DataGridView>(list, "FieldLossSurveyDataGridView");
+                    Find<TextBox>(list, "SearchTextBox").Text = ids[0].ToString();
+                    Find<Button>(list, "SearchButton").PerformClick();
+                    UiTestHelper.PumpUntil(() => grid.Rows.Count == 1, "the survey searched for");
+                    Find<TextBox>(list, "SearchTextBox").Text = "";
+                    Find<Button>(list, "SearchButton").PerformClick();
+                    UiTestHelper.PumpUntil(() => grid.Rows.Cast<DataGridViewRow>().Count(r => ids.Contains((int)r.Cells["FieldLossSurveyIdColumn"].Value)) == 2, "the working week's surveys");
+                    list.Close();
+                });
+                // The list says why it cannot fetch.
+                _standIn.WhileDown(() => HarvestProcessingTests.InDialog<FieldLossSurveySelectView>(() => Click(view, "ListButton"), list =>
+                {
+                    UiTestHelper.WaitForMessage("Attention: Error : ");
+                    list.Close();
+                }));
+
+                PickFromList(ids[0]);
+                Click(view, "ListButton");
+                UiTestHelper.PumpUntil(() => Find<TextBox>(view, "FieldLossSurveyIdTextBox").Text == ids[0].ToString() && Lines(view) == 1, "the survey picked");
+                // Removed from the server meanwhile: the update fails, the form is free again, and
+                // saving again is still an update, not a new survey.
+                service.DeleteFieldLossSurveyAsync(ids[0], 15, token).Wait();
+                var count = _standIn.Server.Records<FieldLossSurveyDto>("field-loss-surveys").Count;
+                for (var n = 0; n < 2; n++)
+                {
+                    lock (UiTestHelper.Messages) UiTestHelper.Messages.Clear();
+                    Click(view, "SaveButton");
+                    UiTestHelper.WaitForMessage($"Unable to update field loss no. {ids[0]}!");
+                }
+                Assert.Equal(count, _standIn.Server.Records<FieldLossSurveyDto>("field-loss-surveys").Count);
+                Assert.False(Find<Panel>(view, "LoaderPanel").Visible);
+                Assert.True(Find<LookUpEdit>(view, "UnitParcelaLookUpEdit").Enabled && Find<LookUpEdit>(view, "VarietyLookUpEdit").Enabled);
+            });
+        }
+
+        [Fact]
         public void Clerk_IsRefusedTheSurvey() => UiTestHelper.Run(() =>
         {
             lock (UiTestHelper.Messages) UiTestHelper.Messages.Clear();

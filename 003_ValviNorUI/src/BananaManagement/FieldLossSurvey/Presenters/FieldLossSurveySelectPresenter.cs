@@ -69,6 +69,8 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             GetSearchParamater();
             if (string.IsNullOrWhiteSpace(_searchParameter) || string.IsNullOrEmpty(_searchParameter))
             {
+                // An empty search lists the whole working period again, as Clear does.
+                _fieldLossSurveyId = 0;
                 GetFieldLossSurveusAsync();
             }
 
@@ -155,11 +157,11 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             }
             catch (Exception ex)
             {
-                // Only the messages of the exception and its inner exception carry into the
-                // rethrown exception. The loader is hidden before the rethrow.
+                // Only the messages of the exception and its inner exception are shown; no caller
+                // awaits this task. The loader is hidden before the message.
                 string error = ex.InnerException != null ? "Error : " + ex.Message + "\n\nDetails : " + ex.InnerException.Message : ex.Message;
                 OnFetched();
-                throw new Exception(error);
+                MessageBox.Show(error, "Attention");
             }
         }
     }

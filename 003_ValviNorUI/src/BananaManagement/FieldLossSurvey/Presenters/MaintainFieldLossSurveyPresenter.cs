@@ -55,6 +55,12 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
         private bool _isEditing;
 
         /// <summary>
+        /// Set once the create or update call of a save has gone through, before the template for
+        /// the next survey is fetched.
+        /// </summary>
+        private bool _isSaved;
+
+        /// <summary>
         /// When pinned, the survey date carries over to each new survey. _pinnedDate holds the
         /// value to apply.
         /// </summary>
@@ -973,18 +979,25 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
 
         private async void OnSaveButtonCLick(object sender, EventArgs e)
         {
-            // isSaved turns true only after SaveFieldLossSurvey returns without throwing.
-            var isSaved = false;
+            // _isSaved turns true once the create or update call has gone through, even when the
+            // template for the next survey cannot be fetched after it.
+            _isSaved = false;
             try
             {
                 EvaluateMainEntry();
                 await SaveFieldLossSurvey();
-                isSaved = true;
+                _isSaved = true;
             }
             catch(Exception ex)
             {
-                if (isSaved)
-                    System.Windows.Forms.MessageBox.Show($"Field loss survey was saved but unable to fetch a template for a new entry.\nUnable to clear the form for now.\n\nCause : {ex.Message}\nDetails : {ex.InnerException.Message}\n\nPlease contact IT department and provide the aformentioned details", "Attention", System.Windows.Forms.MessageBoxButtons.OK);
+                if (_isSaved)
+                {
+                    // The form stays on the stored survey in update mode, so saving it again does
+                    // not add it twice.
+                    _fieldLossSurvey.FieldLossSurveyId = _fieldLossSurveyBuild.FieldLossSurvey.FieldLossSurveyId;
+                    _isEditing = true;
+                    System.Windows.Forms.MessageBox.Show($"Field loss survey was saved but unable to fetch a template for a new entry.\nUnable to clear the form for now.\n\nCause : {ex.Message}\nDetails : {ex.InnerException?.Message}\n\nPlease contact IT department and provide the aformentioned details", "Attention", System.Windows.Forms.MessageBoxButtons.OK);
+                }
                 else
                 {
                     System.Windows.Forms.MessageBox.Show($"Exception raised!\n\nCause : {ex.Message}", "Attention", System.Windows.Forms.MessageBoxButtons.OK);
@@ -1139,6 +1152,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                         // confirmation message reads its id from there, because _fieldLossSurvey
                         // now holds the blank template, whose id is 0.
                         _fieldLossSurveyBuild.FieldLossSurvey = createdFieldLossSurvey.Result;
+                        _isSaved = true;
                         var temp = _fieldLossSurveyService.GetFieldLossSurveyAsync(0, _fieldLossSurvey.PlantationId, _authToken);
                         _fieldLossSurvey = temp.Result;
                         _fieldLossSurvey.UserId = _userToken.User.user_metadata.LocalUserId;
@@ -1166,6 +1180,12 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                 catch (Exception exFieldLossSurvey)
                 {
                     var ex = exFieldLossSurvey;
+                    _maintainFieldLossSurveyView.HideLoaderPanel();
+                    _maintainFieldLossSurveyView.EnableUnitParcelaLookUp();
+                    _maintainFieldLossSurveyView.EnableVarietyLookUp();
+                    // A stored survey whose template could not be fetched is reported as saved by
+                    // the caller.
+                    if (_isSaved) throw;
                     // The id shown is read from _fieldLossSurvey. If the create call failed, that
                     // is still the unsaved survey, because the template swap never ran.
                     throw new Exception($"Unable to add field loss survey no. {_fieldLossSurvey.FieldLossSurveyId.ToString()}!\n\nCause : {ex.Message}\nDetails : {ex.InnerException.Message}\n\nPlease contact IT department for assistance.");
@@ -1182,7 +1202,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
 
                     // _isEditing is cleared before the update starts so that SetPinned in the
                     // continuation treats the fetched template as a new entry and applies the
-                    // pinned date and variety to it.
+                    // pinned date and variety to it. The catch sets it again when the save fails.
                     _isEditing = false;
                     _fieldLossSurvey.UserId = _userToken.User.user_metadata.LocalUserId;
                     var taskUpdateFieldLossSurvey = _fieldLossSurveyService.UpdateFieldLossSurveyAsync(_fieldLossSurvey, _fieldLossSurvey.FieldLossSurveyId, _fieldLossSurvey.PlantationId, _authToken);
@@ -1191,6 +1211,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                         // The updated survey goes on the build so the message below can report its
                         // id after _fieldLossSurvey has been replaced by the blank template.
                         _fieldLossSurveyBuild.FieldLossSurvey = updatedFieldLossSurvey.Result;
+                        _isSaved = true;
                         var temp = _fieldLossSurveyService.GetFieldLossSurveyAsync(0, _fieldLossSurvey.PlantationId, _authToken);
                         _fieldLossSurvey = temp.Result;
                         _fieldLossSurvey.UserId = _userToken.User.user_metadata.LocalUserId;
@@ -1210,6 +1231,12 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                 catch (Exception exFieldLossSurvey)
                 {
                     var ex = exFieldLossSurvey;
+                    _maintainFieldLossSurveyView.HideLoaderPanel();
+                    _maintainFieldLossSurveyView.EnableUnitParcelaLookUp();
+                    _maintainFieldLossSurveyView.EnableVarietyLookUp();
+                    // The survey on screen is still the stored one, so the next save updates it.
+                    _isEditing = true;
+                    if (_isSaved) throw;
                     throw new Exception($"Unable to update field loss no. {_fieldLossSurvey.FieldLossSurveyId.ToString()}!\n\nCause : {ex.Message}\nDetails : {ex.InnerException.Message}\n\nPlease contact IT department for assistance.");
                 }
             }

@@ -832,7 +832,8 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Views
 
         public void SetFieldLossSurveyDateComponentValue(DateTime date)
         {
-            SurveyDateEdit.EditValue = date;
+            // Saving calls this from a pool thread, so the editor is set on its own thread.
+            SurveyDateEdit.Invoke((Action)(() => SurveyDateEdit.EditValue = date));
         }
 
         public void SetFieldLossSurveyDateComponentBackColor(Color color)
