@@ -1,9 +1,12 @@
 using DevExpress.XtraEditors;
 using System;
+using System.Drawing;
 using System.Linq;
+using System.Net.Http;
 using System.Windows.Forms;
 using ValviNor.Core.BananaManagement.Dtos;
 using ValviNor.Core.BananaManagement.Harvesting.Dtos;
+using ValviNor.UI.BananaManagement.Harvesting.Services;
 using ValviNor.UI.BananaManagement.Harvesting.Views;
 using Xunit;
 
@@ -28,6 +31,9 @@ namespace ValviNor.Tests
         private static string Text(Control root, string name) => Find<Control>(root, name).Text;
 
         private static void Tool(Form view, string button) => Find<ToolStrip>(view, "toolStrip1").Items[button].PerformClick();
+
+        private static void Pin(Form view, string item) =>
+            ((ToolStripDropDownButton)Find<ToolStrip>(view, "toolStrip1").Items["PinToolStripDropDownButton"]).DropDownItems[item].PerformClick();
 
         private HarvestingDto Stored(Func<HarvestingDto, bool> match) =>
             _standIn.Server.Records<HarvestingDto>("harvestings").SingleOrDefault(match);
@@ -94,6 +100,7 @@ namespace ValviNor.Tests
             dateEdit.Text = date.ToString("d");
             UiTestHelper.Invoke(dateEdit, "OnValidated", EventArgs.Empty);
             Assert.Equal(Title(date), view.Text);
+            Pin(view, "DateToolStripMenuItem");
             Find<TextBox>(view, "tripIdTextBox").Text = "7101";
             Find<TextBox>(view, "tripNoTextBox").Text = "1";
             Find<TextBox>(view, "manCountTextBox").Text = "5";
@@ -115,6 +122,8 @@ namespace ValviNor.Tests
             Assert.Equal(new[] { (1, 4, 3, 0, 2, 1), (2, 0, 0, 7, 0, 0) },
                 saved.HarvestingItems.Select(i => (i.BananaEntityId, i.Age9Qty, i.Age10Qty, i.Age11Qty, i.NoTagQty, i.RejectedQty)));
             Assert.Equal("0", Text(view, "harvestingIdTextBox"));
+            // The new entry keeps the pinned date.
+            Assert.Equal(date, dateEdit.EditValue);
 
             Reopen(view, saved.HarvestingId);
             Assert.Equal(("7101", "16"), (Text(view, "tripIdTextBox"), Text(view, "TotalBunchTextBox")));
@@ -129,6 +138,57 @@ namespace ValviNor.Tests
             Assert.Contains("Do you want to proceed?", UiTestHelper.WaitForMessage("You are about to delete"));
             UiTestHelper.WaitForMessage($"Harvesting no. {saved.HarvestingId} was deleted.");
             Assert.Null(Stored(h => h.HarvestingId == saved.HarvestingId));
+        });
+
+        [Fact]
+        public void Failures_AreShown_FreeTheForm_AndAFailedUpdateIsNotSavedAsANewRecord() => UiTestHelper.Run(() =>
+        {
+            var token = _standIn.SignIn();
+            var service = new HarvestingApiService(new HttpClient());
+            var record = service.GetHarvestingAsync(0, 15, token).Result;
+            record.HarvestingDate = DateTime.Today.AddDays(-60);
+            (record.VarietyId, record.TripId, record.TripNo, record.TeamId, record.ManCount) = (1, 7203, 1, 1, 5);
+            (record.EquipmentId, record.TrailerId, record.OperatorId) = (1, 1, 1);
+            record.HarvestingItems.Add(new HarvestingItemDto { BananaEntityId = 1, Age9Qty = 4 });
+            record.HarvestingItems.Add(new HarvestingItemDto { BananaEntityId = 2, Age10Qty = 2 });
+            var id = service.CreateHarvestingsAsync(record, token).Result.HarvestingId;
+            lock (UiTestHelper.Messages) UiTestHelper.Messages.Clear();
+            var view = Open();
+
+            // A bad amount left by Tab is shown, and the box loses its highlight.
+            foreach (var box in new[] { "formalinQtyTextBox", "dowecideQtyTextBox" })
+            {
+                var field = Find<TextBox>(view, box);
+                field.Text = "abc";
+                UiTestHelper.Invoke(field, "OnEnter", EventArgs.Empty);
+                UiTestHelper.Invoke(field, "OnLeave", EventArgs.Empty);
+                Assert.Equal(Color.White, field.BackColor);
+            }
+            UiTestHelper.WaitForMessage("abc is an invalid value!");
+            // A pinned variety may be cleared.
+            Pin(view, "VarietyToolStripMenuItem");
+            Find<LookUpEdit>(view, "VarietyLookUpEdit").EditValue = null;
+            Pin(view, "VarietyToolStripMenuItem");
+            // The list says why it cannot load.
+            _standIn.WhileDown(() =>
+            {
+                Tool(view, "ListToolStripButton");
+                UiTestHelper.WaitForMessage("Attention!: One or more errors occurred. (Connection refused)");
+            });
+
+            Reopen(view, id);
+            // Removed from the server meanwhile: the update fails, the form is free again, and
+            // saving again is still an update, not a new record.
+            service.DeleteHarvestingAsync(id, 15, token).Wait();
+            for (var n = 0; n < 2; n++)
+            {
+                lock (UiTestHelper.Messages) UiTestHelper.Messages.Clear();
+                Tool(view, "SaveToolStripButton");
+                UiTestHelper.WaitForMessage($"Unable to update harvesting no. {id}!");
+            }
+            Assert.Null(Stored(h => h.TripId == 7203));
+            Assert.False(Find<Panel>(view, "LoaderPanel").Visible);
+            Assert.True(Find<LookUpEdit>(view, "VarietyLookUpEdit").Enabled);
         });
 
         [Fact]

@@ -417,12 +417,19 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 
 		/// <summary>
 		/// The formalin value is only checked here; the parsed result is not stored by this
-		/// handler.
+		/// handler. A bad value is shown, as on Enter.
 		/// </summary>
 		private void formalinQtyTextBox_Leave (object sender, EventArgs e)
 		{
 			var _textBox = (TextBox)sender;
-			DecimalEvaluator.Evaluate (_textBox.Text, "Formalin");
+			try
+			{
+				DecimalEvaluator.Evaluate (_textBox.Text, "Formalin");
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show (ex.Message);
+			}
 			_textBox.BackColor = Color.White;
 		}
 
@@ -433,7 +440,14 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 		private void dowecideQtyTextBox_Leave (object sender, EventArgs e)
 		{
 			var _textBox = (TextBox)sender;
-			DecimalEvaluator.Evaluate (_textBox.Text, "Dowecide");
+			try
+			{
+				DecimalEvaluator.Evaluate (_textBox.Text, "Dowecide");
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show (ex.Message);
+			}
 			((TextBox)sender).BackColor = Color.White;
 		}
 

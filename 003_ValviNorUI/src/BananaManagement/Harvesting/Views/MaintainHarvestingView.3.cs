@@ -139,8 +139,8 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 
         private async void ListToolStripButton_Click(object sender, EventArgs e)
         {
-            // Starts as an empty build, so if loading throws, the message is shown and the
-            // selection dialog below still opens with this empty build.
+            // Starts as an empty build. If loading throws, the message is shown and the selection
+            // dialog, which needs the build's record and working period, is not opened.
             HarvestingBuild harvestingBuild = new HarvestingBuild();
             try
             {
@@ -163,16 +163,18 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
                 string error = exception.InnerException != null
                     ? "Error : " + exception.Message + "\n\nDetails : " + exception.InnerException
                     : exception.Message;
-                ((Control) sender).Enabled = true;
+                ((ToolStripItem) sender).Enabled = true;
                 MessageBox.Show(error, "Attention!");
+                return;
             }
             catch (Exception exception)
             {
                 string error = exception.InnerException != null
                     ? "Error : " + exception.Message + "\n\nDetails : " + exception.InnerException
                     : exception.Message;
-                ((Control) sender).Enabled = true;
+                ((ToolStripItem) sender).Enabled = true;
                 MessageBox.Show(error, "Attention!");
+                return;
             }
 
             // The dialog gets GetHarvestingAsync as its callback and is shown modally.
@@ -345,7 +347,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             {
                 // While pinned, each change of the lookup becomes the variety carried into the
                 // next entry.
-                _pinnedVarietyId = Convert.ToInt32((((LookUpEdit) sender).EditValue).ToString());
+                _pinnedVarietyId = Convert.ToInt32(((LookUpEdit) sender).EditValue);
             }
         }
 

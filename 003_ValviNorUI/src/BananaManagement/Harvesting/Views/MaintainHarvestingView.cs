@@ -64,6 +64,11 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
         /// </summary>
         private bool _isEditing = false;
         /// <summary>
+        /// Set once the create or update call of a save has gone through, before the template for
+        /// the next entry is fetched.
+        /// </summary>
+        private bool _isSaved;
+        /// <summary>
         /// Pinned date and variety carry over to each new template after a save or a New click.
         /// </summary>
         private bool _dateIsPinned = false;
@@ -415,23 +420,27 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 
         private async void SaveToolStripButton_Click(object sender, EventArgs e)
         {
-            bool success = false;
+            _isSaved = false;
 
             try
             {
                 this.EvaluateMainEntry();
                 await this.SaveHarvesting();
-                success = true;
+                _isSaved = true;
             }
             catch (Exception ex)
             {
-                if (success)
+                if (_isSaved)
                 {
+                    // The form stays on the stored record in update mode, so saving it again does
+                    // not add it twice.
+                    this._harvesting.HarvestingId = this._harvestingBuild.Harvesting.HarvestingId;
+                    this._isEditing = true;
                     MessageBox.Show(
                         $"harvesting was saved but unable to fetch a template for a new entry." +
                         "\nUnable to clear the form for now." +
                         $"\n\nCause : {ex.Message}" +
-                        $"\nDetails : {ex.InnerException.Message}" +
+                        $"\nDetails : {ex.InnerException?.Message}" +
                         $"\n\nPlease contact IT department and provide the aformentioned details",
                         "Attention", MessageBoxButtons.OK);
                 }
@@ -471,6 +480,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
                         (createdHarvesting =>
                         {
                             this._harvestingBuild.Harvesting = createdHarvesting.Result;
+                            this._isSaved = true;
                             this._harvesting = this._harvestingService
                                 .GetHarvestingAsync(0, _harvesting.PlantationId, this._authToken).Result;
                             _harvesting.UserId = this._userToken.User.user_metadata.LocalUserId;
@@ -493,6 +503,11 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
                 }
                 catch (Exception ex)
                 {
+                    this.LoaderPanel.Visible = false;
+                    this.VarietyLookUpEdit.Enabled = true;
+                    // A stored record whose template could not be fetched is reported as saved by
+                    // the caller.
+                    if (this._isSaved) throw;
                     throw new Exception(
                         $"Unable to add harvesting no. {this._harvesting.HarvestingId.ToString()}!" +
                         $"\n\nCause : {ex.Message}" +
@@ -509,7 +524,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
                     this.VarietyLookUpEdit.Enabled = false;
                     // _isEditing is cleared before the update starts so SetPinned in the
                     // continuation treats the fetched template as a new entry and applies pinned
-                    // values to it.
+                    // values to it. The catch sets it again when the save fails.
                     this._isEditing = false;
                     _harvesting.UserId = this._userToken.User.user_metadata.LocalUserId;
 
@@ -523,6 +538,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
                         (updatedHarvesting =>
                         {
                             this._harvestingBuild.Harvesting = updatedHarvesting.Result;
+                            this._isSaved = true;
 
                             this._harvesting = this._harvestingService
                                 .GetHarvestingAsync(0, _harvesting.PlantationId, this._authToken).Result;
@@ -541,6 +557,11 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
                 }
                 catch (Exception ex)
                 {
+                    this.LoaderPanel.Visible = false;
+                    this.VarietyLookUpEdit.Enabled = true;
+                    // The record on screen is still the stored one, so the next save updates it.
+                    this._isEditing = true;
+                    if (this._isSaved) throw;
                     throw new Exception(
                         $"Unable to update harvesting no. {this._harvesting.HarvestingId.ToString()}!" +
                         $"\n\nCause : {ex.Message}" +
@@ -559,11 +580,12 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
         private void SetPinned()
         {
             // This repeats the pin rules in GetHarvestingAsync, and the two must stay in step. The
-            // same non-null requirement on _pinnedDate applies.
+            // same non-null requirement on _pinnedDate applies. Saving and deleting call this from a
+            // pool thread, so the date editor is set on its own thread.
             if (_dateIsPinned && !_isEditing)
             {
                 _harvesting.HarvestingDate = (DateTime) _pinnedDate;
-                HarvestingDateEdit.EditValue = _pinnedDate;
+                HarvestingDateEdit.Invoke((Action)(() => HarvestingDateEdit.EditValue = _pinnedDate));
             }
 
             if (_varietyIsPinned && !_isEditing)
