@@ -128,13 +128,13 @@ namespace ValviNor.UI
 
             try
             {
-                // Not awaited, so this returns at once; the harvest button appears only when the
-                // fetch reaches its last step.
-                var taskToken = GetApplicationTokens();
+                // The entry buttons appear only when the fetch reaches its last step; a failure
+                // is shown instead.
+                await GetApplicationTokens();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw;
+                MessageBox.Show(ex.Message, "Attention");
             }
         }
 

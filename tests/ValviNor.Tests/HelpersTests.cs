@@ -31,6 +31,8 @@ namespace ValviNor.Tests
             Assert.Equal("Item unspecified!", Assert.Throws<Exception>(() => IdEvaluator.Evaluate("", "item")).Message);
             Assert.Equal("Zero value is not valid!", Assert.Throws<Exception>(() => IdEvaluator.Evaluate("0", "item")).Message);
             Assert.Equal(0, IdEvaluator.Evaluate("0", "item", allowZero: true));
+            Assert.Equal(0, IdEvaluator.Evaluate(" ", "item", allowZero: true));
+            Assert.Equal(0m, IdEvaluator.EvaluateDecimal("", "item", allowZero: true));
             Assert.Equal(7, IdEvaluator.Evaluate("7", "item"));
         }
 

@@ -17,6 +17,8 @@ namespace ValviNor.UI.Helpers
             {
                 if (!allowZero)
                     throw new Exception(fieldName.First().ToString().ToUpper() + fieldName.Substring(1) + " unspecified!");
+                // With allowZero a blank entry reads as zero.
+                return rValue;
             }
             var parsed = int.TryParse(value, out rValue);
             if (!parsed)
@@ -39,6 +41,8 @@ namespace ValviNor.UI.Helpers
             {
                 if (!allowZero)
                     throw new Exception(fieldName.First().ToString().ToUpper() + fieldName.Substring(1) + " unspecified!");
+                // With allowZero a blank entry reads as zero.
+                return rValue;
             }
             // Parsing uses the current culture's decimal separator.
             var parsed = decimal.TryParse(value, out rValue);
