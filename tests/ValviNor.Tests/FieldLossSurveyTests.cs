@@ -160,12 +160,14 @@ namespace ValviNor.Tests
                 HarvestProcessingTests.InDialog<FieldLossSurveySelectView>(() => Click(view, "ListButton"), list =>
                 {
                     var grid = Find<DataGridView>(list, "FieldLossSurveyDataGridView");
+                    Func<bool> week = () => grid.Rows.Cast<DataGridViewRow>().Count(r => ids.Contains((int)r.Cells["FieldLossSurveyIdColumn"].Value)) == 2;
+                    UiTestHelper.PumpUntil(week, "the working week's surveys");
                     Find<TextBox>(list, "SearchTextBox").Text = ids[0].ToString();
                     Find<Button>(list, "SearchButton").PerformClick();
                     UiTestHelper.PumpUntil(() => grid.Rows.Count == 1, "the survey searched for");
                     Find<TextBox>(list, "SearchTextBox").Text = "";
                     Find<Button>(list, "SearchButton").PerformClick();
-                    UiTestHelper.PumpUntil(() => grid.Rows.Cast<DataGridViewRow>().Count(r => ids.Contains((int)r.Cells["FieldLossSurveyIdColumn"].Value)) == 2, "the working week's surveys");
+                    UiTestHelper.PumpUntil(week, "the working week's surveys again");
                     list.Close();
                 });
                 // The list says why it cannot fetch.

@@ -221,12 +221,14 @@ namespace ValviNor.Tests
             InDialog<HarvestProcessingSelectView>(() => Tool(view, "ListButton").PerformClick(), list =>
             {
                 var grid = Find<DataGridView>(list, "HarvestProcessingDataGridView");
+                Func<bool> week = () => grid.Rows.Cast<DataGridViewRow>().Count(r => ids.Contains((int)r.Cells[0].Value)) == 2;
+                UiTestHelper.PumpUntil(week, "the working week's records");
                 Find<TextBox>(list, "SearchTextBox").Text = ids[0].ToString();
                 Find<Button>(list, "SearchButton").PerformClick();
                 UiTestHelper.PumpUntil(() => grid.Rows.Count == 1, "the record searched for");
                 Find<TextBox>(list, "SearchTextBox").Text = "";
                 Find<Button>(list, "SearchButton").PerformClick();
-                UiTestHelper.PumpUntil(() => grid.Rows.Cast<DataGridViewRow>().Count(r => ids.Contains((int)r.Cells[0].Value)) == 2, "the working week's records");
+                UiTestHelper.PumpUntil(week, "the working week's records again");
                 list.Close();
             });
             // The list shows why it cannot fetch.

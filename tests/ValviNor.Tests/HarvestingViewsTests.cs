@@ -166,6 +166,7 @@ namespace ValviNor.Tests
             }
             UiTestHelper.WaitForMessage("abc is an invalid value!");
             // A pinned variety may be cleared.
+            Find<LookUpEdit>(view, "VarietyLookUpEdit").SelectedIndex = 0;
             Pin(view, "VarietyToolStripMenuItem");
             Find<LookUpEdit>(view, "VarietyLookUpEdit").EditValue = null;
             Pin(view, "VarietyToolStripMenuItem");
