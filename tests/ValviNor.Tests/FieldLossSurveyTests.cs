@@ -171,11 +171,19 @@ namespace ValviNor.Tests
                     list.Close();
                 });
                 // The list says why it cannot fetch.
-                _standIn.WhileDown(() => HarvestProcessingTests.InDialog<FieldLossSurveySelectView>(() => Click(view, "ListButton"), list =>
+                _standIn.WhileDown(() =>
                 {
-                    UiTestHelper.WaitForMessage("Attention: Error : ");
-                    list.Close();
-                }));
+                    HarvestProcessingTests.InDialog<FieldLossSurveySelectView>(() => Click(view, "ListButton"), list =>
+                    {
+                        UiTestHelper.WaitForMessage("Attention: Error : ");
+                        list.Close();
+                    });
+                    // So does New, and the form is free again.
+                    Click(view, "NewButton");
+                    UiTestHelper.WaitForMessage("Unable to create new field loss survey template.");
+                    Assert.False(Find<Panel>(view, "LoaderPanel").Visible);
+                    Assert.True(Find<LookUpEdit>(view, "UnitParcelaLookUpEdit").Enabled);
+                });
 
                 PickFromList(ids[0]);
                 Click(view, "ListButton");

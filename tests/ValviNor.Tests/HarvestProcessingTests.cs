@@ -143,6 +143,13 @@ namespace ValviNor.Tests
             Type(view, "NetPackWeightAvgTextBox1", "13.5");
             EnterLine(view, 2, 1, "100", "4", "30", "20");
             EnterLine(view, 1, 2, "60", "", "10");
+            // A third line, taken out again with Ctrl+D: the totals and the locks follow.
+            EnterLine(view, 3, 1, "40", "", "", "", "8");
+            Assert.False(Find<LookUpEdit>(view, "StockKeepingItem3LookUpEdit").Enabled);
+            grid.CurrentCell = grid.Rows[2].Cells[0];
+            UiTestHelper.Key(grid, Keys.Control | Keys.D);
+            UiTestHelper.WaitForMessage("You are about to remove");
+            Assert.True(Find<LookUpEdit>(view, "StockKeepingItem3LookUpEdit").Enabled);
 
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal(new[] { "50", "10" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["LineTotal"].Value));
@@ -248,7 +255,7 @@ namespace ValviNor.Tests
             for (var n = 0; n < 2; n++)
             {
                 lock (UiTestHelper.Messages) UiTestHelper.Messages.Clear();
-                Save(view, "The requested resource was not found!");
+                Assert.DoesNotContain("One or more errors", Save(view, "The requested resource was not found!"));
             }
             Assert.Equal(count, _standIn.Server.Records<HarvestProcessingDto>("harvest-processings").Count);
             Assert.False(Find<Panel>(view, "LoaderPanel").Visible);

@@ -175,6 +175,10 @@ namespace ValviNor.Tests
             {
                 Tool(view, "ListToolStripButton");
                 UiTestHelper.WaitForMessage("Attention!: One or more errors occurred. (Connection refused)");
+                // So does New, after its retries, and the form is free again.
+                Tool(view, "NewToolStripButton");
+                UiTestHelper.WaitForMessage("Unable to create new harvesting template.", 40);
+                Assert.False(Find<Panel>(view, "LoaderPanel").Visible);
             });
 
             Reopen(view, id);

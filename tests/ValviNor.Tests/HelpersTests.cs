@@ -106,6 +106,8 @@ namespace ValviNor.Tests
                 .Select(c => c.HeaderText).ToList();
             Assert.Equal(new[] { "1", "2", "3", "52" }, visible);
             Assert.True(other.Visible);
+            // With only this year's weeks loaded, a window inside the year still works.
+            Assert.Equal(21, WeekNoHandler.GetWeekNo(new DateTime(2026, 5, 19), Periods().Where(p => p.Year == 2026).ToList(), grid, 4, "Week"));
         });
 
         [Fact]
@@ -116,6 +118,7 @@ namespace ValviNor.Tests
 
             Assert.Equal(new[] { 21, 20, 19, 18 }, periods.Select(p => p.WeekNo));
             Assert.All(periods, p => Assert.Equal(2026, p.Year));
+            Assert.Equal(periods, WeekNoHandler.GetPeriods(new DateTime(2026, 5, 19), periods, 4, isDescending: true));
             Assert.Equal(0, WeekNoHandler.GetWeekNo(new DateTime(2030, 1, 1), Periods()));
         }
     }

@@ -21,7 +21,7 @@ namespace ValviNor.UI.Helpers
             var displayedColumns = new List<int>();
             weekNo = periods.Where(t => date.Date >= t.FromDate && date.Date <= t.ToDate).Select(t => t.WeekNo).FirstOrDefault();
             // previous year week no
-            minus = periods.Where(c => c.Year == date.Year - 1).Max(c => c.WeekNo);
+            minus = periods.Where(c => c.Year == date.Year - 1).Select(c => c.WeekNo).DefaultIfEmpty().Max();
             // Negative means the window reaches back into the previous year. Example: week 3,
             // window 8 and last previous week 52 give -5, so weeks 1–3 and 48–52 are shown.
             surPuls = weekNo - maxWeekDisplay;
@@ -120,7 +120,7 @@ namespace ValviNor.UI.Helpers
             // throws.
             currentBananaPeriod = periods.Where(t => date.Date >= t.FromDate && date.Date <= t.ToDate).FirstOrDefault();
             // previous year week no
-            minus = periods.Where(c => c.Year == date.Year - 1).Max(c => c.WeekNo);
+            minus = periods.Where(c => c.Year == date.Year - 1).Select(c => c.WeekNo).DefaultIfEmpty().Max();
             surPuls = currentBananaPeriod.WeekNo - maxWeekDisplay;
             if (surPuls < 0)
             {

@@ -74,7 +74,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                 GetFieldLossSurveusAsync();
             }
 
-            if (!string.IsNullOrWhiteSpace(_searchParameter) || !string.IsNullOrEmpty(_searchParameter))
+            if (!string.IsNullOrWhiteSpace(_searchParameter) && !string.IsNullOrEmpty(_searchParameter))
             {
 
                 // On failure TryParse writes 0, so a non-numeric entry also clears the id filter.
@@ -117,9 +117,9 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
         {
             _fieldLossSurveyListView.SetDatasource(_fieldLossSurveys);
         }
-        private void OnLoad(object sender, EventArgs e)
+        private async void OnLoad(object sender, EventArgs e)
         {
-            GetFieldLossSurveusAsync();
+            await GetFieldLossSurveusAsync();
             OnFetched();
         }
         private void OnFetching()

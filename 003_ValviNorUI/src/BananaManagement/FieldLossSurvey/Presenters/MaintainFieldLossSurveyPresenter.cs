@@ -1049,7 +1049,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                 _maintainFieldLossSurveyView.SelectPanamaRepeatTexBox();
                 throw new Exception("You must have at least one distribution");
             }
-            else if(lineEntryCaseSum != 0 && _maintainFieldLossSurveyView.CheckBananaEntityIfNull())
+            else if(lineEntryCaseSum != 0 && _maintainFieldLossSurveyView.CheckBananaEntityIfNull() && !_maintainFieldLossSurveyView.CheckUnitParcelaTextIfEmpty())
             {
                 _maintainFieldLossSurveyView.SelectBananaEntityLookUp();
                 throw new Exception("Banana entity unspecified!");
@@ -1424,19 +1424,27 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
         /// </summary>
         private async System.Threading.Tasks.Task InvokeModeAsync()
         {
-            if(_fieldLossSurvey.FieldLossSurveyId != 0)
+            try
             {
-                await EditModeAsync();
+                if(_fieldLossSurvey.FieldLossSurveyId != 0)
+                {
+                    await EditModeAsync();
+                }
+                else
+                {
+                    await NewModeAsync();
+                }
             }
-            else
+            catch (Exception ex)
             {
-                await NewModeAsync();
+                // Nothing awaits this task, so the failure is shown here.
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Attention!");
             }
         }
 
         /// <summary>
         /// The loader and the disabled unit parcela lookup cover the template fetch. They are
-        /// restored only if the fetch succeeds.
+        /// restored whether or not the fetch succeeds.
         /// </summary>
         private async System.Threading.Tasks.Task NewModeAsync()
         {
@@ -1453,6 +1461,8 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             }
             catch(Exception ex)
             {
+                _maintainFieldLossSurveyView.HideLoaderPanel();
+                _maintainFieldLossSurveyView.EnableUnitParcelaLookUp();
                 // Only the message is kept when rethrowing. The inner exception and stack trace
                 // are dropped.
                 throw new Exception(ex.Message);

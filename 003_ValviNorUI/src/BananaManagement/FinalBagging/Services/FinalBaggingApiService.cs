@@ -129,7 +129,7 @@ namespace ValviNor.UI.BananaManagement.FinalBagging.Services
                 {
                     if (!response.IsSuccessStatusCode)
                     {
-                        if (response.StatusCode == HttpStatusCode.Unauthorized)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized || response.StatusCode == HttpStatusCode.NotFound || response.StatusCode == HttpStatusCode.BadRequest)
                         {
                             if (response.StatusCode == HttpStatusCode.Unauthorized)
                                 throw new Exception("You are not authorized to access this resource!");

@@ -91,7 +91,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                         csvWriter.WriteRecords(_harvestProcessings);
                     }
                 }
-                MessageBox.Show("File save to " + _datasetSelectView.GetPath(), "Attention");
+                MessageBox.Show("File save to " + _path, "Attention");
                 // Only the text box is reset. _path keeps the last chosen location for the next
                 // export.
                 _datasetSelectView.SetPathTextBoxValue(@"C:\harvest_processsing_dataset.csv");

@@ -135,11 +135,10 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             // Rebinds the list as fetched, without the sorting that OnFetched applies.
             _harvestProcessingListView.SetDatasource(_harvestProcessings);
         }
-        private void OnLoad(object sender, EventArgs e)
+        private async void OnLoad(object sender, EventArgs e)
         {
-            // The fetch is not awaited. OnFetched here runs once the fetch first yields, while the
-            // list is still null, and it runs again when the fetch completes.
-            GetHarvestProcessingAsync();
+            // OnFetched runs once the fetch has completed, so the loader stays up while it runs.
+            await GetHarvestProcessingAsync();
             OnFetched();
         }
         private void OnFetching()

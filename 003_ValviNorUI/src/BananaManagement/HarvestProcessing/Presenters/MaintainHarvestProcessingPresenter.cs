@@ -660,9 +660,14 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                         // The grid row index is passed straight to RemoveRow and matched against
                         // SequenceId. This only works while the view reports a 1-based index that
                         // equals the line's SequenceId. After removal the whole list is pushed
-                        // back to the view so the grid shows the new numbering.
+                        // back to the view so the grid shows the new numbering, and the totals
+                        // and lookup locks follow the lines left, as after adding a line.
                         RemoveRow(_maintainHarvestProcessingView.GetHarvestProcessingItemRowIndex());
                         _maintainHarvestProcessingView.SetHarvestProcessing(_harvestProcessing);
+                        _maintainHarvestProcessingView.CalculateProcessed();
+                        _maintainHarvestProcessingView.CalculateStockItemQtyLineTotal();
+                        _maintainHarvestProcessingView.CalculateBoxStem();
+                        HandleStockItemLookUps();
                     }
                 }
             }
@@ -768,8 +773,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             catch (Exception ex)
             {
                 // Errors from SaveHarvestProcessing arrive here as a new Exception that carries
-                // only the original message. Its catch blocks rethrow that way after hiding the
-                // loader panel.
+                // only the message of the failed call. Its catch blocks rethrow that way after
+                // hiding the loader panel.
                 MessageBox.Show("Exception raised!\n\nCause : " + ex.Message, "Attention", MessageBoxButtons.OK);
             }
         }
@@ -926,7 +931,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                     catch (Exception ex)
                     {
                         _maintainHarvestProcessingView.HideLoaderPanel();
-                throw new Exception(ex.Message);
+                throw new Exception(ex.InnerException?.Message ?? ex.Message);
                     }
                 }
                 else
@@ -965,7 +970,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                         _maintainHarvestProcessingView.HideLoaderPanel();
                         // The record was not stored, so the next Save updates it again.
                         _isEditing = true;
-                throw new Exception(ex.Message);
+                throw new Exception(ex.InnerException?.Message ?? ex.Message);
                     }
                 }
 

@@ -1915,6 +1915,8 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             if (e.ListChangedType != System.ComponentModel.ListChangedType.Reset) return;
             var harvestProcessing = this.HarvestProcessingBindingSource.Current as ValviNor.Core.BananaManagement.HarvestProcessing.Dtos.HarvestProcessingDto;
             this.HarvestProcessingItemsDataGridView.DataSource = null;
+            // The same list comes back after a line is removed; its position is brought inside it.
+            if (harvestProcessing != null) ((System.Windows.Forms.CurrencyManager)this.BindingContext[harvestProcessing.HarvestProcessingItems]).Refresh();
             this.HarvestProcessingItemsDataGridView.DataSource = harvestProcessing?.HarvestProcessingItems;
         }
 

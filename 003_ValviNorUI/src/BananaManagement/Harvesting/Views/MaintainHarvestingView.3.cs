@@ -181,6 +181,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             HarvestingSelectView harvestingSelectionForm = new HarvestingSelectView(harvestingBuild, _harvestingService,
                 _authToken) {HarvestingCallback = GetHarvestingAsync};
             harvestingSelectionForm.ShowDialog();
+            harvestingSelectionForm.Dispose();
         }
 
         private void CalculateTotal()

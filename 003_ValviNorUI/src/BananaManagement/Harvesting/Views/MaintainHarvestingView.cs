@@ -274,14 +274,22 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 
         private async Task InvoiceModeAsync()
         {
-            if (this._harvesting.HarvestingId != 0)
+            try
             {
-                await this.EditModeAsync();
+                if (this._harvesting.HarvestingId != 0)
+                {
+                    await this.EditModeAsync();
+                }
+                else
+                {
+                    this._isEditing = true;
+                    await this.NewModeAsync();
+                }
             }
-            else
+            catch (Exception ex)
             {
-                this._isEditing = true;
-                await this.NewModeAsync();
+                // Nothing awaits this task, so the failure is shown here.
+                MessageBox.Show(ex.Message, "Attention!");
             }
         }
 
@@ -298,6 +306,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             }
             catch (Exception ex)
             {
+                this.LoaderPanel.Visible = false;
                 // Only the message survives this rethrow. The caller's Details line will therefore
                 // be empty.
                 throw new Exception(ex.Message);
