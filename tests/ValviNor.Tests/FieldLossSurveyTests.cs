@@ -102,8 +102,7 @@ namespace ValviNor.Tests
             UiTestHelper.Run(() =>
             {
                 var view = Open();
-                PickFromList(id);
-                Click(view, "ListButton");
+                PickFromList(view, id);
                 UiTestHelper.PumpUntil(() => Find<TextBox>(view, "FieldLossSurveyIdTextBox").Text == id.ToString() && Lines(view) == 2, "the survey picked");
                 Assert.Equal("Unit Parcela 2", Find<LookUpEdit>(view, "UnitParcelaLookUpEdit").Text);
 
@@ -117,26 +116,18 @@ namespace ValviNor.Tests
         }
 
         /// <summary>
-        /// Double-clicks survey id in the pick list once the list shows it; closes the list when it
-        /// does not within 20 s, so the test fails instead of waiting on the dialog.
+        /// Clicks List and double-clicks survey id in the pick list once the list shows it.
         /// </summary>
-        private static void PickFromList(int id)
+        private static void PickFromList(Form view, int id)
         {
-            var until = DateTime.UtcNow.AddSeconds(20);
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            HarvestProcessingTests.InDialog<FieldLossSurveySelectView>(() => Click(view, "ListButton"), list =>
             {
-                var list = Application.OpenForms.OfType<FieldLossSurveySelectView>().FirstOrDefault(f => f.Visible);
-                if (list == null) return;
                 var grid = Find<DataGridView>(list, "FieldLossSurveyDataGridView");
-                var row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Equals(r.Cells["FieldLossSurveyIdColumn"].Value, id));
-                if (row == null && DateTime.UtcNow < until) return;
-                timer.Dispose();
-                if (row == null) { list.Close(); return; }
+                DataGridViewRow row = null;
+                UiTestHelper.PumpUntil(() => (row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Equals(r.Cells["FieldLossSurveyIdColumn"].Value, id))) != null, "survey no. " + id + " in the list");
                 grid.CurrentCell = row.Cells[0];
                 UiTestHelper.Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, row.Index));
-            };
-            timer.Start();
+            });
         }
 
         [Fact]
@@ -185,8 +176,7 @@ namespace ValviNor.Tests
                     Assert.True(Find<LookUpEdit>(view, "UnitParcelaLookUpEdit").Enabled);
                 });
 
-                PickFromList(ids[0]);
-                Click(view, "ListButton");
+                PickFromList(view, ids[0]);
                 UiTestHelper.PumpUntil(() => Find<TextBox>(view, "FieldLossSurveyIdTextBox").Text == ids[0].ToString() && Lines(view) == 1, "the survey picked");
                 // Removed from the server meanwhile: the update fails, the form is free again, and
                 // saving again is still an update, not a new survey.

@@ -70,7 +70,7 @@ namespace ValviNor.Tests
         {
             var inWorkingWeek = true;
             string variety = null;
-            UiTestHelper.WhenFormOpens<HarvestingSelectView>(list =>
+            HarvestProcessingTests.InDialog<HarvestingSelectView>(() => Tool(view, "ListToolStripButton"), list =>
             {
                 var grid = Find<DataGridView>(list, "HarvestingDataGridView");
                 UiTestHelper.PumpUntil(() => !Find<Panel>(list, "LoaderPanel").Visible, "the working week's harvestings");
@@ -81,7 +81,6 @@ namespace ValviNor.Tests
                 variety = (string)grid.Rows[0].Cells["VarietyNameColumn"].Value;
                 UiTestHelper.Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
             });
-            Tool(view, "ListToolStripButton");
             UiTestHelper.PumpUntil(() => Text(view, "harvestingIdTextBox") == id.ToString(), "harvesting no. " + id + " on screen");
             Assert.False(inWorkingWeek);
             // The server names the variety the record holds.
