@@ -19,7 +19,7 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using ValviNor.Core.BananaManagement.Dtos;
-using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
+using ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos;
 using ValviNor.Core.BananaManagement.FinalBagging.Dtos;
 using ValviNor.Core.BananaManagement.HarvestProcessing.Dtos;
 using ValviNor.Core.BananaManagement.Harvesting.Dtos;

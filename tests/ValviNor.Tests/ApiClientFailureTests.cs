@@ -5,7 +5,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using ValviNor.Core.BananaManagement.Dtos;
-using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
+using ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos;
 using ValviNor.Core.BananaManagement.FinalBagging.Dtos;
 using ValviNor.Core.BananaManagement.Planting.Dtos;
 using ValviNor.Core.BananaManagement.PreliminaryBagging.Dtos;

@@ -5,7 +5,7 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
+using ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos;
 using ValviNor.UI.BananaManagement.FieldLossSurvey.Services;
 using ValviNor.UI.BananaManagement.FieldLossSurvey.Views;
 using Xunit;

@@ -1,5 +1,5 @@
 using ValviNor.Core.BananaManagement.Dtos;
-using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
+using ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 

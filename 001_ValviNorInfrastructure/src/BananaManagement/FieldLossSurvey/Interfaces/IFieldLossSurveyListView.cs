@@ -1,4 +1,4 @@
-using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
+using ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos;
 using ValviNor.Infrastructure.Shared.Interfaces;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
+using ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

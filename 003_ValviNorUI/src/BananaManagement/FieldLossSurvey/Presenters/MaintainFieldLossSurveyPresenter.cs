@@ -1,5 +1,5 @@
 using ValviNor.Core.BananaManagement.Dtos;
-using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
+using ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos;
 using ValviNor.Infrastructure.BananaManagement.BananaPeriod.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.BusinessEntity.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Builders;

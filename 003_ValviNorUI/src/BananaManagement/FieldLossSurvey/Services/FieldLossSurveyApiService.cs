@@ -1,5 +1,5 @@
 using Marvin.StreamExtensions;
-using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
+using ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos;
 using ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Interfaces;
 using System;
 using System.Collections.Generic;

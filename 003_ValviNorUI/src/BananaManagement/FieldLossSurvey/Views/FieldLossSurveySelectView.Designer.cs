@@ -166,7 +166,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Views
             // 
             // FieldLossSurveyBindingSource
             // 
-            this.FieldLossSurveyBindingSource.DataSource = typeof(ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos.FieldLossSurveyCondenseDto);
+            this.FieldLossSurveyBindingSource.DataSource = typeof(ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos.FieldLossSurveyCondenseDto);
             // 
             // FieldLossSurveySelectView
             // 

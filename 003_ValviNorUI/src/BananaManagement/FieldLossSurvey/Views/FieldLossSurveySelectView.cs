@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
+using ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos;
 using ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Interfaces;
 using ValviNor.Infrastructure.Shared.Interfaces;
 using ValviNor.UI.Shared.Views;

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos;
+using ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos;
 using ValviNor.UI.Shared.Views;
 
 namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Views

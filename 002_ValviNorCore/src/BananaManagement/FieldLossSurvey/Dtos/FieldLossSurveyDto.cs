@@ -1,4 +1,4 @@
-namespace ValviNor.Core.BananaManagement.FielsLossSurvey.Dtos
+namespace ValviNor.Core.BananaManagement.FieldLossSurvey.Dtos
 {
     using System;
     using System.Collections.Generic;
