@@ -1,6 +1,6 @@
 using ValviNor.Infrastructure.Auth.Interfaces;
 using ValviNor.Infrastructure.BananaManagement.PlantationScope.Interfaces;
-using ValviNor.UI.Auth.Sevices;
+using ValviNor.UI.Auth.Services;
 using ValviNor.UI.BananaManagement.HarvestProcessing.Services;
 using ValviNor.UI.Services;
 using Microsoft.Extensions.DependencyInjection;

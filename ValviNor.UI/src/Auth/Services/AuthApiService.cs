@@ -9,7 +9,7 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 
-namespace ValviNor.UI.Auth.Sevices
+namespace ValviNor.UI.Auth.Services
 {
     /// <summary>
     /// Signs in against the hosted sign-in service at the AuthBaseAddress app setting with the
