@@ -70,7 +70,7 @@ namespace ValviNor.UI.Auth.Presenters
             {
                 // Locks the form before the await so a second OK click cannot start a parallel
                 // login.
-                BegingAuthentication();
+                BeginAuthentication();
                 await Authenticate();
                 EndAuthentication();
             }
@@ -94,7 +94,7 @@ namespace ValviNor.UI.Auth.Presenters
 
         }
 
-        private void BegingAuthentication()
+        private void BeginAuthentication()
         {
             _isAuthenticating = true;
             _loginView.HideOkButton();
