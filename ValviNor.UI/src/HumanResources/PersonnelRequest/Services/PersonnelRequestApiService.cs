@@ -286,8 +286,7 @@ namespace ValviNor.UI.HumanResources.PersonnelRequest.Services
             using HttpResponseMessage response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, _cancellationTokenSource.Token).ConfigureAwait(false);
             if (!response.IsSuccessStatusCode)
             {
-                HttpRequestException requestException = HttpResponseExtentions.ErrorResponse(response);
-                throw requestException;
+                throw HttpResponseExtentions.ErrorResponse(response);
             }
             response.EnsureSuccessStatusCode();
 
