@@ -113,9 +113,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         private int _harvestedQty;
 
         /// <summary>
-        /// Defines the _rejectedtedQty
+        /// Defines the _rejectedQty
         /// </summary>
-        private int _rejectedtedQty;
+        private int _rejectedQty;
 
         /// <summary>
         /// Defines the _stockItemQty1
@@ -308,7 +308,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             _maintainHarvestProcessingView.StockKeepingItemQtyTextBox12Entered += OnStockKeepingItemQtyTextBox12Enter;
             _maintainHarvestProcessingView.PlantationStartTimeEntered += OnPlantationStartTimeEnter;
             _maintainHarvestProcessingView.PlantationEndTimeEntered += OnPlantationEndTimeEnter;
-            _maintainHarvestProcessingView.ManCountTextBoxEntered += OnManCountTextBoxEnterEnter;
+            _maintainHarvestProcessingView.ManCountTextBoxEntered += OnManCountTextBoxEnter;
             _maintainHarvestProcessingView.HarvestProcessingDatePickerEnterKeyPressed += OnHarvestProcessingDatePickerEnterKeyPress;
             _maintainHarvestProcessingView.StockKeepingItemLookUp1EnterKeyPressed += OnStockKeepingItemLookUp1EnterKeyPress;
             _maintainHarvestProcessingView.StockKeepingItemLookUp2EnterKeyPressed += OnStockKeepingItemLookUp2EnterKeyPress;
@@ -1464,7 +1464,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                     // All fourteen quantities are re-read on every Enter, so the rules below
                     // always see the current text of every box, not earlier values.
                     _harvestedQty = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetHavestedQtyValue());
-                    _rejectedtedQty = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetRejectedQtyValue());
+                    _rejectedQty = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetRejectedQtyValue());
                     _stockItemQty1 = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetStockKeepingItemQty1Value());
                     _stockItemQty2 = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetStockKeepingItemQty2Value());
                     _stockItemQty3 = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetStockKeepingItemQty3Value());
@@ -1554,7 +1554,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             // Rejected must be strictly less than harvested. With 100 harvested, 99 rejected
             // passes and 100 is refused. The check applies only when an entity is chosen, which
             // the rules above already require for any complete line.
-            if (_bananaEntity != null && _rejectedtedQty >= _harvestedQty)
+            if (_bananaEntity != null && _rejectedQty >= _harvestedQty)
             {
                 _maintainHarvestProcessingView.SetHarvestQtyTextBoxRightComponent();
                 throw new Exception("Rejected must not equal to or exceeds harvested!");
@@ -1701,7 +1701,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                 NetPackWeightAverage12 = string.IsNullOrEmpty(_maintainHarvestProcessingView.GetNetPackWeightAvg12Value()) || string.IsNullOrWhiteSpace(_maintainHarvestProcessingView.GetNetPackWeightAvg12Value()) ? 0 : Convert.ToDecimal(_maintainHarvestProcessingView.GetNetPackWeightAvg12Value()),
                 StockKeepingItemQty12 = _stockItemQty12,
                 HarvestedQty = _harvestedQty,
-                RejectedQty = _rejectedtedQty
+                RejectedQty = _rejectedQty
             };
 
             // The line is added to the record's own list. That list is saved later, and
@@ -1801,7 +1801,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             _product = null;
 
             _harvestedQty = 0;
-            _rejectedtedQty = 0;
+            _rejectedQty = 0;
 
             // Only the values of the entry row are cleared. Lines already added keep their own
             // copies in HarvestProcessingItems.
@@ -2877,11 +2877,11 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         }
 
         /// <summary>
-        /// The OnManCountTextBoxEnterEnter
+        /// The OnManCountTextBoxEnter
         /// </summary>
         /// <param name="sender">The sender<see cref="object"/></param>
         /// <param name="e">The e<see cref="EventArgs"/></param>
-        private void OnManCountTextBoxEnterEnter(object sender, EventArgs e)
+        private void OnManCountTextBoxEnter(object sender, EventArgs e)
         {
             _maintainHarvestProcessingView.SetManCountTextBoxColor(Color.LightBlue);
         }
@@ -3056,7 +3056,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             // The builder fetches through the same services and token the presenter uses for
             // saving, so both run under the same authorization.
-            HarvestProcessingBuilder _harvestProcessingBuilder = new HarvestProcessingBuilder(_harvestProcessingService,
+            HarvestProcessingBuilder harvestProcessingBuilder = new HarvestProcessingBuilder(_harvestProcessingService,
                                                                                               _stockKeepingItemService,
                                                                                               _plantationScopeService,
                                                                                               _productService,
@@ -3066,7 +3066,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             // plantation, product and entity steps. The result must be a HarvestProcessingBuild;
             // any other type makes the explicit cast throw InvalidCastException during Loaded.
             _harvestProcessingBuild
-                = (HarvestProcessingBuild)_harvestProcessingBuilder.Harvest.WithHarvestProcessingId(0)
+                = (HarvestProcessingBuild)harvestProcessingBuilder.Harvest.WithHarvestProcessingId(0)
                                                                            .AtPlantation(15)
                                                                            .WithStockKeepingItemList()
                                                                            .WithProductList(15)
