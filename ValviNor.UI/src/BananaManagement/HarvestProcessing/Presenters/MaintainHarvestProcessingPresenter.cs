@@ -909,8 +909,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                                 // Id 0 is the same request NewModeAsync makes to start a record.
                                 // After a successful save, the screen holds that newly fetched
                                 // record, not the one just saved.
-                                var task = _harvestProcessingService.GetHarvestProcessingAsync(0, 15, _authToken);
-                                _harvestProcessing = task.Result;
+                                _harvestProcessing = _harvestProcessingService.GetHarvestProcessingAsync(0, 15, _authToken).Result;
                             },
                             TaskContinuationOptions.OnlyOnRanToCompletion);
 
@@ -954,8 +953,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                                 // As in the create branch, the updated DTO returned by the service
                                 // is what the message reports.
                                 _harvestProcessingBuild.HarvestProcessing = updatedHarvestProcessing.Result;
-                                var task = _harvestProcessingService.GetHarvestProcessingAsync(0, 15, _authToken);
-                                _harvestProcessing = task.Result;
+                                _harvestProcessing = _harvestProcessingService.GetHarvestProcessingAsync(0, 15, _authToken).Result;
                             },
                             TaskContinuationOptions.OnlyOnRanToCompletion);
 
@@ -1004,8 +1002,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                         // The value returned by the delete call is written into the build's record
                         // id, and the message below prints that value.
                         _harvestProcessingBuild.HarvestProcessing.HarvestProcessingId = deletedHarvestProcessing.Result;
-                        var task = _harvestProcessingService.GetHarvestProcessingAsync(0, 15, _authToken);
-                        _harvestProcessing = task.Result;
+                        _harvestProcessing = _harvestProcessingService.GetHarvestProcessingAsync(0, 15, _authToken).Result;
                     },
                     TaskContinuationOptions.OnlyOnRanToCompletion);
 
@@ -3024,8 +3021,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             // The list is copied once at load time. Later changes to the build's collection do not
             // reach the lookups.
-            var stockKeepingItems = _harvestProcessingBuild.StockKeepingItems.ToList();
-            _maintainHarvestProcessingView.SetStockKeepingItemDatasource(stockKeepingItems);
+            _maintainHarvestProcessingView.SetStockKeepingItemDatasource(_harvestProcessingBuild.StockKeepingItems.ToList());
         }
 
         /// <summary>
@@ -3035,8 +3031,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             // Entities are shown sorted by name, using the default string comparison of the
             // current culture.
-            var pBananaEntities = _harvestProcessingBuild.PlantationBananaEntities.AsQueryable();
-            _maintainHarvestProcessingView.SetBananaEntityDatasource(pBananaEntities.OrderBy(e => e.BananaEntityName).ToList());
+            _maintainHarvestProcessingView.SetBananaEntityDatasource(_harvestProcessingBuild.PlantationBananaEntities.AsQueryable().OrderBy(e => e.BananaEntityName).ToList());
         }
 
         /// <summary>
@@ -3045,8 +3040,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         private void SetProductDatasource()
         {
            // Products keep the order the build returned them in.
-           var products = _harvestProcessingBuild.Products.ToList();
-           _maintainHarvestProcessingView.SetProductDatasource(products);
+           _maintainHarvestProcessingView.SetProductDatasource(_harvestProcessingBuild.Products.ToList());
         }
 
         /// <summary>
