@@ -5,7 +5,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// Lays out the controls that the other pieces declare and joins each of their handlers
+        /// Lays out the controls that the other partial files declare and joins each of their handlers
         /// to its control. The form's own fields are declared in MaintainHarvestingView.cs; only
         /// the captions are declared here. Each binding writes to the record as its control
         /// changes, so a save never misses the field still being edited; a value that does not
