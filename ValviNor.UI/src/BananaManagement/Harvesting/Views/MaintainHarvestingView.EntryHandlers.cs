@@ -185,21 +185,21 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 		}
 
 		/// <summary>
-		/// `index` is a `SequenceId`, not a list position. Removal at `index - 1` depends on
+		/// `sequenceId` is a `SequenceId`, not a list position. Removal at `sequenceId - 1` depends on
 		/// sequence ids being 1-based and matching list order, which the renumbering below restores
 		/// after every removal.
 		/// </summary>
-		private void RemoveRow (int index)
+		private void RemoveRow (int sequenceId)
 		{
 			var _removed = false;
 
 			foreach (var harvestingItemDto in _harvesting.HarvestingItems)
 			{
-				if (harvestingItemDto.SequenceId == index)
+				if (harvestingItemDto.SequenceId == sequenceId)
 				{
 					// The `break` right after this is required, because the collection is changed
 					// while the `foreach` is still enumerating it.
-					_harvesting.HarvestingItems.RemoveAt (index - 1);
+					_harvesting.HarvestingItems.RemoveAt (sequenceId - 1);
 					_removed = true;
 					break;
 				}

@@ -253,7 +253,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             GetMasterList();
             // The returned task is not awaited, so the constructor returns while the record is
             // still loading.
-            this.InvoiceModeAsync();
+            this.InvokeModeAsync();
         }
 
         #endregion
@@ -272,7 +272,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             this.PlantationTeamBindingSource.DataSource = _harvestingBuild.PlantationTeams;
         }
 
-        private async Task InvoiceModeAsync()
+        private async Task InvokeModeAsync()
         {
             try
             {
@@ -485,7 +485,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
                     // stores the saved record in _harvestingBuild, then swaps _harvesting for a
                     // blank template (id 0) so the form clears for the next entry. A failed create
                     // cancels this continuation instead.
-                    var taskGetNewPlanting = taskCreateHarvesting.ContinueWith(
+                    var taskGetNewHarvesting = taskCreateHarvesting.ContinueWith(
                         (createdHarvesting =>
                         {
                             this._harvestingBuild.Harvesting = createdHarvesting.Result;
@@ -501,7 +501,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
                     // WaitAll throws an AggregateException if either task faults or is canceled.
                     // Its InnerException holds the first failure, and the catch below reads that
                     // message.
-                    await Task.Run(() => Task.WaitAll(new Task[] { taskCreateHarvesting, taskGetNewPlanting }));
+                    await Task.Run(() => Task.WaitAll(new Task[] { taskCreateHarvesting, taskGetNewHarvesting }));
                     await Task.Delay(1000);
                     this.LoaderPanel.Visible = false;
                     this.VarietyLookUpEdit.Enabled = true;
