@@ -379,7 +379,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 		private void EquipmentLookUpEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)TrailerLookUpEdit).Select ();
+				TrailerLookUpEdit.Select ();
 		}
 
 		private void EquipmentLookUpEdit_Leave (object sender, EventArgs e)
@@ -504,79 +504,79 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 		private void plantationOutTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)farmInTimeEdit).Select ();
+				farmInTimeEdit.Select ();
 		}
 
 		private void farmInTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)firstPadLoadTimeEdit).Select ();
+				firstPadLoadTimeEdit.Select ();
 		}
 
 		private void firstPadLoadTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)lastPadLoadTimeEdit).Select ();
+				lastPadLoadTimeEdit.Select ();
 		}
 
 		private void lastPadLoadTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)farmOutTimeEdit).Select ();
+				farmOutTimeEdit.Select ();
 		}
 
 		private void farmOutTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)plantationInTimeEdit).Select ();
+				plantationInTimeEdit.Select ();
 		}
 
 		private void plantationInTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)firstPadUnloadTimeEdit).Select ();
+				firstPadUnloadTimeEdit.Select ();
 		}
 
 		private void firstPadUnloadTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)lastPadUnloadTimeEdit).Select ();
+				lastPadUnloadTimeEdit.Select ();
 		}
 
 		private void lastPadUnloadTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)breakTimeStartTimeEdit).Select ();
+				breakTimeStartTimeEdit.Select ();
 		}
 
 		private void breakTimeStartTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)breakTimeEndTimeEdit).Select ();
+				breakTimeEndTimeEdit.Select ();
 		}
 
 		private void breakTimeEndTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)breakDownStartTimeEdit).Select ();
+				breakDownStartTimeEdit.Select ();
 		}
 
 		private void breakDownStartTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)breakDownEndTimeEdit).Select ();
+				breakDownEndTimeEdit.Select ();
 		}
 
 		private void breakDownEndTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)otherAdjustmentStartTimeEdit).Select ();
+				otherAdjustmentStartTimeEdit.Select ();
 		}
 
 		private void otherAdjustmentStartTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)otherAdjustmentEndTimeEdit).Select ();
+				otherAdjustmentEndTimeEdit.Select ();
 		}
 
 		/// <summary>
@@ -586,7 +586,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 		private void otherAdjustmentEndTimeEdit_KeyPress (object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == (char)Keys.Enter)
-				((Control)TimeInTimeEdit).Select ();
+				TimeInTimeEdit.Select ();
 		}
 
 		private void plantationOutTimeEdit_Leave (object sender, EventArgs e) => ((DevExpress.XtraEditors.TimeEdit)sender).BackColor = Color.White;
