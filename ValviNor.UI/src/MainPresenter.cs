@@ -84,10 +84,10 @@ namespace ValviNor.UI
                 LoginCallback = SuccessLogin
             };
 
-            var userCompanyView = (Form)_loginView;
-            userCompanyView.StartPosition = FormStartPosition.CenterScreen;
+            var loginViewForm = (Form)_loginView;
+            loginViewForm.StartPosition = FormStartPosition.CenterScreen;
             // Modal, so the main window stays blocked until the login view closes.
-            userCompanyView.ShowDialog();
+            loginViewForm.ShowDialog();
         }
 
         private void OnDatasetButtonClick(object sender, EventArgs e)

@@ -27,11 +27,11 @@ namespace ValviNor.UI
             ServiceProvider = services.BuildServiceProvider();
 
             // Throws if MainView is not registered.
-            var container = ServiceProviderServiceExtensions.GetRequiredService<MainView>(ServiceProvider);
+            var mainView = ServiceProviderServiceExtensions.GetRequiredService<MainView>(ServiceProvider);
             // Must be created before Application.Run, since its constructor subscribes to Load and
             // Shown.
-            var command = new MainPresenter(container);            
-            Application.Run(container);
+            var mainPresenter = new MainPresenter(mainView);            
+            Application.Run(mainView);
         }
 
         private static void ConfigureServices(IServiceCollection services)
