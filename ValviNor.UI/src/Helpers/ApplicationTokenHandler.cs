@@ -18,9 +18,8 @@ namespace ValviNor.UI.Helpers
             try
             {
                 var token = tokens.Where(t => t.Name == appName).FirstOrDefault();
-                var tokenString = token.Token;
 
-                return tokenString;
+                return token.Token;
             }
             catch (Exception ex)
             {

@@ -200,9 +200,7 @@ namespace ValviNor.UI.Helpers
         /// </summary>
         public static int GetWeekNo(DateTime date, List<BananaPeriodDto> periods)
         {
-            int weekNo = periods.Where(t => date.Date >= t.FromDate && date.Date <= t.ToDate).Select(t => t.WeekNo).FirstOrDefault();
-
-            return weekNo;
+            return periods.Where(t => date.Date >= t.FromDate && date.Date <= t.ToDate).Select(t => t.WeekNo).FirstOrDefault();
         }
     }
 }
