@@ -172,7 +172,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             _maintainFieldLossSurveyView.VarietyLookUpLeft += OnVarietyLookUpLeave;
             _maintainFieldLossSurveyView.BananaEntityLookUpLeft += OnBananaEntityLookUpLeave;
 
-            _maintainFieldLossSurveyView.SurveyDatePickerLeft += OnSurveyDatePicker;
+            _maintainFieldLossSurveyView.SurveyDatePickerLeft += OnSurveyDatePickerLeave;
             _maintainFieldLossSurveyView.EstablishedTextBoxLeft += OnEstablishedTextBoxLeave;
             _maintainFieldLossSurveyView.BearingTextBoxLeft += OnBearingTextBoxLeave;
             _maintainFieldLossSurveyView.ReplantTextBoxLeft += OnReplantTextBoxLeave;
@@ -248,11 +248,11 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
         {
             DateTime surveyDate = _maintainFieldLossSurveyView.GetSurveyDate();
             if (_dateIsPinned) _pinnedDate = surveyDate;
-            var weekNumber = "Maintain Field Loss Survey";
+            var viewText = "Maintain Field Loss Survey";
             // The window title shows the banana week of the chosen date, worked out from the
             // cached banana periods. This needs the build, which OnLoad creates.
-            weekNumber += " - Banana Week " + WeekNoHandler.GetWeekNo(Convert.ToDateTime(surveyDate), _fieldLossSurveyBuild.BananaPeriods.ToList()).ToString();
-            _maintainFieldLossSurveyView.SetViewText(weekNumber);
+            viewText += " - Banana Week " + WeekNoHandler.GetWeekNo(Convert.ToDateTime(surveyDate), _fieldLossSurveyBuild.BananaPeriods.ToList()).ToString();
+            _maintainFieldLossSurveyView.SetViewText(viewText);
         }
 
         private void OnBananaEntityLookUpKeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -921,7 +921,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             }           
         }
 
-        private void OnSurveyDatePicker(object sender, EventArgs e)
+        private void OnSurveyDatePickerLeave(object sender, EventArgs e)
         {
             if (!_dateIsPinned)
             {
