@@ -554,9 +554,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetPanamaNewValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _newCase = result;
+                    _newCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetPanamaNewValue());
                     _maintainFieldLossSurveyView.SetPanamaNewNextRightComponent();
                 }
                 catch (Exception ex)
@@ -572,9 +570,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetPanamaOldValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _oldCase = result;
+                    _oldCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetPanamaOldValue());
                     _maintainFieldLossSurveyView.SetPanamaOldNextRightComponent();
                 }
                 catch (Exception ex)
@@ -590,9 +586,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetRepeatValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _repeatCase = result;
+                    _repeatCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetRepeatValue());
                     _maintainFieldLossSurveyView.SetRepeatNextRightComponent();
                 }
                 catch (Exception ex)
@@ -608,9 +602,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetMoreThanTwelveValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _moreThanTwelveCase = result;
+                    _moreThanTwelveCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetMoreThanTwelveValue());
                     _maintainFieldLossSurveyView.SetMoreThanTwelveNextRightComponent();
                 }
                 catch (Exception ex)
@@ -626,9 +618,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetBetweenSixToTwelveValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _sixToTwelveCase = result;
+                    _sixToTwelveCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetBetweenSixToTwelveValue());
                     _maintainFieldLossSurveyView.SetBetweenSixToTwelveNextRightComponent();
                 }
                 catch (Exception ex)
@@ -644,9 +634,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetLessThanSixValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _lessThanSixCase = result;
+                    _lessThanSixCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetLessThanSixValue());
                     _maintainFieldLossSurveyView.SetLessThanSixNextRightComponent();
                 }
                 catch (Exception ex)
@@ -662,9 +650,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetRegrowthValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _regrowthCase = result;
+                    _regrowthCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetRegrowthValue());
                     _maintainFieldLossSurveyView.SetRegrowthNextRightComponent();
                 }
                 catch (Exception ex)
@@ -680,9 +666,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetWaterSuckerValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _waterSuckerCase = result;
+                    _waterSuckerCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetWaterSuckerValue());
                     _maintainFieldLossSurveyView.SetWaterSuckerNextRightComponent();
                 }
                 catch (Exception ex)
@@ -698,9 +682,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetReplantValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _replantCase = result;
+                    _replantCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetReplantValue());
                     _maintainFieldLossSurveyView.SetReplantNextRightComponent();
                 }
                 catch (Exception ex)
@@ -716,9 +698,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetBearingValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _bearingCase = result;
+                    _bearingCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetBearingValue());
                     _maintainFieldLossSurveyView.SetBearingNextRightComponent();
                 }
                 catch (Exception ex)
@@ -734,9 +714,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 try
                 {
-                    var value = _maintainFieldLossSurveyView.GetEstablishedValue();
-                    int result = QuantityEvaluator.Evaluate(value);
-                    _establishedCase = result;
+                    _establishedCase = QuantityEvaluator.Evaluate(_maintainFieldLossSurveyView.GetEstablishedValue());
                     _maintainFieldLossSurveyView.SetEstablishedNextRightComponent();
                 }
                 catch (Exception ex)
@@ -1153,8 +1131,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                         // now holds the blank template, whose id is 0.
                         _fieldLossSurveyBuild.FieldLossSurvey = createdFieldLossSurvey.Result;
                         _isSaved = true;
-                        var temp = _fieldLossSurveyService.GetFieldLossSurveyAsync(0, _fieldLossSurvey.PlantationId, _authToken);
-                        _fieldLossSurvey = temp.Result;
+                        _fieldLossSurvey = _fieldLossSurveyService.GetFieldLossSurveyAsync(0, _fieldLossSurvey.PlantationId, _authToken).Result;
                         _fieldLossSurvey.UserId = _userToken.User.user_metadata.LocalUserId;
                         // The pins are applied again here because the fresh template carries none
                         // of the pinned date or variety.
@@ -1177,9 +1154,8 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
 
                     System.Windows.Forms.MessageBox.Show($"Field loss survey no. {_fieldLossSurveyBuild.FieldLossSurvey.FieldLossSurveyId.ToString()} was added.");
                 }
-                catch (Exception exFieldLossSurvey)
+                catch (Exception ex)
                 {
-                    var ex = exFieldLossSurvey;
                     _maintainFieldLossSurveyView.HideLoaderPanel();
                     _maintainFieldLossSurveyView.EnableUnitParcelaLookUp();
                     _maintainFieldLossSurveyView.EnableVarietyLookUp();
@@ -1212,8 +1188,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                         // id after _fieldLossSurvey has been replaced by the blank template.
                         _fieldLossSurveyBuild.FieldLossSurvey = updatedFieldLossSurvey.Result;
                         _isSaved = true;
-                        var temp = _fieldLossSurveyService.GetFieldLossSurveyAsync(0, _fieldLossSurvey.PlantationId, _authToken);
-                        _fieldLossSurvey = temp.Result;
+                        _fieldLossSurvey = _fieldLossSurveyService.GetFieldLossSurveyAsync(0, _fieldLossSurvey.PlantationId, _authToken).Result;
                         _fieldLossSurvey.UserId = _userToken.User.user_metadata.LocalUserId;
                         SetPinned();
                     }, System.Threading.Tasks.TaskContinuationOptions.OnlyOnRanToCompletion);
@@ -1228,9 +1203,8 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
 
                     System.Windows.Forms.MessageBox.Show($"Field loss survey no. {_fieldLossSurveyBuild.FieldLossSurvey.FieldLossSurveyId.ToString()} was updated!");
                 }
-                catch (Exception exFieldLossSurvey)
+                catch (Exception ex)
                 {
-                    var ex = exFieldLossSurvey;
                     _maintainFieldLossSurveyView.HideLoaderPanel();
                     _maintainFieldLossSurveyView.EnableUnitParcelaLookUp();
                     _maintainFieldLossSurveyView.EnableVarietyLookUp();
