@@ -251,7 +251,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             var viewText = "Maintain Field Loss Survey";
             // The window title shows the banana week of the chosen date, worked out from the
             // cached banana periods. This needs the build, which OnLoad creates.
-            viewText += " - Banana Week " + WeekNoHandler.GetWeekNo(Convert.ToDateTime(surveyDate), _fieldLossSurveyBuild.BananaPeriods.ToList()).ToString();
+            viewText += " - Banana Week " + WeekNoHandler.GetWeekNo(surveyDate, _fieldLossSurveyBuild.BananaPeriods.ToList()).ToString();
             _maintainFieldLossSurveyView.SetViewText(viewText);
         }
 
