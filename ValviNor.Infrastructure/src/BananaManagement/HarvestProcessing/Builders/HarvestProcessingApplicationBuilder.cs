@@ -79,8 +79,7 @@ namespace ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestProcessingApplicationBuilder HPAB = this;
-            return HPAB;
+            return this;
         }
         /// <summary>
         /// Replaces the whole list of entities for the given plantation rather than appending to
@@ -97,8 +96,7 @@ namespace ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestProcessingApplicationBuilder HPAB = this;
-            return HPAB;
+            return this;
         }
         /// <summary>
         /// The plantationId argument is not passed to the product service; the full product list is
@@ -115,8 +113,7 @@ namespace ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestProcessingApplicationBuilder HPAB = this;
-            return HPAB;
+            return this;
         }
 
         /// <summary>
@@ -134,8 +131,7 @@ namespace ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestProcessingApplicationBuilder HPAB = this;
-            return HPAB;
+            return this;
         }
     }
 }

@@ -124,8 +124,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }
         /// <summary>
         /// List is limited to the given plantation id; it is independent of any id set through
@@ -142,8 +141,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }
         /// <summary>
         /// Loads all banana entities without a plantation filter, unlike
@@ -160,8 +158,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }        
         public HarvestingApplicationBuilder WithActivityList()
         {
@@ -174,8 +171,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }
         public HarvestingApplicationBuilder WithOperatorList()
         {
@@ -188,8 +184,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }
         public HarvestingApplicationBuilder WithTransportEquipmenetList()
         {
@@ -202,8 +197,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }
         public HarvestingApplicationBuilder WithTrailerList()
         {
@@ -216,8 +210,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }
         /// <summary>
         /// Filtered by the given plantation id, whereas WithTeamList loads every team; the two
@@ -234,8 +227,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }
         public HarvestingApplicationBuilder WithTeamList()
         {
@@ -248,8 +240,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }
         /// <summary>
         /// Loads all periods; WithBananaWorkingPeriod separately fetches the single current working
@@ -266,8 +257,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }
         /// <summary>
         /// Throws if the service call fails, leaving BananaWorkingPeriod unchanged from its
@@ -284,8 +274,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                 catch (Exception E)
                 { throw new Exception(E.Message); }
             }
-            HarvestingApplicationBuilder HAB = this;
-            return HAB;
+            return this;
         }
     }
 }
