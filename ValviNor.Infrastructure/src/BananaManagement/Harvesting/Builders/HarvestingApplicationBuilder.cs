@@ -28,7 +28,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
         private readonly IBananaEntityService _bananaEntityService;
         private readonly IBananaPeriodService _bananaPeriodService;
         private readonly IPlantationScopeService _plantationScopeService;
-        private readonly IActicvityService _acticvityService;
+        private readonly IActicvityService _activityService;
         private readonly IOperatorService _operatorService;
         private readonly ITransportationEquipmentService _equipmentService;
         private readonly ITrailerService _trailerService;
@@ -46,13 +46,13 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
             IBananaEntityService bananaEntityService,
             IBananaPeriodService bananaPeriodService,
             IPlantationScopeService plantationScopeService,
-            IActicvityService acticvityService,
+            IActicvityService activityService,
             IOperatorService operatorService,
             ITransportationEquipmentService equipmentService,
             ITrailerService trailerService,
             ITeamService teamService,
             string authToken)
-            : base(harvestingService, varietyService, bananaEntityService, bananaPeriodService, plantationScopeService, acticvityService, operatorService, equipmentService, trailerService, teamService, authToken)
+            : base(harvestingService, varietyService, bananaEntityService, bananaPeriodService, plantationScopeService, activityService, operatorService, equipmentService, trailerService, teamService, authToken)
         {
             // Without this assignment, values set here would not reach the HarvestingBuild
             // returned by the outer builder's conversion.
@@ -62,7 +62,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
             _bananaEntityService = bananaEntityService;
             _bananaPeriodService = bananaPeriodService;
             _plantationScopeService = plantationScopeService;
-            _acticvityService = acticvityService;
+            _activityService = activityService;
             _operatorService = operatorService;
             _equipmentService = equipmentService;
             _trailerService = trailerService;
@@ -162,7 +162,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
         }        
         public HarvestingApplicationBuilder WithActivityList()
         {
-            using (Task<List<ActivityDto>> taskActivityList = Task.Run(async () => await _acticvityService.GetActivitiesAsync(_authToken)))
+            using (Task<List<ActivityDto>> taskActivityList = Task.Run(async () => await _activityService.GetActivitiesAsync(_authToken)))
             {
                 try
                 {

@@ -24,9 +24,9 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
         private readonly IBananaEntityService _bananaEntityService;
         private readonly IBananaPeriodService _bananaPeriodService;
         private readonly IPlantationScopeService _plantationScopeService;
-        private readonly IActicvityService _acticvityService;
+        private readonly IActicvityService _activityService;
         private readonly IOperatorService _operatorService;
-        private readonly ITransportationEquipmentService _equipmenttService;
+        private readonly ITransportationEquipmentService _equipmentService;
         private readonly ITrailerService _trailerService;
         private readonly ITeamService _teamService;        
         /// <summary>
@@ -50,7 +50,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
         /// <param name="bananaEntityService"></param>
         /// <param name="bananaPeriodService"></param>
         /// <param name="plantationScopeService"></param>
-        /// <param name="acticvityService"></param>
+        /// <param name="activityService"></param>
         /// <param name="operatorService"></param>
         /// <param name="equipmentService"></param>
         /// <param name="trailerService"></param>
@@ -58,7 +58,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
         /// <param name="authToken">The authToken.</param>
         public HarvestingBuilder(IHarvestingService harvestingService, IVarietyService varietyService
             , IBananaEntityService bananaEntityService, IBananaPeriodService bananaPeriodService, IPlantationScopeService plantationScopeService
-            , IActicvityService acticvityService, IOperatorService operatorService, ITransportationEquipmentService equipmentService, ITrailerService trailerService
+            , IActicvityService activityService, IOperatorService operatorService, ITransportationEquipmentService equipmentService, ITrailerService trailerService
             , ITeamService teamService, string authToken)
         {
             // Constructor arguments are stored as given, with no null checks. A null service only
@@ -68,9 +68,9 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
             _bananaEntityService = bananaEntityService;
             _bananaPeriodService = bananaPeriodService;
             _plantationScopeService = plantationScopeService;
-            _acticvityService = acticvityService;
+            _activityService = activityService;
             _operatorService = operatorService;
-            _equipmenttService = equipmentService;
+            _equipmentService = equipmentService;
             _trailerService = trailerService;
             _teamService = teamService;
             _authToken = authToken;
@@ -89,9 +89,9 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
                                               , _bananaEntityService
                                               , _bananaPeriodService
                                               , _plantationScopeService
-                                              , _acticvityService
+                                              , _activityService
                                               , _operatorService
-                                              , _equipmenttService
+                                              , _equipmentService
                                               , _trailerService
                                               , _teamService
                                               , _authToken);        

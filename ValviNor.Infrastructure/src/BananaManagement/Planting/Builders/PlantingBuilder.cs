@@ -16,7 +16,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Planting.Builders
         private readonly IPlantingService _plantingService;
         private readonly IUnitParcelaService _unitParcelaService;
         private readonly IVarietyService _varietyService;
-        private readonly IBananaEntityService _bananEntityService;
+        private readonly IBananaEntityService _bananaEntityService;
         private readonly IBananaPeriodService _bananaPeriodService;
         private readonly IPlantationScopeService _plantationScopeService;
         private readonly string _authToken;
@@ -37,7 +37,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Planting.Builders
             _plantingService = plantingService;
             _unitParcelaService = unitParcelaService;
             _varietyService = varietyService;
-            _bananEntityService = bananaEntityService;
+            _bananaEntityService = bananaEntityService;
             _bananaPeriodService = bananaPeriodService;
             _plantationScopeService = plantationScopeService;
             _authToken = authToken;
@@ -55,7 +55,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Planting.Builders
                     _plantingService,
                     _unitParcelaService,
                     _varietyService,
-                    _bananEntityService,
+                    _bananaEntityService,
                     _bananaPeriodService,
                     _plantationScopeService,
                     _authToken);

@@ -16,7 +16,7 @@ namespace ValviNor.Infrastructure.BananaManagement.PreliminaryBagging.Builders
         private readonly IPreliminaryBaggingService _preliminaryBaggingService;
         private readonly IUnitParcelaService _unitParcelaService;
         private readonly IVarietyService _varietyService;
-        private readonly IBananaEntityService _bananEntityService;
+        private readonly IBananaEntityService _bananaEntityService;
         private readonly IBananaPeriodService _bananaPeriodService;
         private readonly IPlantationScopeService _plantationScopeService;
         private readonly string _authToken;
@@ -37,7 +37,7 @@ namespace ValviNor.Infrastructure.BananaManagement.PreliminaryBagging.Builders
             _preliminaryBaggingService = preliminaryBaggingService;
             _unitParcelaService = unitParcelaService;
             _varietyService = varietyService;
-            _bananEntityService = bananaEntityService;
+            _bananaEntityService = bananaEntityService;
             _bananaPeriodService = bananaPeriodService;
             _plantationScopeService = plantationScopeService;
             _authToken = authToken;
@@ -52,7 +52,7 @@ namespace ValviNor.Infrastructure.BananaManagement.PreliminaryBagging.Builders
             _preliminaryBaggingService, 
             _unitParcelaService, 
             _varietyService, 
-            _bananEntityService,
+            _bananaEntityService,
             _bananaPeriodService,
             _plantationScopeService,
             _authToken);
