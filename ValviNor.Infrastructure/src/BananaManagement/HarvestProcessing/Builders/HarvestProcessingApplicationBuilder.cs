@@ -67,14 +67,14 @@ namespace ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Builders
         /// </summary>
         public HarvestProcessingApplicationBuilder WithStockKeepingItemList()
         {
-            using (Task<List<StockKeepingItemDto>> taskHarvestTypeList = Task.Run(async () => await _stockKeepingItemService.GetStockKeepingItemsAsync(_authToken)))
+            using (Task<List<StockKeepingItemDto>> taskStockKeepingItemList = Task.Run(async () => await _stockKeepingItemService.GetStockKeepingItemsAsync(_authToken)))
             {
                 try
                 {
                     // Result wraps a failure in an AggregateException; the catch rethrows a plain
                     // Exception carrying only that message, so the inner exception and stack trace
                     // are lost.
-                    harvestProcessingBuild.StockKeepingItems = taskHarvestTypeList.Result.ToList();
+                    harvestProcessingBuild.StockKeepingItems = taskStockKeepingItemList.Result.ToList();
                 }
                 catch (Exception E)
                 { throw new Exception(E.Message); }
