@@ -117,7 +117,7 @@ namespace ValviNor.Infrastructure.HumanResources.PersonnelRequest.Interfaces
         /// <summary>
         /// Hands the view a PersonnelRequestBuild before the data setters are called.
         /// </summary>
-        void SetBuild(PersonnelRequestBuild personnelReqeustBuild);
+        void SetBuild(PersonnelRequestBuild personnelRequestBuild);
 
         void SetPersonnelRequest(PersonnelRequestDto personnelRequest);
         void SetBranchDatasource(List<UserCompanyDto> userCompanies);
