@@ -37,7 +37,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
 
         /// <summary>
         /// As in the other application builders, the base constructor creates its own build, which
-        /// line 308 then replaces with the caller's shared instance.
+        /// this constructor then replaces with the caller's shared instance.
         /// </summary>
         public HarvestingApplicationBuilder(
             HarvestingBuild harvestingBuild,
