@@ -52,7 +52,7 @@ namespace ValviNor.Infrastructure.HumanResources.PersonnelRequest.Interfaces
         event EventHandler JustificationTextBoxEntered;
         event EventHandler ReplacedEmployeeTextBoxEntered;
         event EventHandler MinAgeTextBoxEntered;
-        event EventHandler MaxAgetextBoxEntered;
+        event EventHandler MaxAgeTextBoxEntered;
         event EventHandler RequiredDatePickerEntered;
         event EventHandler ReplacementTextBoxEntered;
         event EventHandler EmploymentTypeLookUpEntered;
@@ -77,7 +77,7 @@ namespace ValviNor.Infrastructure.HumanResources.PersonnelRequest.Interfaces
         event EventHandler JustificationTextBoxLeft;
         event EventHandler ReplacedEmployeeTextBoxLeft;
         event EventHandler MinAgeTextBoxLeft;
-        event EventHandler MaxAgetextBoxLeft;
+        event EventHandler MaxAgeTextBoxLeft;
         event EventHandler RequiredDatePickerLeft;
         event EventHandler ReplacementTextBoxLeft;
         event EventHandler EmploymentTypeLookUpLeft;
@@ -107,7 +107,7 @@ namespace ValviNor.Infrastructure.HumanResources.PersonnelRequest.Interfaces
         event KeyPressEventHandler JustificationTextBoxEnterKeyPressed;
         event KeyPressEventHandler ReplacedEmployeeTextBoxEnterKeyPressed;
         event KeyPressEventHandler MinAgeTextBoxEnterKeyPressed;
-        event KeyPressEventHandler MaxAgetextBoxEnterKeyPressed;
+        event KeyPressEventHandler MaxAgeTextBoxEnterKeyPressed;
         event KeyPressEventHandler RequiredDatePickerEnterKeyPressed;
         event KeyPressEventHandler ReplacementTextBoxEnterKeyPressed;
         event KeyPressEventHandler EmploymentTypeLookUpEnterKeyPressed;
@@ -176,7 +176,7 @@ namespace ValviNor.Infrastructure.HumanResources.PersonnelRequest.Interfaces
         void SetJustificationTextBoxBackColor(Color color);
         void SetReplacedEmployeeTextBoxBackColor(Color color);
         void SetMinAgeTextBoxBackColor(Color color);
-        void SetMaxAgetTextBoxBackColor(Color color);
+        void SetMaxAgeTextBoxBackColor(Color color);
         void SetRequiredDatePickerBackColor(Color color);
         void SetReplacementTextBoxBackColor(Color color);
         void SetEmploymentTypeLookUpBackColor(Color color);
@@ -301,7 +301,7 @@ namespace ValviNor.Infrastructure.HumanResources.PersonnelRequest.Interfaces
         void SetJustificationTextBoxNextLeftComponent();
         void SetReplacedEmployeeTextBoxNextLeftComponent();
         void SetMinAgeTextBoxNextLeftComponent();
-        void SetMaxAgetTextBoxNextLeftComponent();
+        void SetMaxAgeTextBoxNextLeftComponent();
         void SetRequiredDatePickerNextLeftComponent();
         void SetReplacementTextBoxNextLeftComponent();
         void SetEmploymentTypeLookUpNextLeftComponent();
@@ -320,7 +320,7 @@ namespace ValviNor.Infrastructure.HumanResources.PersonnelRequest.Interfaces
         void SetJustificationTextBoxNextRightComponent();
         void SetReplacedEmployeeTextBoxNextRightComponent();
         void SetMinAgeTextBoxNextRightComponent();
-        void SetMaxAgetTextBoxNextRightComponent();
+        void SetMaxAgeTextBoxNextRightComponent();
         void SetRequiredDatePickerNextRightComponent();
         void SetReplacementTextBoxNextRightComponent();
         void SetEmploymentTypeLookUpNextRightComponent();
@@ -330,7 +330,7 @@ namespace ValviNor.Infrastructure.HumanResources.PersonnelRequest.Interfaces
         /// <summary>
         /// Puts focus and selection on a text box, typically after validation fails on that field.
         /// </summary>
-        void SelectPersonnenQtyTextBox();
+        void SelectPersonnelQtyTextBox();
         void SelectQualificationTextBox();
         void SelectJustificationTextBox();
 
