@@ -232,14 +232,14 @@ namespace ValviNor.UI
                 var bananaEntityService = (IBananaEntityService)provider.GetService(typeof(IBananaEntityService));
                 var bananaPeriodService = (IBananaPeriodService)provider.GetService(typeof(IBananaPeriodService));
                 var plantationScopeService = (IPlantationScopeService)provider.GetService(typeof(IPlantationScopeService));
-                var acticvityService = (IActicvityService)provider.GetService(typeof(IActicvityService));
+                var activityService = (IActivityService)provider.GetService(typeof(IActivityService));
                 var operatorService = (IOperatorService)provider.GetService(typeof(IOperatorService));
                 var equipmentService = (ITransportationEquipmentService)provider.GetService(typeof(ITransportationEquipmentService));
                 var trailerService = (ITrailerService)provider.GetService(typeof(ITrailerService));
                 var teamService = (ITeamService)provider.GetService(typeof(ITeamService));
 
                 var harvestingBuilder = new HarvestingBuilder(harvestingService, varietyService, bananaEntityService, bananaPeriodService,
-                    plantationScopeService, acticvityService, operatorService, equipmentService, trailerService, teamService, authToken);
+                    plantationScopeService, activityService, operatorService, equipmentService, trailerService, teamService, authToken);
 
                 var harvestingBuild = (HarvestingBuild)harvestingBuilder.Harvesting.WithHarvestingId(0)
                                                                         .AtPlantation(15)
@@ -254,7 +254,7 @@ namespace ValviNor.UI
                                                                         .WithBananaWorkingPeriod();
 
                 var form = new MaintainHarvestingView(harvestingBuild, harvestingService, varietyService, bananaEntityService, bananaPeriodService,
-                    plantationScopeService, acticvityService, operatorService, equipmentService, trailerService, teamService, _userToken, authToken);
+                    plantationScopeService, activityService, operatorService, equipmentService, trailerService, teamService, _userToken, authToken);
 
                 form.StartPosition = FormStartPosition.CenterScreen;
 

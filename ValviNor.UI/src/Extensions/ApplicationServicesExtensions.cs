@@ -142,7 +142,7 @@ namespace ValviNor.UI.Extensions
             services.AddHttpClient<IHarvestingService, HarvestingApiService>()
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
-            services.AddHttpClient<IActicvityService, ActivityApiService>()
+            services.AddHttpClient<IActivityService, ActivityApiService>()
                 .ConfigurePrimaryHttpMessageHandler(handler => new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip });
 
             services.AddHttpClient<IOperatorService, OperatorApiService>()

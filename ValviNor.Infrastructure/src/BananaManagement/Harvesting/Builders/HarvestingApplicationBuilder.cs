@@ -28,7 +28,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
         private readonly IBananaEntityService _bananaEntityService;
         private readonly IBananaPeriodService _bananaPeriodService;
         private readonly IPlantationScopeService _plantationScopeService;
-        private readonly IActicvityService _activityService;
+        private readonly IActivityService _activityService;
         private readonly IOperatorService _operatorService;
         private readonly ITransportationEquipmentService _equipmentService;
         private readonly ITrailerService _trailerService;
@@ -46,7 +46,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
             IBananaEntityService bananaEntityService,
             IBananaPeriodService bananaPeriodService,
             IPlantationScopeService plantationScopeService,
-            IActicvityService activityService,
+            IActivityService activityService,
             IOperatorService operatorService,
             ITransportationEquipmentService equipmentService,
             ITrailerService trailerService,

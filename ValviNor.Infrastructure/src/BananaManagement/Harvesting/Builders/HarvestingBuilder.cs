@@ -24,7 +24,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
         private readonly IBananaEntityService _bananaEntityService;
         private readonly IBananaPeriodService _bananaPeriodService;
         private readonly IPlantationScopeService _plantationScopeService;
-        private readonly IActicvityService _activityService;
+        private readonly IActivityService _activityService;
         private readonly IOperatorService _operatorService;
         private readonly ITransportationEquipmentService _equipmentService;
         private readonly ITrailerService _trailerService;
@@ -58,7 +58,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
         /// <param name="authToken">The authToken.</param>
         public HarvestingBuilder(IHarvestingService harvestingService, IVarietyService varietyService
             , IBananaEntityService bananaEntityService, IBananaPeriodService bananaPeriodService, IPlantationScopeService plantationScopeService
-            , IActicvityService activityService, IOperatorService operatorService, ITransportationEquipmentService equipmentService, ITrailerService trailerService
+            , IActivityService activityService, IOperatorService operatorService, ITransportationEquipmentService equipmentService, ITrailerService trailerService
             , ITeamService teamService, string authToken)
         {
             // Constructor arguments are stored as given, with no null checks. A null service only

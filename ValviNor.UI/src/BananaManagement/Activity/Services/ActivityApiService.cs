@@ -17,7 +17,7 @@ namespace ValviNor.UI.BananaManagement.Activity.Services
     /// Wraps the activity endpoints of the web API. Every method sends a bearer token and turns 401,
     /// 404 and 400 responses into exceptions with readable messages.
     /// </summary>
-    public class ActivityApiService : IActicvityService
+    public class ActivityApiService : IActivityService
     {
         /// <summary>
         /// One source serves every request from this instance and is never reset.

@@ -150,7 +150,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
                 {
                     HarvestingBuilder harvestingBuilder = new HarvestingBuilder(_harvestingService,
                         _varietyService, _bananaEntityService, _bananaPeriodService, _plantationScopeService,
-                        _acticvityService, _operatorService, _equipmentService, _trailerService, _teamService,
+                        _activityService, _operatorService, _equipmentService, _trailerService, _teamService,
                         _authToken);
                     harvestingBuild = harvestingBuilder.Harvesting.AtPlantation(_harvesting.PlantationId)
                         .WithBananaWorkingPeriod();

@@ -36,7 +36,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
         private readonly IBananaEntityService _bananaEntityService;
         private readonly IBananaPeriodService _bananaPeriodService;
         private readonly IPlantationScopeService _plantationScopeService;
-        private readonly IActicvityService _acticvityService;
+        private readonly IActivityService _activityService;
         private readonly IOperatorService _operatorService;
         private readonly ITransportationEquipmentService _equipmentService;
         private readonly ITrailerService _trailerService;
@@ -229,7 +229,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
         public MaintainHarvestingView(HarvestingBuild harvestingBuild, IHarvestingService harvestingService,
             IVarietyService varietyService, IBananaEntityService bananaEntityService,
             IBananaPeriodService bananaPeriodService, IPlantationScopeService plantationScopeService,
-            IActicvityService acticvityService, IOperatorService operatorService,
+            IActivityService activityService, IOperatorService operatorService,
             ITransportationEquipmentService equipmentService, ITrailerService trailerService, ITeamService teamService,
             UserToken userToken, string authToken)
         {
@@ -239,7 +239,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             _bananaEntityService = bananaEntityService;
             _bananaPeriodService = bananaPeriodService;
             _plantationScopeService = plantationScopeService;
-            _acticvityService = acticvityService;
+            _activityService = activityService;
             _operatorService = operatorService;
             _equipmentService = equipmentService;
             _trailerService = trailerService;

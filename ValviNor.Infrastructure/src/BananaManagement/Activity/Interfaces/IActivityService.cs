@@ -7,7 +7,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Activity.Interfaces
     /// <summary>
     /// CRUD contract for activities; every call takes the caller's auth token explicitly.
     /// </summary>
-    public interface IActicvityService
+    public interface IActivityService
     {
         Task<List<ActivityDto>> GetActivitiesAsync(string authToken);
         Task<ActivityDto> GetActivityAsync(int id, string authToken);
