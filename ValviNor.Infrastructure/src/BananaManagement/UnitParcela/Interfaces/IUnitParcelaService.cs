@@ -14,10 +14,7 @@ namespace ValviNor.Infrastructure.BananaManagement.UnitParcela.Interfaces
         Task<UnitParcelaDto> GetUnitParcelaAsync(int id, string authToken);
         Task<UnitParcelaDto> CreateUnitParcelaAsync(UnitParcelaDto unitParcela, string authToken);
         Task<UnitParcelaDto> UpdateUnitParcelaAsync(UnitParcelaDto unitParcela, int id, string authToken);
-        /// <summary>
-        /// The method name is spelled this way; callers must use it as is.
-        /// </summary>
-        Task<int> DeleteUnitParcelasync(int id, string authToken);
+        Task<int> DeleteUnitParcelaAsync(int id, string authToken);
         void CancelHttpRequest();
     }
 }

@@ -145,7 +145,7 @@ namespace ValviNor.UI.BananaManagement.UnitParcela.Services
             }
         }
 
-        public async Task<int> DeleteUnitParcelasync(int id, string authToken)
+        public async Task<int> DeleteUnitParcelaAsync(int id, string authToken)
         {
             using (var request = new HttpRequestMessage(HttpMethod.Delete, $"api/unit-parcelas/{id}"))
             {
