@@ -121,7 +121,7 @@ namespace ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Interfaces
         /// Unlike the other text setters, these two have no default, so every call must pass a
         /// value explicitly.
         /// </summary>
-        void SetHavestedQtyValue(string value);
+        void SetHarvestedQtyValue(string value);
         void SetRejectedQtyValue(string value);
 
         /// <summary>
@@ -250,10 +250,7 @@ namespace ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Interfaces
         string GetManCountValue();
         BananaEntityDto GetBananaEntityValue();
         ProductDto GetProductValue();
-        /// <summary>
-        /// Read counterpart of SetHavestedQtyValue, spelled the same way.
-        /// </summary>
-        string GetHavestedQtyValue();
+        string GetHarvestedQtyValue();
         string GetRejectedQtyValue();
         /// <summary>
         /// Getters return the selected StockKeepingItemDto for each slot. The return type is a
@@ -322,22 +319,18 @@ namespace ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Interfaces
         void SetStockKeepingItemLookUp10LeftComponent();
         void SetStockKeepingItemLookUp11LeftComponent();
         void SetStockKeepingItemLookUp12LeftComponent();
-        /// <summary>
-        /// The names in this family read "Avgt" where the colour and value members read "Avg".
-        /// Callers must use the exact member name.
-        /// </summary>
-        void SetNetPackWeightAvgtTextBox1LeftComponent();
-        void SetNetPackWeightAvgtTextBox2LeftComponent();
-        void SetNetPackWeightAvgtTextBox3LeftComponent();
-        void SetNetPackWeightAvgtTextBox4LeftComponent();
-        void SetNetPackWeightAvgtTextBox5LeftComponent();
-        void SetNetPackWeightAvgtTextBox6LeftComponent();
-        void SetNetPackWeightAvgtTextBox7LeftComponent();
-        void SetNetPackWeightAvgtTextBox8LeftComponent();
-        void SetNetPackWeightAvgtTextBox9LeftComponent();
-        void SetNetPackWeightAvgtTextBox10LeftComponent();
-        void SetNetPackWeightAvgtTextBox11LeftComponent();
-        void SetNetPackWeightAvgtTextBox12LeftComponent();
+        void SetNetPackWeightAvgTextBox1LeftComponent();
+        void SetNetPackWeightAvgTextBox2LeftComponent();
+        void SetNetPackWeightAvgTextBox3LeftComponent();
+        void SetNetPackWeightAvgTextBox4LeftComponent();
+        void SetNetPackWeightAvgTextBox5LeftComponent();
+        void SetNetPackWeightAvgTextBox6LeftComponent();
+        void SetNetPackWeightAvgTextBox7LeftComponent();
+        void SetNetPackWeightAvgTextBox8LeftComponent();
+        void SetNetPackWeightAvgTextBox9LeftComponent();
+        void SetNetPackWeightAvgTextBox10LeftComponent();
+        void SetNetPackWeightAvgTextBox11LeftComponent();
+        void SetNetPackWeightAvgTextBox12LeftComponent();
         void SetBananaEntityLookUpLeftComponent();
         void SetProductLookUpLeftComponent();
         void SetHarvestQtyTextBoxLeftComponent();
@@ -374,18 +367,18 @@ namespace ValviNor.Infrastructure.BananaManagement.HarvestProcessing.Interfaces
         void SetStockKeepingItemLookUp10RightComponent();
         void SetStockKeepingItemLookUp11RightComponent();
         void SetStockKeepingItemLookUp12RightComponent();
-        void SetNetPackWeightAvgtTextBox1RightComponent();
-        void SetNetPackWeightAvgtTextBox2RightComponent();
-        void SetNetPackWeightAvgtTextBox3RightComponent();
-        void SetNetPackWeightAvgtTextBox4RightComponent();
-        void SetNetPackWeightAvgtTextBox5RightComponent();
-        void SetNetPackWeightAvgtTextBox6RightComponent();
-        void SetNetPackWeightAvgtTextBox7RightComponent();
-        void SetNetPackWeightAvgtTextBox8RightComponent();
-        void SetNetPackWeightAvgtTextBox9RightComponent();
-        void SetNetPackWeightAvgtTextBox10RightComponent();
-        void SetNetPackWeightAvgtTextBox11RightComponent();
-        void SetNetPackWeightAvgtTextBox12RightComponent();
+        void SetNetPackWeightAvgTextBox1RightComponent();
+        void SetNetPackWeightAvgTextBox2RightComponent();
+        void SetNetPackWeightAvgTextBox3RightComponent();
+        void SetNetPackWeightAvgTextBox4RightComponent();
+        void SetNetPackWeightAvgTextBox5RightComponent();
+        void SetNetPackWeightAvgTextBox6RightComponent();
+        void SetNetPackWeightAvgTextBox7RightComponent();
+        void SetNetPackWeightAvgTextBox8RightComponent();
+        void SetNetPackWeightAvgTextBox9RightComponent();
+        void SetNetPackWeightAvgTextBox10RightComponent();
+        void SetNetPackWeightAvgTextBox11RightComponent();
+        void SetNetPackWeightAvgTextBox12RightComponent();
         void SetBananaEntityLookUpRightComponent();
         void SetProductLookUpRightComponent();
         void SetHarvestQtyTextBoxRightComponent();

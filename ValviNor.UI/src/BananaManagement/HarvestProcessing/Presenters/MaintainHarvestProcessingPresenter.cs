@@ -517,7 +517,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox2LeftComponent();
             // Same Up rule as box 1: this box resolves through net pack weight box 1. Keep the
             // pairing N to N-1 if boxes are added or reordered.
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox1RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox1RightComponent();
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             if (e.KeyCode == Keys.Right) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox3RightComponent();
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox3LeftComponent();
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox2RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox2RightComponent();
         }
 
         /// <summary>
@@ -541,7 +541,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             if (e.KeyCode == Keys.Right) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox4RightComponent();
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox4LeftComponent();
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox3RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox3RightComponent();
         }
 
         /// <summary>
@@ -553,7 +553,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             if (e.KeyCode == Keys.Right) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox5RightComponent();
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox5LeftComponent();
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox4RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox4RightComponent();
         }
 
         /// <summary>
@@ -565,7 +565,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             if (e.KeyCode == Keys.Right) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox6RightComponent();
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox6LeftComponent();
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox5RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox5RightComponent();
         }
 
         /// <summary>
@@ -577,7 +577,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             if (e.KeyCode == Keys.Right) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox7RightComponent();
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox7LeftComponent();
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox6RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox6RightComponent();
         }
 
         /// <summary>
@@ -589,7 +589,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             if (e.KeyCode == Keys.Right) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox8RightComponent();
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox8LeftComponent();
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox7RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox7RightComponent();
         }
 
         /// <summary>
@@ -601,7 +601,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             if (e.KeyCode == Keys.Right) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox9RightComponent();
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox9LeftComponent();
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox8RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox8RightComponent();
         }
 
         /// <summary>
@@ -613,7 +613,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             if (e.KeyCode == Keys.Right) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox10RightComponent();
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox10LeftComponent();
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox9RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox9RightComponent();
         }
 
         /// <summary>
@@ -625,7 +625,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             if (e.KeyCode == Keys.Right) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox11RightComponent();
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox11LeftComponent();
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox10RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox10RightComponent();
         }
 
         /// <summary>
@@ -637,7 +637,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             if (e.KeyCode == Keys.Right) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox12RightComponent();
             if (e.KeyCode == Keys.Left) _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox12LeftComponent();
-            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox11RightComponent();
+            if (e.KeyCode == Keys.Up) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox11RightComponent();
         }
 
         /// <summary>
@@ -1170,7 +1170,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         {
             // Enter on net pack weight box N asks for the component right of that box. The Up key
             // on quantity box N+1 uses the same call, so both lead to the same place.
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox1RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox1RightComponent();
         }
 
         /// <summary>
@@ -1180,7 +1180,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox2EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox2RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox2RightComponent();
         }
 
         /// <summary>
@@ -1190,7 +1190,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox3EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox3RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox3RightComponent();
         }
 
         /// <summary>
@@ -1200,7 +1200,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox4EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox4RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox4RightComponent();
         }
 
         /// <summary>
@@ -1210,7 +1210,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox5EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox5RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox5RightComponent();
         }
 
         /// <summary>
@@ -1220,7 +1220,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox6EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox6RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox6RightComponent();
         }
 
         /// <summary>
@@ -1230,7 +1230,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox7EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox7RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox7RightComponent();
         }
 
         /// <summary>
@@ -1240,7 +1240,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox8EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox8RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox8RightComponent();
         }
 
         /// <summary>
@@ -1250,7 +1250,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox9EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox9RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox9RightComponent();
         }
 
         /// <summary>
@@ -1260,7 +1260,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox10EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox10RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox10RightComponent();
         }
 
         /// <summary>
@@ -1270,7 +1270,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox11EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox11RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox11RightComponent();
         }
 
         /// <summary>
@@ -1280,7 +1280,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// <param name="e">The e<see cref="KeyPressEventArgs"/></param>
         private void OnNetPackWeightAvgTextBox12EnterKeyPressed(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgtTextBox12RightComponent();
+            if (e.KeyChar == (char)13) _maintainHarvestProcessingView.SetNetPackWeightAvgTextBox12RightComponent();
         }
 
         /// <summary>
@@ -1460,7 +1460,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                 {
                     // All fourteen quantities are re-read on every Enter, so the rules below
                     // always see the current text of every box, not earlier values.
-                    _harvestedQty = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetHavestedQtyValue());
+                    _harvestedQty = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetHarvestedQtyValue());
                     _rejectedQty = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetRejectedQtyValue());
                     _stockItemQty1 = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetStockKeepingItemQty1Value());
                     _stockItemQty2 = QuantityEvaluator.Evaluate(_maintainHarvestProcessingView.GetStockKeepingItemQty2Value());
@@ -1835,7 +1835,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             // types and average weights.
             _maintainHarvestProcessingView.SetBananaEntityValue(null);
             _maintainHarvestProcessingView.SetProductValue(null);
-            _maintainHarvestProcessingView.SetHavestedQtyValue(null);
+            _maintainHarvestProcessingView.SetHarvestedQtyValue(null);
             _maintainHarvestProcessingView.SetRejectedQtyValue(null);
             _maintainHarvestProcessingView.SetStockKeepingItemQty1Value(null);
             _maintainHarvestProcessingView.SetStockKeepingItemQty2Value(null);

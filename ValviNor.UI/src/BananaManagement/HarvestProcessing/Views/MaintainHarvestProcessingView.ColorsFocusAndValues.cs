@@ -308,62 +308,62 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
         /// Moving left from net pack weight box 1 goes back to stock item lookup 12, not to a
         /// quantity box, because these two blocks of twelve are next to each other in the ring.
         /// </summary>
-        public void SetNetPackWeightAvgtTextBox1LeftComponent()
+        public void SetNetPackWeightAvgTextBox1LeftComponent()
         {
             StockKeepingItem12LookUpEdit.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox2LeftComponent()
+        public void SetNetPackWeightAvgTextBox2LeftComponent()
         {
             NetPackWeightAvgTextBox1.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox3LeftComponent()
+        public void SetNetPackWeightAvgTextBox3LeftComponent()
         {
             NetPackWeightAvgTextBox2.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox4LeftComponent()
+        public void SetNetPackWeightAvgTextBox4LeftComponent()
         {
             NetPackWeightAvgTextBox3.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox5LeftComponent()
+        public void SetNetPackWeightAvgTextBox5LeftComponent()
         {
             NetPackWeightAvgTextBox4.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox6LeftComponent()
+        public void SetNetPackWeightAvgTextBox6LeftComponent()
         {
             NetPackWeightAvgTextBox5.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox7LeftComponent()
+        public void SetNetPackWeightAvgTextBox7LeftComponent()
         {
             NetPackWeightAvgTextBox6.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox8LeftComponent()
+        public void SetNetPackWeightAvgTextBox8LeftComponent()
         {
             NetPackWeightAvgTextBox7.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox9LeftComponent()
+        public void SetNetPackWeightAvgTextBox9LeftComponent()
         {
             NetPackWeightAvgTextBox8.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox10LeftComponent()
+        public void SetNetPackWeightAvgTextBox10LeftComponent()
         {
             NetPackWeightAvgTextBox9.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox11LeftComponent()
+        public void SetNetPackWeightAvgTextBox11LeftComponent()
         {
             NetPackWeightAvgTextBox10.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox12LeftComponent()
+        public void SetNetPackWeightAvgTextBox12LeftComponent()
         {
             NetPackWeightAvgTextBox11.Focus();
         }
@@ -547,57 +547,57 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             NetPackWeightAvgTextBox1.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox1RightComponent()
+        public void SetNetPackWeightAvgTextBox1RightComponent()
         {
             NetPackWeightAvgTextBox2.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox2RightComponent()
+        public void SetNetPackWeightAvgTextBox2RightComponent()
         {
             NetPackWeightAvgTextBox3.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox3RightComponent()
+        public void SetNetPackWeightAvgTextBox3RightComponent()
         {
             NetPackWeightAvgTextBox4.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox4RightComponent()
+        public void SetNetPackWeightAvgTextBox4RightComponent()
         {
             NetPackWeightAvgTextBox5.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox5RightComponent()
+        public void SetNetPackWeightAvgTextBox5RightComponent()
         {
             NetPackWeightAvgTextBox6.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox6RightComponent()
+        public void SetNetPackWeightAvgTextBox6RightComponent()
         {
             NetPackWeightAvgTextBox7.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox7RightComponent()
+        public void SetNetPackWeightAvgTextBox7RightComponent()
         {
             NetPackWeightAvgTextBox8.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox8RightComponent()
+        public void SetNetPackWeightAvgTextBox8RightComponent()
         {
             NetPackWeightAvgTextBox9.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox9RightComponent()
+        public void SetNetPackWeightAvgTextBox9RightComponent()
         {
             NetPackWeightAvgTextBox10.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox10RightComponent()
+        public void SetNetPackWeightAvgTextBox10RightComponent()
         {
             NetPackWeightAvgTextBox11.Focus();
         }
 
-        public void SetNetPackWeightAvgtTextBox11RightComponent()
+        public void SetNetPackWeightAvgTextBox11RightComponent()
         {
             NetPackWeightAvgTextBox12.Focus();
         }
@@ -606,7 +606,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
         /// Moving right from net pack weight box 12 leaves the weight block and goes to the banana
         /// entity lookup.
         /// </summary>
-        public void SetNetPackWeightAvgtTextBox12RightComponent()
+        public void SetNetPackWeightAvgTextBox12RightComponent()
         {
             BananaEntityLookUpEdit.Focus();
         }
@@ -948,7 +948,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
         /// Returns the text unparsed. Turning it into a number, and comparing it with the rejected
         /// quantity, happen outside the view.
         /// </summary>
-        public string GetHavestedQtyValue()
+        public string GetHarvestedQtyValue()
         {
             return HarvestedQtyTextBox.Text.ToString();
         }
@@ -993,7 +993,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
         /// <summary>
         /// Passing null, or calling with no argument, clears the box.
         /// </summary>
-        public void SetHavestedQtyValue(string value = null)
+        public void SetHarvestedQtyValue(string value = null)
         {
             HarvestedQtyTextBox.Text = value;
         }
