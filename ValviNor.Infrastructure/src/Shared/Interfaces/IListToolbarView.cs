@@ -64,10 +64,7 @@ namespace ValviNor.Infrastructure.Shared.Interfaces
 
         // Pin
         void HidePinButton();
-        /// <summary>
-        /// The Show method for the pin button is spelled ShowPintButton.
-        /// </summary>
-        void ShowPintButton();
+        void ShowPinButton();
 
         // Delete
         void ShowDeleteButton();
@@ -77,10 +74,7 @@ namespace ValviNor.Infrastructure.Shared.Interfaces
 
         // Refresh
         void ShowRefreshButton();
-        /// <summary>
-        /// The Hide method for the refresh button is spelled HideRefereshButton.
-        /// </summary>
-        void HideRefereshButton();
+        void HideRefreshButton();
 
         // Audit Trail
         void ShowAuditTrailButton();

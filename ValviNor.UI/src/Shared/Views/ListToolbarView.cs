@@ -85,7 +85,7 @@ namespace ValviNor.UI.Shared.Views
         }
 
         /// <summary>
-        /// Date and Variety sit inside the Pin drop-down, which starts hidden until ShowPintButton
+        /// Date and Variety sit inside the Pin drop-down, which starts hidden until ShowPinButton
         /// is called.
         /// </summary>
         public event EventHandler DateDropDownItemClicked
@@ -135,7 +135,7 @@ namespace ValviNor.UI.Shared.Views
             RefreshButton.Visible = true;
         }
 
-        public void HideRefereshButton()
+        public void HideRefreshButton()
         {
             RefreshButton.Visible = false;
         }
@@ -231,7 +231,7 @@ namespace ValviNor.UI.Shared.Views
             PinToolStripDropDownButton.Visible = false;
         }
 
-        public void ShowPintButton()
+        public void ShowPinButton()
         {
             PinToolStripDropDownButton.Visible = true;
         }

@@ -420,7 +420,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             _listToolbarView = _maintainHarvestProcessingView.ListToolbarView;
             _listToolbarView.HideListDropDownButton();
             _listToolbarView.HidePrintButton();
-            _listToolbarView.HideRefereshButton();
+            _listToolbarView.HideRefreshButton();
             _listToolbarView.HideAuditTrailButton();
             // Delete starts disabled. Only GetHarvestProcessingAsync enables it, and only after a
             // record with a non-zero id is loaded. ResetMainEntrys disables it again after every

@@ -50,7 +50,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
             ListToolbarView.HideListButton();
             ListToolbarView.HideListDropDownButton();
             ListToolbarView.HideDeleteButton();
-            ListToolbarView.HideRefereshButton();
+            ListToolbarView.HideRefreshButton();
             ListToolbarView.HideAuditTrailButton();
             ListToolbarView.CloseClicked += (sender, e) => CloseThisView();
 
