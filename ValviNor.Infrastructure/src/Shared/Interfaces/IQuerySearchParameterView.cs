@@ -8,10 +8,7 @@ namespace ValviNor.Infrastructure.Shared.Interfaces
     public interface IQuerySearchParameterView
     {
         event KeyEventHandler SearchTextBoxKeyUpped;
-        /// <summary>
-        /// The getter is spelled GetSearchParamater.
-        /// </summary>
-        string GetSearchParamater();
+        string GetSearchParameter();
         void ClearSearchParameter();
     }
 }

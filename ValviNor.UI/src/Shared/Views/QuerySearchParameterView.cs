@@ -18,7 +18,7 @@ namespace ValviNor.UI.Shared.Views
             InitializeComponent();
         }
 
-        public string GetSearchParamater()
+        public string GetSearchParameter()
         {
             return SearchTextBox.Text;
         }

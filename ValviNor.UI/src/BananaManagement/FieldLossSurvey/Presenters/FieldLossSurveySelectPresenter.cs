@@ -66,7 +66,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
 
         private void OnSearchButtonClick(object sender, EventArgs e)
         {
-            GetSearchParamater();
+            GetSearchParameter();
             if (string.IsNullOrWhiteSpace(_searchParameter) || string.IsNullOrEmpty(_searchParameter))
             {
                 // An empty search lists the whole working period again, as Clear does.
@@ -94,9 +94,9 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             }
         }
 
-        private void GetSearchParamater()
+        private void GetSearchParameter()
         {
-            _searchParameter = _querySearchParameterView.GetSearchParamater();
+            _searchParameter = _querySearchParameterView.GetSearchParameter();
         }
 
         private void OnSearchTextBoxKeyUp(object sender, KeyEventArgs e)

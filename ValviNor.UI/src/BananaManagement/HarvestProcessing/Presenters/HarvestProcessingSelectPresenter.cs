@@ -79,7 +79,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         }
         private void OnSearchButtonClick(object sender, EventArgs e)
         {
-            GetSearchParamater();
+            GetSearchParameter();
 
             if (string.IsNullOrWhiteSpace(_searchParameter) || string.IsNullOrEmpty(_searchParameter))
             {
@@ -110,9 +110,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                 }
             }
         }
-        private void GetSearchParamater()
+        private void GetSearchParameter()
         {
-            _searchParameter = _querySearchParameterView.GetSearchParamater();
+            _searchParameter = _querySearchParameterView.GetSearchParameter();
         }
         private void OnSearchTextBoxKeyUp(object sender, KeyEventArgs e)
         {

@@ -133,7 +133,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 
         private async void OnSearchButtonClick(object sender, EventArgs e)
         {
-            var searchParameter = QuerySearchParameterView.GetSearchParamater();
+            var searchParameter = QuerySearchParameterView.GetSearchParameter();
 
             // An empty search lists the working period again.
             if (string.IsNullOrWhiteSpace(searchParameter))
