@@ -247,7 +247,7 @@ namespace ValviNor.UI
                                                                         .WithPlantationBananaEntityList(15)
                                                                         .WithActivityList()
                                                                         .WithOperatorList()
-                                                                        .WithTransportEquipmenetList()
+                                                                        .WithTransportEquipmentList()
                                                                         .WithTrailerList()
                                                                         .WithPlantationTeamList(15)
                                                                         .WithBananaPeriodList()

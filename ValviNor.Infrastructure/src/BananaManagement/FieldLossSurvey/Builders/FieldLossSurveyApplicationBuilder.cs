@@ -204,7 +204,7 @@ namespace ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Builders
         /// Loads all periods; the working period is fetched separately by WithBananaWorkingPeriod
         /// and is not picked out of this list.
         /// </summary>
-        public FieldLossSurveyApplicationBuilder WithBananaPeiodList()
+        public FieldLossSurveyApplicationBuilder WithBananaPeriodList()
         {
             using (var serviceTask = Task.Run(() => _bananaPeriodService.GetBananaPeriodsAsync(_authToken)))
             {

@@ -186,7 +186,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
             }
             return this;
         }
-        public HarvestingApplicationBuilder WithTransportEquipmenetList()
+        public HarvestingApplicationBuilder WithTransportEquipmentList()
         {
             using (Task<List<TransportationEquipmentDto>> taskTransportEquList = Task.Run(async () => await _equipmentService.GetTransportationEquipmentAsync(_authToken)))
             {

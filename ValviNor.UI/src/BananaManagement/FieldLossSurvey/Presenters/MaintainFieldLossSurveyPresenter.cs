@@ -1387,7 +1387,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                 .WithPlantationUnitParcelaList(_plantationId)
                 .WithVarietyList()
                 .WithPlantationBananaEntityList(_plantationId)
-                .WithBananaPeiodList()
+                .WithBananaPeriodList()
                 .WithBananaWorkingPeriod();
             _fieldLossSurvey = _fieldLossSurveyBuild.FieldLossSurvey;
         }
