@@ -36,8 +36,8 @@ namespace ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Interfaces
         IQueryResultInfoView QueryResultInfoView { get; }
         event EventHandler Loaded;
         event EventHandler ButtonCloseClicked;
-        event EventHandler ButtonNewCLicked;
-        event EventHandler SaveButtonCLicked;
+        event EventHandler ButtonNewClicked;
+        event EventHandler SaveButtonClicked;
         event EventHandler ListButtonClicked;
         event EventHandler DateMenuItemClicked;
         event EventHandler VarietyMenuItemClicked;
@@ -85,7 +85,7 @@ namespace ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Interfaces
         /// Raised when the bound survey lines change, so totals or status can be refreshed after
         /// rows are added, edited or removed.
         /// </summary>
-        event ListChangedEventHandler FieldLossSruveyListChanged;
+        event ListChangedEventHandler FieldLossSurveyListChanged;
         event KeyEventHandler FormKeyDowned;
         event KeyEventHandler DataGridKeyDowned;
         event KeyEventHandler BananaEntityLookUpKeyDowned;
@@ -136,7 +136,7 @@ namespace ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Interfaces
         void SetEstablishedTextBoxColor();
         void SetBearingTextBoxColor();
         void SetReplantTextBoxColor();
-        void SetWaterSuckerextBoxColor();
+        void SetWaterSuckerTextBoxColor();
         void SetRegrowthTextBoxColor();
         void SetLessThanSixTextBoxColor();
         void SetBetweenSixToTwelveTextBoxColor();
@@ -162,18 +162,18 @@ namespace ValviNor.Infrastructure.BananaManagement.FieldLossSurvey.Interfaces
         void SelectVarietyLookUp();
         void SelectFieldLossSurveyDatePicker();
         void SelectBananaEntityLookUp();
-        void SelectEstablishedTexBox();
-        void SelectBearingTexBox();
-        void SelectReplantTexBox();
-        void SelectWaterSuckerTexBox();
-        void SelectRegrowthTexBox();
-        void SelectLessThanSixTexBox();
-        void SelectBetweenSixToTwelveTexBox();
-        void SelectMoreThanTwelveTexBox();
-        void SelectRepeatTexBox();
-        void SelectPanamaOldTexBox();
-        void SelectPanamaNewTexBox();
-        void SelectPanamaRepeatTexBox();
+        void SelectEstablishedTextBox();
+        void SelectBearingTextBox();
+        void SelectReplantTextBox();
+        void SelectWaterSuckerTextBox();
+        void SelectRegrowthTextBox();
+        void SelectLessThanSixTextBox();
+        void SelectBetweenSixToTwelveTextBox();
+        void SelectMoreThanTwelveTextBox();
+        void SelectRepeatTextBox();
+        void SelectPanamaOldTextBox();
+        void SelectPanamaNewTextBox();
+        void SelectPanamaRepeatTextBox();
         /// <summary>
         /// The date and variety menu items are check toggles. When checked, the caller can keep the
         /// date or variety fixed across lines instead of re-entering it.

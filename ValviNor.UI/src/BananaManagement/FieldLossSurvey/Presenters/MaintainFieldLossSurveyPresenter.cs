@@ -103,14 +103,14 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             _plantationId = plantationId;
             _maintainFieldLossSurveyView = maintainFieldLossSurveyView;
             _maintainFieldLossSurveyView.Loaded += OnLoad;
-            _maintainFieldLossSurveyView.FieldLossSruveyListChanged += OnFieldLossSruveyListChange;
+            _maintainFieldLossSurveyView.FieldLossSurveyListChanged += OnFieldLossSurveyListChange;
             _maintainFieldLossSurveyView.UnitParcelaLookUpTextChanged += OnUnitParcelaLookUpTextChange;
             _maintainFieldLossSurveyView.VarietyLookUpTextChanged += OnVarietyLookUpTextChange;
             _maintainFieldLossSurveyView.SurveyDatePickerEditValueChanged += OnSurveyDatePickerEditValueChange;
 
             _maintainFieldLossSurveyView.ButtonCloseClicked += OnButtonCloseClick;
-            _maintainFieldLossSurveyView.ButtonNewCLicked += OnButtonNewCLick;
-            _maintainFieldLossSurveyView.SaveButtonCLicked += OnSaveButtonCLick;
+            _maintainFieldLossSurveyView.ButtonNewClicked += OnButtonNewClick;
+            _maintainFieldLossSurveyView.SaveButtonClicked += OnSaveButtonClick;
             _maintainFieldLossSurveyView.ListButtonClicked += OnListButtonClick;
 
             _maintainFieldLossSurveyView.DateMenuItemClicked += OnDateMenuItemClick;
@@ -347,7 +347,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectPanamaRepeatTexBox();
+                _maintainFieldLossSurveyView.SelectPanamaRepeatTextBox();
             }
         }
 
@@ -361,7 +361,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectPanamaNewTexBox();
+                _maintainFieldLossSurveyView.SelectPanamaNewTextBox();
             }
         }
 
@@ -375,7 +375,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectPanamaOldTexBox();
+                _maintainFieldLossSurveyView.SelectPanamaOldTextBox();
             }
         }
 
@@ -389,7 +389,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectRepeatTexBox();
+                _maintainFieldLossSurveyView.SelectRepeatTextBox();
             }
         }
 
@@ -403,7 +403,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectMoreThanTwelveTexBox();
+                _maintainFieldLossSurveyView.SelectMoreThanTwelveTextBox();
             }
         }
 
@@ -417,7 +417,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectBetweenSixToTwelveTexBox();
+                _maintainFieldLossSurveyView.SelectBetweenSixToTwelveTextBox();
             }
         }
 
@@ -431,7 +431,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectLessThanSixTexBox();
+                _maintainFieldLossSurveyView.SelectLessThanSixTextBox();
             }
         }
 
@@ -445,7 +445,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectRegrowthTexBox();
+                _maintainFieldLossSurveyView.SelectRegrowthTextBox();
             }
         }
 
@@ -459,7 +459,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectWaterSuckerTexBox();
+                _maintainFieldLossSurveyView.SelectWaterSuckerTextBox();
             }
         }
 
@@ -473,7 +473,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectReplantTexBox();
+                _maintainFieldLossSurveyView.SelectReplantTextBox();
             }
         }
 
@@ -487,7 +487,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectBearingTexBox();
+                _maintainFieldLossSurveyView.SelectBearingTextBox();
             }
         }
 
@@ -501,7 +501,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
-                _maintainFieldLossSurveyView.SelectEstablishedTexBox();
+                _maintainFieldLossSurveyView.SelectEstablishedTextBox();
             }
         }
 
@@ -955,7 +955,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             }
         }
 
-        private async void OnSaveButtonCLick(object sender, EventArgs e)
+        private async void OnSaveButtonClick(object sender, EventArgs e)
         {
             // _isSaved turns true once the create or update call has gone through, even when the
             // template for the next survey cannot be fetched after it.
@@ -1024,7 +1024,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             // box so the user can fill the line in.
             if (lineEntryCaseSum == 0 && !_maintainFieldLossSurveyView.CheckBananaEntityIfNull())
             {
-                _maintainFieldLossSurveyView.SelectPanamaRepeatTexBox();
+                _maintainFieldLossSurveyView.SelectPanamaRepeatTextBox();
                 throw new Exception("You must have at least one distribution");
             }
             else if(lineEntryCaseSum != 0 && _maintainFieldLossSurveyView.CheckBananaEntityIfNull() && !_maintainFieldLossSurveyView.CheckUnitParcelaTextIfEmpty())
@@ -1228,7 +1228,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
         /// A failure while loading the template is reported here. InnerException may be null, hence
         /// the null-conditional.
         /// </summary>
-        private async void OnButtonNewCLick(object sender, EventArgs e)
+        private async void OnButtonNewClick(object sender, EventArgs e)
         {
             try
             {
@@ -1309,7 +1309,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
         /// Fires on every change to the item list, including the rebinds after placing or removing
         /// a row.
         /// </summary>
-        private void OnFieldLossSruveyListChange(object sender, System.ComponentModel.ListChangedEventArgs e)
+        private void OnFieldLossSurveyListChange(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
             int count;
             if(_fieldLossSurvey.FieldLossSurveyItems != null)
@@ -1553,7 +1553,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
 
         private void WaterSuckerTextBoxEnter(object sender, EventArgs e)
         {
-            _maintainFieldLossSurveyView.SetWaterSuckerextBoxColor();
+            _maintainFieldLossSurveyView.SetWaterSuckerTextBoxColor();
         }
 
         private void OnReplantTextBoxEnter(object sender, EventArgs e)

@@ -76,13 +76,13 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Views
             remove { this.CloseButton.Click -= value; }
         }
 
-        public event EventHandler ButtonNewCLicked
+        public event EventHandler ButtonNewClicked
         {
             add { this.NewButton.Click += value; }
             remove { this.NewButton.Click -= value; }
         }
 
-        public event EventHandler SaveButtonCLicked
+        public event EventHandler SaveButtonClicked
         {
             add { this.SaveButton.Click += value; }
             remove { this.SaveButton.Click -= value; }
@@ -336,7 +336,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Views
         /// <summary>
         /// Raised by the item rows' binding source, whenever the bound lines are set again.
         /// </summary>
-        public event ListChangedEventHandler FieldLossSruveyListChanged
+        public event ListChangedEventHandler FieldLossSurveyListChanged
         {
             add { this.FieldLossSurveyItemsBindingSource.ListChanged += value; }
             remove { this.FieldLossSurveyItemsBindingSource.ListChanged -= value; }
@@ -614,7 +614,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Views
             TextBoxColorHandler.Handle(ReplantTextBox);
         }
 
-        public void SetWaterSuckerextBoxColor()
+        public void SetWaterSuckerTextBoxColor()
         {
             TextBoxColorHandler.Handle(WaterSuckerTextBox);
         }
@@ -750,62 +750,62 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Views
             BananaEntityLookUpEdit.Select();
         }
 
-        public void SelectEstablishedTexBox()
+        public void SelectEstablishedTextBox()
         {
             EstablishedTextBox.Select();
         }
 
-        public void SelectBearingTexBox()
+        public void SelectBearingTextBox()
         {
             BearingTextBox.Select();
         }
 
-        public void SelectReplantTexBox()
+        public void SelectReplantTextBox()
         {
             ReplantTextBox.Select();
         }
 
-        public void SelectWaterSuckerTexBox()
+        public void SelectWaterSuckerTextBox()
         {
             WaterSuckerTextBox.Select();
         }
 
-        public void SelectRegrowthTexBox()
+        public void SelectRegrowthTextBox()
         {
             RegrowthTextBox.Select();
         }
 
-        public void SelectLessThanSixTexBox()
+        public void SelectLessThanSixTextBox()
         {
             LessThanSixTextBox.Select();
         }
 
-        public void SelectBetweenSixToTwelveTexBox()
+        public void SelectBetweenSixToTwelveTextBox()
         {
             BetweenSixToTwelveTextBox.Select();
         }
 
-        public void SelectMoreThanTwelveTexBox()
+        public void SelectMoreThanTwelveTextBox()
         {
             MoreThanTwelveTextBox.Select();
         }
 
-        public void SelectRepeatTexBox()
+        public void SelectRepeatTextBox()
         {
             MokoRepeatTextBox.Select();
         }
 
-        public void SelectPanamaOldTexBox()
+        public void SelectPanamaOldTextBox()
         {
             PanamaOldTextBox.Select();
         }
 
-        public void SelectPanamaNewTexBox()
+        public void SelectPanamaNewTextBox()
         {
             PanamaNewTextBox.Select();
         }
 
-        public void SelectPanamaRepeatTexBox()
+        public void SelectPanamaRepeatTextBox()
         {
             PanamaRepeatTextBox.Select();
         }
