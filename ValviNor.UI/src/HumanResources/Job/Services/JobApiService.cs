@@ -16,7 +16,7 @@ namespace ValviNor.UI.HumanResources.Job.Services
 {
     /// <summary>
     /// Same request pattern as PersonnelRequestApiService. Every non-success status throws the
-    /// exception built by HttpResponseExtentions.ErrorResponse.
+    /// exception built by HttpResponseExtensions.ErrorResponse.
     /// </summary>
     public class JobApiService : IJobService
     {
@@ -68,7 +68,7 @@ namespace ValviNor.UI.HumanResources.Job.Services
             // deserialized.
             if (!response.IsSuccessStatusCode)
             {
-                throw HttpResponseExtentions.ErrorResponse(response);
+                throw HttpResponseExtensions.ErrorResponse(response);
             }
             response.EnsureSuccessStatusCode();
 
@@ -92,7 +92,7 @@ namespace ValviNor.UI.HumanResources.Job.Services
 
             if (!response.IsSuccessStatusCode)
             {
-                throw HttpResponseExtentions.ErrorResponse(response);
+                throw HttpResponseExtensions.ErrorResponse(response);
             }
             response.EnsureSuccessStatusCode();
 
@@ -130,7 +130,7 @@ namespace ValviNor.UI.HumanResources.Job.Services
 
             if (!response.IsSuccessStatusCode)
             {
-                throw HttpResponseExtentions.ErrorResponse(response);
+                throw HttpResponseExtensions.ErrorResponse(response);
             }
             response.EnsureSuccessStatusCode();
 
@@ -166,7 +166,7 @@ namespace ValviNor.UI.HumanResources.Job.Services
 
             if (!response.IsSuccessStatusCode)
             {
-                throw HttpResponseExtentions.ErrorResponse(response);
+                throw HttpResponseExtensions.ErrorResponse(response);
             }
             response.EnsureSuccessStatusCode();
 
@@ -191,7 +191,7 @@ namespace ValviNor.UI.HumanResources.Job.Services
 
             if (!response.IsSuccessStatusCode)
             {
-                throw HttpResponseExtentions.ErrorResponse(response);
+                throw HttpResponseExtensions.ErrorResponse(response);
             }
             response.EnsureSuccessStatusCode();
 

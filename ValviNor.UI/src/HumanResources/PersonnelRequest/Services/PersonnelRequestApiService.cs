@@ -193,7 +193,7 @@ namespace ValviNor.UI.HumanResources.PersonnelRequest.Services
             {
                 // Any non-success status throws the exception built from the response, before the
                 // body is read.
-                throw HttpResponseExtentions.ErrorResponse(response);
+                throw HttpResponseExtensions.ErrorResponse(response);
             }
             response.EnsureSuccessStatusCode();
             // Create a content stream for processing
@@ -286,7 +286,7 @@ namespace ValviNor.UI.HumanResources.PersonnelRequest.Services
             using HttpResponseMessage response = await HttpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, _cancellationTokenSource.Token).ConfigureAwait(false);
             if (!response.IsSuccessStatusCode)
             {
-                throw HttpResponseExtentions.ErrorResponse(response);
+                throw HttpResponseExtensions.ErrorResponse(response);
             }
             response.EnsureSuccessStatusCode();
 

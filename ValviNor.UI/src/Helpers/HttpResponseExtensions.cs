@@ -4,7 +4,7 @@ using System.Net.Http;
 
 namespace ValviNor.UI.Helpers
 {
-    public static class HttpResponseExtentions
+    public static class HttpResponseExtensions
     {
         /// <summary>
         /// Returns rather than throws, so callers write "throw response.ErrorResponse()". Only a
