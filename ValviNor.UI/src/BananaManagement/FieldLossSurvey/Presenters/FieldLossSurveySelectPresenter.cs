@@ -61,7 +61,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             // With the id back at 0, the next fetch covers the whole working period.
             _fieldLossSurveyId = 0;
             _querySearchParameterView.ClearSearchParameter();
-            GetFieldLossSurveusAsync();
+            GetFieldLossSurveysAsync();
         }
 
         private void OnSearchButtonClick(object sender, EventArgs e)
@@ -71,7 +71,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
             {
                 // An empty search lists the whole working period again, as Clear does.
                 _fieldLossSurveyId = 0;
-                GetFieldLossSurveusAsync();
+                GetFieldLossSurveysAsync();
             }
 
             if (!string.IsNullOrWhiteSpace(_searchParameter) && !string.IsNullOrEmpty(_searchParameter))
@@ -84,7 +84,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                 {
                     if (_fieldLossSurveyId != 0)
                     {
-                        GetFieldLossSurveusAsync();
+                        GetFieldLossSurveysAsync();
                     }
                 }
                 else if (!isNumber)
@@ -119,7 +119,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
         }
         private async void OnLoad(object sender, EventArgs e)
         {
-            await GetFieldLossSurveusAsync();
+            await GetFieldLossSurveysAsync();
             OnFetched();
         }
         private void OnFetching()
@@ -134,7 +134,7 @@ namespace ValviNor.UI.BananaManagement.FieldLossSurvey.Presenters
                 _fieldLossSurveyListView.SetDatasource(_fieldLossSurveys.OrderByDescending(b => b.FieldLossSurveyId)
                     .ThenByDescending(b => b.FieldLossSurveyDate).ToList());
         }
-        private async Task GetFieldLossSurveusAsync()
+        private async Task GetFieldLossSurveysAsync()
         {
             // The list is cleared first, so OnFetched binds nothing while the fetch is pending or
             // after it fails, rather than showing stale rows.
