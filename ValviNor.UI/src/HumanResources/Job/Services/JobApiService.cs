@@ -106,7 +106,7 @@ namespace ValviNor.UI.HumanResources.Job.Services
         /// The JSON is written to memory, then the stream is rewound so StreamContent sends it from
         /// the first byte.
         /// </summary>
-        public async Task<JobDto> CreateJobsAsync(JobDto job,string authToken)
+        public async Task<JobDto> CreateJobAsync(JobDto job,string authToken)
         {
             // Write the data to a MemoryStream
             var memoryContentStream = new MemoryStream();
@@ -141,9 +141,9 @@ namespace ValviNor.UI.HumanResources.Job.Services
         }
 
         /// <summary>
-        /// PUT with the job id in the path. The body is built the same way as in CreateJobsAsync.
+        /// PUT with the job id in the path. The body is built the same way as in CreateJobAsync.
         /// </summary>
-        public async Task<JobDto> UpdateJobsAsync(JobDto job, int id, string authToken)
+        public async Task<JobDto> UpdateJobAsync(JobDto job, int id, string authToken)
         {
             // Write the data to a MemoryStream
             var memoryContentStream = new MemoryStream();
@@ -179,7 +179,7 @@ namespace ValviNor.UI.HumanResources.Job.Services
         /// <summary>
         /// Returns the integer that the service writes in the response body.
         /// </summary>
-        public async Task<int> DeleteJobsAsync(int id, string authToken)
+        public async Task<int> DeleteJobAsync(int id, string authToken)
         {
             using var request = new HttpRequestMessage(HttpMethod.Delete, $"api/jobs/{id}");
             request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
