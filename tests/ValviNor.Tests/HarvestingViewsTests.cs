@@ -150,7 +150,7 @@ namespace ValviNor.Tests
             (record.EquipmentId, record.TrailerId, record.OperatorId) = (1, 1, 1);
             record.HarvestingItems.Add(new HarvestingItemDto { BananaEntityId = 1, Age9Qty = 4 });
             record.HarvestingItems.Add(new HarvestingItemDto { BananaEntityId = 2, Age10Qty = 2 });
-            var id = service.CreateHarvestingsAsync(record, token).Result.HarvestingId;
+            var id = service.CreateHarvestingAsync(record, token).Result.HarvestingId;
             lock (UiTestHelper.Messages) UiTestHelper.Messages.Clear();
             var view = Open();
 

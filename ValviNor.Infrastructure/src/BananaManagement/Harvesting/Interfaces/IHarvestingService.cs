@@ -23,7 +23,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Interfaces
         /// </summary>
         Task<List<HarvestingReportDto>> GetHarvestingsAsync(DateTime fromDate, DateTime toDate, int plantationId, string authToken);
         Task<List<UtilizationReportDto>> GetUtilizationsAsync(DateTime fromDate, DateTime toDate, int plantationId, string authToken);
-        Task<HarvestingDto> CreateHarvestingsAsync(HarvestingDto harvesting, string authToken);
+        Task<HarvestingDto> CreateHarvestingAsync(HarvestingDto harvesting, string authToken);
         Task<HarvestingDto> UpdateHarvestingAsync(HarvestingDto harvesting, int id, int plantationId, string authToken);
         Task<int> DeleteHarvestingAsync(int id, int plantationId, string authToken);
         /// <summary>

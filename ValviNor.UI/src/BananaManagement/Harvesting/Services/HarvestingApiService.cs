@@ -207,7 +207,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Services
         /// <summary>
         /// The DTO is serialized into memory and rewound before it is sent.
         /// </summary>
-        public async Task<HarvestingDto> CreateHarvestingsAsync(HarvestingDto harvesting, string authToken)
+        public async Task<HarvestingDto> CreateHarvestingAsync(HarvestingDto harvesting, string authToken)
         {
             var memoryContentStream = new MemoryStream();
             memoryContentStream.SerializeToJsonAndWrite(harvesting, new UTF8Encoding(), 1024, true);

@@ -480,7 +480,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
                     _harvesting.UserId = this._userToken.User.user_metadata.LocalUserId;
 
                     var taskCreateHarvesting = this._harvestingService
-                        .CreateHarvestingsAsync(this._harvesting, this._authToken);
+                        .CreateHarvestingAsync(this._harvesting, this._authToken);
                     // This continuation runs only if the create call completed successfully. It
                     // stores the saved record in _harvestingBuild, then swaps _harvesting for a
                     // blank template (id 0) so the form clears for the next entry. A failed create
