@@ -22,10 +22,7 @@ namespace ValviNor.Infrastructure.BananaManagement.Planting.Interfaces
 
         IQueryActionView QueryActionView { get; }
 
-        /// <summary>
-        /// Lower-case name kept as is; implementers must match it exactly.
-        /// </summary>
-        IQueryResultInfoView queryResultInfoView { get; }
+        IQueryResultInfoView QueryResultInfoView { get; }
 
 
         event EventHandler Loaded;
