@@ -23,10 +23,10 @@ namespace ValviNor.UI.Helpers
             }
             catch (Exception ex)
             {
-                string errorMessae = ex.InnerException != null
+                string errorMessage = ex.InnerException != null
                     ? ex.Message + "\n" + message + "\n" + ex.InnerException.Message
                     : ex.Message + "\n" + message;
-                throw new Exception(errorMessae);
+                throw new Exception(errorMessage);
             }
         }
     }

@@ -16,7 +16,7 @@ namespace ValviNor.UI.Helpers
         {
             // return the week no of the date and hide the week columns outside the displayed range
             int weekNo = 0;
-            int surPuls = 0;
+            int surplus = 0;
             int minus = 0;
             var displayedColumns = new List<int>();
             weekNo = periods.Where(t => date.Date >= t.FromDate && date.Date <= t.ToDate).Select(t => t.WeekNo).FirstOrDefault();
@@ -24,8 +24,8 @@ namespace ValviNor.UI.Helpers
             minus = periods.Where(c => c.Year == date.Year - 1).Select(c => c.WeekNo).DefaultIfEmpty().Max();
             // Negative means the window reaches back into the previous year. Example: week 3,
             // window 8 and last previous week 52 give -5, so weeks 1–3 and 48–52 are shown.
-            surPuls = weekNo - maxWeekDisplay;
-            if (surPuls < 0)
+            surplus = weekNo - maxWeekDisplay;
+            if (surplus < 0)
             {
                 // current year
                 for (int i = 0; i < weekNo; i++)
@@ -33,7 +33,7 @@ namespace ValviNor.UI.Helpers
                     displayedColumns.Add(i + 1);
                 }
 
-                var prevYearstartWeekNo = minus + surPuls;
+                var prevYearstartWeekNo = minus + surplus;
                 for (int i = prevYearstartWeekNo + 1; i < minus + 1; i++)
                 {
                     displayedColumns.Add(i);
@@ -56,12 +56,12 @@ namespace ValviNor.UI.Helpers
                     }
                 }
             }
-            else if (surPuls > 0)
+            else if (surplus > 0)
             {
                 // Here minus is reused as the window end, so week 20 with window 8 shows weeks
                 // 13–20.
-                minus = surPuls + maxWeekDisplay;
-                for (int i = surPuls + 1; i < minus + 1; i++)
+                minus = surplus + maxWeekDisplay;
+                for (int i = surplus + 1; i < minus + 1; i++)
                 {
                     displayedColumns.Add(i);
                 }
@@ -78,12 +78,12 @@ namespace ValviNor.UI.Helpers
                     }
                 }
             }
-            else if (surPuls == 0)
+            else if (surplus == 0)
             {
                 // The window exactly fills the year so far, so week 8 with window 8 shows weeks
                 // 1–8.
-                minus = surPuls + maxWeekDisplay;
-                for (int i = surPuls + 1; i < minus + 1; i++)
+                minus = surplus + maxWeekDisplay;
+                for (int i = surplus + 1; i < minus + 1; i++)
                 {
                     displayedColumns.Add(i);
                 }
@@ -112,7 +112,7 @@ namespace ValviNor.UI.Helpers
         {
             // return the period (curretn and previous year) bases weekNo
             BananaPeriodDto currentBananaPeriod  = new BananaPeriodDto();
-            int surPuls = 0;
+            int surplus = 0;
             int minus = 0;
             List<BananaPeriodDto> currentWeekWithDisplayCountOffset  = new List<BananaPeriodDto>();
             List<BananaPeriodDto> resultantDisplayedWeeks  = new List<BananaPeriodDto>();
@@ -121,8 +121,8 @@ namespace ValviNor.UI.Helpers
             currentBananaPeriod = periods.Where(t => date.Date >= t.FromDate && date.Date <= t.ToDate).FirstOrDefault();
             // previous year week no
             minus = periods.Where(c => c.Year == date.Year - 1).Select(c => c.WeekNo).DefaultIfEmpty().Max();
-            surPuls = currentBananaPeriod.WeekNo - maxWeekDisplay;
-            if (surPuls < 0)
+            surplus = currentBananaPeriod.WeekNo - maxWeekDisplay;
+            if (surplus < 0)
             {
                 // current year
                 foreach(BananaPeriodDto t in periods)
@@ -135,7 +135,7 @@ namespace ValviNor.UI.Helpers
 
                 // Previous-year weeks after prevYearstartWeekNo fill the rest of the window.
                 // Sorting is by WeekNo alone, so ascending order lists weeks 1–3 before 48–52.
-                var prevYearstartWeekNo = minus + surPuls;
+                var prevYearstartWeekNo = minus + surplus;
                 foreach(BananaPeriodDto t in periods)
                 {
                     if(t.Year == currentBananaPeriod.Year -1)
@@ -153,7 +153,7 @@ namespace ValviNor.UI.Helpers
                 else
                     resultantDisplayedWeeks = currentWeekWithDisplayCountOffset.OrderBy(p => p.WeekNo).ToList();
             }
-            else if (surPuls > 0)
+            else if (surplus > 0)
             {
                 // The lower bound is excluded, so current week 20 with window 8 keeps weeks 13–20.
                 int weekNo = currentBananaPeriod.WeekNo - maxWeekDisplay;
@@ -173,7 +173,7 @@ namespace ValviNor.UI.Helpers
                     resultantDisplayedWeeks = currentWeekWithDisplayCountOffset.OrderBy(p => p.WeekNo).ToList();
 
             }
-            else if (surPuls == 0)
+            else if (surplus == 0)
             {
                 int weekNo = 0;
                 int tillDateWeekCount = weekNo + maxWeekDisplay;
