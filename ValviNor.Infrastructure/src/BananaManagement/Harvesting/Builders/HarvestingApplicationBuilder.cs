@@ -248,11 +248,11 @@ namespace ValviNor.Infrastructure.BananaManagement.Harvesting.Builders
         /// </summary>
         public HarvestingApplicationBuilder WithBananaPeriodList()
         {
-            using (Task<List<BananaPeriodDto>> taskbananaPeriodList = Task.Run(async () => await _bananaPeriodService.GetBananaPeriodsAsync(_authToken)))
+            using (Task<List<BananaPeriodDto>> taskBananaPeriodList = Task.Run(async () => await _bananaPeriodService.GetBananaPeriodsAsync(_authToken)))
             {
                 try
                 {
-                    harvestingBuild.BananaPeriods = taskbananaPeriodList.Result.ToList();
+                    harvestingBuild.BananaPeriods = taskBananaPeriodList.Result.ToList();
                 }
                 catch (Exception E)
                 { throw new Exception(E.Message); }
