@@ -915,13 +915,11 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // Name comes from the text the editor currently shows, not from a value read back from
             // the data source. For example, key 7 displayed as "North" gives BananaEntityId 7 and
             // Name "North".
-            var BananaEntity = new BananaEntityDto()
+            return new BananaEntityDto()
             {
                 BananaEntityId = Convert.ToInt32(BananaEntityLookUpEdit.EditValue.ToString()),
                 Name = BananaEntityLookUpEdit.Text.ToString()
             };
-
-            return BananaEntity;
         }
 
         /// <summary>
@@ -935,13 +933,11 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
                 return null;
             }
 
-            var Product = new ProductDto()
+            return new ProductDto()
             {
                 ProductId = Convert.ToInt32(ProductLookUpEdit.EditValue.ToString()),
                 Name = ProductLookUpEdit.Text.ToString()
             };
-
-            return Product;
         }
 
         /// <summary>
@@ -1079,13 +1075,11 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
             // Same conversion as the other lookups: the key goes through Convert.ToInt32 on its
             // string form, and Name is the displayed text. A key outside Int32 range throws
             // OverflowException.
-            var StockKeepingItem1 = new StockKeepingItemDto()
+            return new StockKeepingItemDto()
             {
                 StockKeepingItemId = Convert.ToInt32(StockKeepingItem1LookUpEdit.EditValue.ToString()),
                 Name = StockKeepingItem1LookUpEdit.Text.ToString()
             };
-
-            return StockKeepingItem1;
         }
 
         /// <summary>
@@ -1099,13 +1093,11 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
                 return new StockKeepingItemDto();
             }
 
-            var StockKeepingItem2 = new StockKeepingItemDto()
+            return new StockKeepingItemDto()
             {
                 StockKeepingItemId = Convert.ToInt32(StockKeepingItem2LookUpEdit.EditValue.ToString()),
                 Name = StockKeepingItem2LookUpEdit.Text.ToString()
             };
-
-            return StockKeepingItem2;
         }
 
         public StockKeepingItemDto GetStockKeepingItem3Value()
@@ -1115,13 +1107,11 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
                 return new StockKeepingItemDto();
             }
 
-            var StockKeepingItem3 = new StockKeepingItemDto()
+            return new StockKeepingItemDto()
             {
                 StockKeepingItemId = Convert.ToInt32(StockKeepingItem3LookUpEdit.EditValue.ToString()),
                 Name = StockKeepingItem3LookUpEdit.Text.ToString()
             };
-
-            return StockKeepingItem3;
         }
 
         public StockKeepingItemDto GetStockKeepingItem4Value()
@@ -1131,13 +1121,11 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
                 return new StockKeepingItemDto();
             }
 
-            var StockKeepingItem4 = new StockKeepingItemDto()
+            return new StockKeepingItemDto()
             {
                 StockKeepingItemId = Convert.ToInt32(StockKeepingItem4LookUpEdit.EditValue.ToString()),
                 Name = StockKeepingItem4LookUpEdit.Text.ToString()
             };
-
-            return StockKeepingItem4;
         }
 
         public StockKeepingItemDto GetStockKeepingItem5Value()
@@ -1147,13 +1135,11 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Views
                 return new StockKeepingItemDto();
             }
 
-            var StockKeepingItem5 = new StockKeepingItemDto()
+            return new StockKeepingItemDto()
             {
                 StockKeepingItemId = Convert.ToInt32(StockKeepingItem5LookUpEdit.EditValue.ToString()),
                 Name = StockKeepingItem5LookUpEdit.Text.ToString()
             };
-
-            return StockKeepingItem5;
         }
 
 
