@@ -423,7 +423,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             _listToolbarView.HideRefreshButton();
             _listToolbarView.HideAuditTrailButton();
             // Delete starts disabled. Only GetHarvestProcessingAsync enables it, and only after a
-            // record with a non-zero id is loaded. ResetMainEntrys disables it again after every
+            // record with a non-zero id is loaded. ResetMainEntries disables it again after every
             // save or delete.
             _listToolbarView.DisableDeleteButton();
             _listToolbarView.CloseClicked += OnCloseClick;
@@ -977,7 +977,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
                 // Delete are disabled.
                 _isEditing = false;
                 _maintainHarvestProcessingView.SetHarvestProcessing(_harvestProcessing);
-                ResetMainEntrys();
+                ResetMainEntries();
         }
 
         /// <summary>
@@ -1025,7 +1025,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             // fetched with id 0, its toolbar is reset, and update mode is off.
             _isEditing = false;
             _maintainHarvestProcessingView.SetHarvestProcessing(_harvestProcessing);
-            ResetMainEntrys();
+            ResetMainEntries();
         }
 
         /// <summary>
@@ -1447,7 +1447,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             if (e.KeyChar == (char)13)
             {
                 // This test runs before the fields are read again, so it sees the values left by
-                // the previous evaluation. _stockItemQtyTotal is not cleared by ResetLineEntrys.
+                // the previous evaluation. _stockItemQtyTotal is not cleared by ResetLineEntries.
                 if (_stockItemQtyTotal == 0 && _bananaEntity == null && _product == null)
                 {
                     _maintainHarvestProcessingView.SetStockKeepingItemQtyTextBox12RightComponent();
@@ -1491,7 +1491,7 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         /// </summary>
         private void EvaluateLineEntry()
         {
-            // The fields hold the selections of the line being entered. ResetLineEntrys sets both
+            // The fields hold the selections of the line being entered. ResetLineEntries sets both
             // back to null after a line is added.
             _bananaEntity = _maintainHarvestProcessingView.GetBananaEntityValue();
             _product = _maintainHarvestProcessingView.GetProductValue();
@@ -1710,17 +1710,17 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
             _maintainHarvestProcessingView.CalculateProcessed();
             _maintainHarvestProcessingView.CalculateStockItemQtyLineTotal();
             _maintainHarvestProcessingView.CalculateBoxStem();
-            // Every lookup is enabled first. ResetLineEntrys then calls HandleStockItemLookUps,
+            // Every lookup is enabled first. ResetLineEntries then calls HandleStockItemLookUps,
             // which disables every column whose total is now above zero. The net effect is that a
             // lookup stays locked while any line uses its column.
             EnableStockItemLookups();
-            ResetLineEntrys();
+            ResetLineEntries();
         }
 
         /// <summary>
-        /// The ResetMainEntrys
+        /// The ResetMainEntries
         /// </summary>
-        private void ResetMainEntrys()
+        private void ResetMainEntries()
         {
             // Clears the header totals and the average weight boxes after a save or delete. The
             // grid itself is not touched here: the caller has just given it the fetched record.
@@ -1783,9 +1783,9 @@ namespace ValviNor.UI.BananaManagement.HarvestProcessing.Presenters
         }
 
         /// <summary>
-        /// The ResetLineEntrys
+        /// The ResetLineEntries
         /// </summary>
-        private void ResetLineEntrys()
+        private void ResetLineEntries()
         {
             // Must run before the line fields are cleared. It recalculates every column total from
             // the list, which already contains the new line, and locks the lookups that now carry
