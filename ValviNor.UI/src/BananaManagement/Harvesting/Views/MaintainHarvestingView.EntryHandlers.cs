@@ -185,7 +185,7 @@ namespace ValviNor.UI.BananaManagement.Harvesting.Views
 		}
 
 		/// <summary>
-		/// `sequenceId` is a `SequenceId`, not a list position. Removal at `sequenceId - 1` depends on
+		/// `sequenceId` is the line's `SequenceId`, not a list position. Removal at `sequenceId - 1` depends on
 		/// sequence ids being 1-based and matching list order, which the renumbering below restores
 		/// after every removal.
 		/// </summary>
